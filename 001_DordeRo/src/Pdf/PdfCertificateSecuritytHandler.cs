@@ -1,0 +1,7 @@
+namespace DordeRo.Pdf
+{
+    public class PdfCertificateSecuritytHandler : PdfSecurityHandler
+    {
+        public PdfCertificateSecuritytHandler() { }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Core.Stubs
+{
+
+    /// <summary>
+    /// An empty hook called first in the processor's constructor.
+    /// </summary>
+    class Placeholder
+    {
+
+        internal static void Initialize()
+        {
+        }
+
+    }
+
+}
