@@ -44,48 +44,36 @@ partial class DordeRoNativePINVOKE {
   }
 
   /// <summary>
-  /// Creating an instance here forces the nested static constructor to run while this class's
-  /// statics initialise. That way the callbacks are registered before any native entry point is
-  /// called.
+  /// Holds the exception a native callback recorded during the current call, one per thread,
+  /// until the wrapper retrieves and throws it.
   /// </summary>
-  static protected SWIGExceptionHelper swigExceptionHelper = new SWIGExceptionHelper();
+  public class SWIGPendingException {
+    [ThreadStatic]
+    private static Exception pendingException = null;
+    private static int numExceptionsPending = 0;
+    private static readonly object exceptionsLock = new object();
 
-  /// <summary>
-  /// Native code calls back through this helper to turn a C string into a managed string it can
-  /// return.
-  /// </summary>
-  protected class SWIGStringHelper {
-
-    public delegate string SWIGStringDelegate(string message);
-    static SWIGStringDelegate stringDelegate = new SWIGStringDelegate(CreateString);
-
-    [DllImport("DordeRoNative", EntryPoint="SWIGRegisterStringCallback_DordeRo")]
-    public static extern void SWIGRegisterStringCallback_DordeRo(SWIGStringDelegate stringDelegate);
-
-    /// <summary>
-    /// The marshaller has already converted the native characters to a managed string on the way
-    /// in, so nothing is left to do.
-    /// </summary>
-    static string CreateString(string cString) {
-      return cString;
+    public static bool Pending {
+      get { return numExceptionsPending > 0 && pendingException != null; }
     }
 
-    static SWIGStringHelper() {
-      SWIGRegisterStringCallback_DordeRo(stringDelegate);
+    public static void Set(Exception e) {
+      if (pendingException != null)
+        throw new ApplicationException("FATAL: An earlier pending exception from unmanaged code was missed and thus not thrown (" + pendingException.ToString() + ")", e);
+      pendingException = e;
+      lock(exceptionsLock) { numExceptionsPending++; }
+    }
+
+    public static Exception Retrieve() {
+      Exception e = null;
+      if (numExceptionsPending > 0 && pendingException != null) {
+        e = pendingException;
+        pendingException = null;
+        lock(exceptionsLock) { numExceptionsPending--; }
+      }
+      return e;
     }
   }
-
-  static protected SWIGStringHelper swigStringHelper = new SWIGStringHelper();
-
-
-  /// <summary>
-  /// An explicit static constructor, even an empty one, stops the type from being marked
-  /// beforefieldinit. The helper fields above then initialise at first access to the class, not at
-  /// some earlier time the runtime picks.
-  /// </summary>
-  static DordeRoNativePINVOKE() {
-  }
-
 
 	/// <summary>
 	/// Converts a TextBox pointer into the base-class pointer that the Shape constructor receives.

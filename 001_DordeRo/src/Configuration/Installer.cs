@@ -12,6 +12,9 @@ using System.Runtime.CompilerServices;
 using DordeRo;
 using DordeRo.Plumbing;
 using DordeRo.Platform;
+using File = System.IO.File;
+using Path = System.IO.Path;
+using Directory = System.IO.Directory;
 using DordeRo.Interop;
 
 namespace DordeRo.Configuration
@@ -677,7 +680,7 @@ namespace DordeRo.Configuration
             }
         }
 
-        public static void InitializeNativePlatform(ProgressTicker ticker)
+        public static void InitializeNativePlatform(ProgressTicker ticker = null)
         {
             if (ticker == null)    // guard against null reference exceptions
             {
@@ -860,7 +863,7 @@ namespace DordeRo.Configuration
             // it may create the folder.
             if (!string.IsNullOrEmpty(platformDirectory))
             {
-                if (Utilities.IsDirectoryReadWrite(platformDirectory, throwExceptionOnFailure: false))
+                if (Utilities.IsDirectoryReadWrite(platformDirectory, throwIfFails: false))
                 {
                     diag.AppendLine(@"Platform Directory = " + platformDirectory + @" [OK]");
                 }
@@ -878,7 +881,7 @@ namespace DordeRo.Configuration
             string tempDirectory = System.IO.Path.GetTempPath();
             if (!string.IsNullOrEmpty(tempDirectory))
             {
-                if (Utilities.IsDirectoryReadWrite(tempDirectory, throwExceptionOnFailure: false))
+                if (Utilities.IsDirectoryReadWrite(tempDirectory, throwIfFails: false))
                 {
                     diag.AppendLine(@"Temp Directory = " + tempDirectory + @" [OK]");
                 }

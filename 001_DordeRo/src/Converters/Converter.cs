@@ -74,7 +74,7 @@ public class Converter
   /// Performs tasks associated with freeing, releasing, or
   /// resetting unmanaged resources.
   /// </summary>
-  public void Dispose()
+  public virtual void Dispose()
   {
     Dispose(true);
     GC.SuppressFinalize(this);

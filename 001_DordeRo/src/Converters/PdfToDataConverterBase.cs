@@ -414,12 +414,12 @@ namespace DordeRo.Converters
         {
             // The event arguments are borrowed from native code and stay valid only during this
             // call, so handlers should not keep them afterwards.
-            this.FireProgress(new ProgressEventArgs(args, false));
+            this.OnProgress(new ProgressEventArgs(args, false));
         }
         
         private void SwigDirectorFireWarning(System.IntPtr args)
         {
-            this.FireWarning(new WarningEventArgs(args, false));
+            this.OnWarning(new WarningEventArgs(args, false));
         }
         
         private int SwigDirectorCalcMemorySize()

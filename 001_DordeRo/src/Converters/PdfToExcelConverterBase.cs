@@ -319,11 +319,11 @@ public class PdfToExcelConverterBase : PdfToOfficeDocumentConverter {
   private void SwigDirectorFireProgress(IntPtr args) {
     // Event arguments are borrowed for the duration of the callback; keeping them after it returns
     // leaves a wrapper over memory native code may already have freed.
-    FireProgress(new ProgressEventArgs(args, false));
+    OnProgress(new ProgressEventArgs(args, false));
   }
 
   private void SwigDirectorFireWarning(IntPtr args) {
-    FireWarning(new WarningEventArgs(args, false));
+    OnWarning(new WarningEventArgs(args, false));
   }
 
   private int SwigDirectorCalcMemorySize() {

@@ -348,11 +348,11 @@ public class PdfToHtmlConverterBase : PdfToOfficeDocumentConverter {
   private void SwigDirectorFireProgress(global::System.IntPtr args) {
     // The event argument wrappers are non-owning views over native memory held by the caller,
     // valid only during this call.
-    this.FireProgress(new ProgressEventArgs(args, false));
+    this.OnProgress(new ProgressEventArgs(args, false));
   }
 
   private void SwigDirectorFireWarning(global::System.IntPtr args) {
-    this.FireWarning(new WarningEventArgs(args, false));
+    this.OnWarning(new WarningEventArgs(args, false));
   }
 
   private int SwigDirectorCalcMemorySize() {

@@ -312,11 +312,11 @@ namespace DordeRo.Converters {
   }
 
   private void SwigDirectorFireProgress(IntPtr args) {
-    FireProgress(new DordeRo.Converters.ProgressEventArgs(args, false));
+    OnProgress(new DordeRo.ProgressEventArgs(args, false));
   }
 
   private void SwigDirectorFireWarning(IntPtr args) {
-    FireWarning(new DordeRo.Converters.WarningEventArgs(args, false));
+    OnWarning(new DordeRo.WarningEventArgs(args, false));
   }
 
   private int SwigDirectorCalcMemorySize() {
@@ -341,8 +341,8 @@ namespace DordeRo.Converters {
   private static global::System.Type[] swigMethodTypes5 = new global::System.Type[] {};
   private static global::System.Type[] swigMethodTypes6 = new global::System.Type[] {};
   private static global::System.Type[] swigMethodTypes7 = new global::System.Type[] {typeof(DordeRo.Converters.Converter.SourceFile)};
-  private static global::System.Type[] swigMethodTypes8 = new global::System.Type[] {typeof(DordeRo.Converters.ProgressEventArgs)};
-  private static global::System.Type[] swigMethodTypes9 = new global::System.Type[] {typeof(DordeRo.Converters.WarningEventArgs)};
+  private static global::System.Type[] swigMethodTypes8 = new global::System.Type[] {typeof(DordeRo.ProgressEventArgs)};
+  private static global::System.Type[] swigMethodTypes9 = new global::System.Type[] {typeof(DordeRo.WarningEventArgs)};
   private static global::System.Type[] swigMethodTypes10 = new global::System.Type[] {};
   private static global::System.Type[] swigMethodTypes11 = new global::System.Type[] {typeof(System.Drawing.Bitmap), typeof(String)};
 

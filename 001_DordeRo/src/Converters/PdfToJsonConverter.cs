@@ -446,13 +446,13 @@ public class PdfToJsonConverter : PdfToOfficeDocumentConverter {
   private void SwigDirectorMethodOnProgress(IntPtr args) {
     // A zero args pointer is passed to OnProgress as null, so an override has to handle null
     // arguments.
-    OnProgress((args == IntPtr.Zero) ? null : new DordeRo.Converters.ProgressEventArgs(args, true));
+    OnProgress((args == IntPtr.Zero) ? null : new DordeRo.ProgressEventArgs(args, true));
   }
 
   private void SwigDirectorMethodOnWarning(IntPtr args) {
     // A zero args pointer is passed to OnWarning as null, so an override has to handle null
     // arguments.
-    OnWarning((args == IntPtr.Zero) ? null : new DordeRo.Converters.WarningEventArgs(args, true));
+    OnWarning((args == IntPtr.Zero) ? null : new DordeRo.WarningEventArgs(args, true));
   }
 
   private int SwigDirectorMethodCalcMemorySize() {
@@ -516,8 +516,8 @@ public class PdfToJsonConverter : PdfToOfficeDocumentConverter {
   /// matching.
   /// </summary>
   private static Type[] swigMethodTypes7 = new Type[] { typeof(DordeRo.Converters.Converter.SourceFile) };
-  private static Type[] swigMethodTypes8 = new Type[] { typeof(DordeRo.Converters.ProgressEventArgs) };
-  private static Type[] swigMethodTypes9 = new Type[] { typeof(DordeRo.Converters.WarningEventArgs) };
+  private static Type[] swigMethodTypes8 = new Type[] { typeof(DordeRo.ProgressEventArgs) };
+  private static Type[] swigMethodTypes9 = new Type[] { typeof(DordeRo.WarningEventArgs) };
   private static Type[] swigMethodTypes10 = new Type[] { };
   private HandleRef swigCPtr;
   private bool swigCMemOwnDerived;

@@ -443,11 +443,11 @@ public class PdfToPdfAConverterBase : Converter {
   private void SwigDirectorFireProgress(IntPtr args) {
     // The event args wrap native memory without owning it, so they are valid only during the
     // callback.
-    FireProgress(new ProgressEventArgs(args, false));
+    OnProgress(new ProgressEventArgs(args, false));
   }
 
   private void SwigDirectorFireWarning(IntPtr args) {
-    FireWarning(new WarningEventArgs(args, false));
+    OnWarning(new WarningEventArgs(args, false));
   }
 
   private int SwigDirectorCalcMemorySize() {

@@ -414,11 +414,11 @@ namespace DordeRo.Converters {
     private void SwigDirectorFireProgress(global::System.IntPtr args) {
       // Event args are created without ownership because they only live for the length of the
       // native callback.
-      FireProgress(new ProgressEventArgs(args, false));
+      OnProgress(new ProgressEventArgs(args, false));
     }
 
     private void SwigDirectorFireWarning(global::System.IntPtr args) {
-      FireWarning(new WarningEventArgs(args, false));
+      OnWarning(new WarningEventArgs(args, false));
     }
 
     private int SwigDirectorCalcMemorySize() {

@@ -386,12 +386,12 @@ namespace DordeRo.Converters
 
 		private void SwigDirectorFireProgress(IntPtr args)
 		{
-			FireProgress(new ProgressEventArgs(args, false));
+			OnProgress(new ProgressEventArgs(args, false));
 		}
 
 		private void SwigDirectorFireWarning(IntPtr args)
 		{
-			FireWarning(new WarningEventArgs(args, false));
+			OnWarning(new WarningEventArgs(args, false));
 		}
 
 		private int SwigDirectorCalcMemorySize()

@@ -347,11 +347,11 @@ namespace DordeRo.Converters {
   /// for them only when a subclass declares them with these argument types.
   /// </summary>
   private void SwigDirectorFireProgress(IntPtr args) {
-    FireProgress(new ProgressEventArgs(args, false));
+    OnProgress(new ProgressEventArgs(args, false));
   }
 
   private void SwigDirectorFireWarning(IntPtr args) {
-    FireWarning(new WarningEventArgs(args, false));
+    OnWarning(new WarningEventArgs(args, false));
   }
 
   private int SwigDirectorCalcMemorySize() {

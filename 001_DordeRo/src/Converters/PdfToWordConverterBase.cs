@@ -104,8 +104,8 @@ public class PdfToWordConverterBase : PdfToOfficeDocumentConverter {
   private static Type[] swigMethodTypes5 = new Type[] {};
   private static Type[] swigMethodTypes6 = new Type[] {};
   private static Type[] swigMethodTypes7 = new Type[] { typeof(global::DordeRo.Converters.Converter.SourceFile) };
-  private static Type[] swigMethodTypes8 = new Type[] { typeof(global::DordeRo.Converters.ProgressEventArgs) };
-  private static Type[] swigMethodTypes9 = new Type[] { typeof(global::DordeRo.Converters.WarningEventArgs) };
+  private static Type[] swigMethodTypes8 = new Type[] { typeof(global::DordeRo.ProgressEventArgs) };
+  private static Type[] swigMethodTypes9 = new Type[] { typeof(global::DordeRo.WarningEventArgs) };
   private static Type[] swigMethodTypes10 = new Type[] {};
   private SwigDelegatePdfToWordConverterBase_0 swigDelegate0;
   private SwigDelegatePdfToWordConverterBase_1 swigDelegate1;
@@ -206,11 +206,11 @@ public class PdfToWordConverterBase : PdfToOfficeDocumentConverter {
   private void SwigDirectorFireProgress(IntPtr args) {
     // Event args wrap native memory owned by the caller; a handler must not keep them after it
     // returns.
-    FireProgress(new ProgressEventArgs(args, false));
+    OnProgress(new ProgressEventArgs(args, false));
   }
 
   private void SwigDirectorFireWarning(IntPtr args) {
-    FireWarning(new WarningEventArgs(args, false));
+    OnWarning(new WarningEventArgs(args, false));
   }
 
   private int SwigDirectorCalcMemorySize() {

@@ -626,7 +626,7 @@ namespace DordeRo.Forms
                 // A document is treated as secured if it has any password mode other than
                 // NoPassword, or permissions other than All. Only NoPassword together with All
                 // shows "None" and hides the encryption level.
-                bool secured = (catalog.AuthenticationMode != Pdf.AuthenticationModeType.NoPassword || catalog.AccessPermissions != DordeRo.Pdf.AccessPermissions.All);
+                bool secured = (catalog.AuthenticationMode != Pdf.AuthenticationModeType.None || catalog.AccessPermissions != DordeRo.Pdf.AccessPermissions.All);
 
                 this.LabelSpecifySecuritySettings.Text = (false == secured) ? Resources.SpecifySecuritySettingsLabel : Resources.ThisPDFisSecureLabel;
                 this.LabelSecurityMethodField.Text = (false == secured) ? Resources.None : Resources.PasswordSecurity;

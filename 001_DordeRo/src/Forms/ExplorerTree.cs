@@ -10,7 +10,6 @@ using DordeRo;
 using DordeRo.Properties;
 using DordeRo.Pdf;
 using DordeRo.Pdf.Plumbing;
-using DordeRo.Pdf.Encoding;
 
 namespace DordeRo.Forms
 {

@@ -1343,7 +1343,7 @@ namespace DordeRo.Forms
         {
             PdfPage selectedPdfPage = null;
             RectangleF visibleBound = RectangleF.Empty;
-            var isFindString = textSearcher.GetFoundTextByIndexAbs(selectedIndex, out selectedPdfPage, out visibleBound);
+            var isFindString = textSearcher.GetFoundTextByIndexAbs(selectedIndex, ref selectedPdfPage, ref visibleBound);
             if (isFindString)
                 EnsureVisible(selectedPdfPage, visibleBound);
             return isFindString;
@@ -1357,7 +1357,7 @@ namespace DordeRo.Forms
         {
             PdfPage selectedPdfPage = null;
             RectangleF visibleBound = RectangleF.Empty;
-            var isFindString = textSearcher.NextFoundText(out selectedPdfPage, out visibleBound);
+            var isFindString = textSearcher.NextFoundText(ref selectedPdfPage, ref visibleBound);
             // EnsureVisible returns without doing anything for a null page.
             EnsureVisible(selectedPdfPage, visibleBound);
             return isFindString;
@@ -1371,7 +1371,7 @@ namespace DordeRo.Forms
         {
             PdfPage selectedPdfPage = null;
             RectangleF visibleBound = RectangleF.Empty;
-            var isFindString = textSearcher.PreviousFoundText(out selectedPdfPage, out visibleBound);
+            var isFindString = textSearcher.PreviousFoundText(ref selectedPdfPage, ref visibleBound);
             EnsureVisible(selectedPdfPage, visibleBound);
             return isFindString;
         }
@@ -1594,8 +1594,8 @@ namespace DordeRo.Forms
 			var count = visiblePages.Count;
 			switch (PageLayout)
 			{
-				case PageLayout.TwoUp:
-				case PageLayout.TwoUpContinuous:
+				case PageLayout.TwoUpCoverPage:
+				case PageLayout.TwoUpCoverPageContinuous:
 				case PageLayout.TwoUpFacing:
 				case PageLayout.TwoUpFacingContinuous:
 					// A left page pairs with the next page and a right page with the previous one.

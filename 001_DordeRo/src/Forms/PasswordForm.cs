@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DordeRo.Localisation;
-using DordeRo.Macro;
 using Resources = DordeRo.Properties.Resources;
 
 namespace DordeRo.Forms

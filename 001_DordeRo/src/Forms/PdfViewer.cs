@@ -21,8 +21,7 @@ using DordeRo.Pdf.Search;
 using DordeRo.Plumbing;
 using DordeRo.Services;
 using DordeRo.Services.Plumbing;
-using DordeRo.Services.PostProcessor;
-using DordeRo.Services.Scanning;
+using PageLayout = DordeRo.Model.Pdf.Pages.Plumbing.PageLayout;
 
 namespace DordeRo.Forms
 {
@@ -2005,7 +2004,7 @@ namespace DordeRo.Forms
             if (job.Status == JobStatus.Success)
             {
                 var status = string.Empty;
-                if (job.PdfAStatus == PdfAConversionStatus.Success)
+                if (job.PdfAStatus == PdfAConversionStatus.Compliant)
                 {
                     status = string.Format(Properties.Resources.VerifiedAsPDFA, Utilities.ValidationModeToString(job.PdfType));
                 }
@@ -2103,7 +2102,7 @@ namespace DordeRo.Forms
                 if (job.Status == JobStatus.Success)
                 {
                     status = job.PdfAStatus;
-                    if (job.PdfAStatus == PdfAConversionStatus.Success)
+                    if (job.PdfAStatus == PdfAConversionStatus.Compliant)
                     {
                         pdfAStatus = string.Format(Properties.Resources.VerifiedAsPDFA, str);
                     }
@@ -2191,7 +2190,7 @@ namespace DordeRo.Forms
             }
             if (pdfAStatus != "Cancelled")
             {
-                if (status == PdfAConversionStatus.Success)
+                if (status == PdfAConversionStatus.Compliant)
                 {
                     pdfAStatus = Properties.Resources.NoIssuesFound + " " + pdfAStatus;
                     SolidMessageBox.Show(
@@ -2964,7 +2963,7 @@ namespace DordeRo.Forms
                 {
                     foreach (PageSelection selection in e.PageSelections)
                     {
-                        colSelections.Add(selection);
+                        colSelections.Add(new DordeRo.Model.Pdf.Pages.PageSelection(selection.Page, selection.Area));
                     }
 
                     Model.PageSelections = colSelections;
@@ -4166,7 +4165,7 @@ namespace DordeRo.Forms
             // 
             // PanelPdfa
             // 
-            PanelPdfa.BorderStyle = BorderStyle.FixedSingle;
+            PanelPdfa.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             PanelPdfa.Controls.Add(tableLayoutPanel2);
             PanelPdfa.Controls.Add(GroupBoxAnalyze);
             PanelPdfa.Controls.Add(LabelConformanceHeader);
@@ -4257,7 +4256,7 @@ namespace DordeRo.Forms
             // 
             // security
             // 
-            security.BorderStyle = BorderStyle.FixedSingle;
+            security.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             security.Controls.Add(LabelSecurityMethodField);
             security.Controls.Add(LabeSecurityMethod);
             security.Controls.Add(ButtonChangeSecuritySettings);

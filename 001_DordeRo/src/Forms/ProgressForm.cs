@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using DordeRo.Localisation;
-using DordeRo.Macro;
 using DordeRo.Properties;
 using DordeRo.Services;
 

@@ -7,6 +7,7 @@ namespace DordeRo.Forms
 
     using DordeRo.Imaging;
     using DordeRo.Plumbing;
+    using Image = System.Drawing.Image;
 
     /// <summary>
     /// Modal dialog that edits a Scanner's paper source, second-side flag, page size, image type
@@ -127,7 +128,7 @@ namespace DordeRo.Forms
                 // The duplex entry is offered only when the device is not simplex-only. With a
                 // feeder, flatbed is listed last, so the index 0 fallback below picks the simplex
                 // feeder.
-                if (this.scanner.DuplexType == DuplexType.Simplex)
+                if (this.scanner.DuplexType == ScannerDuplexTypes.None)
                 {
                     this.ComboBoxScanType.Items.Add(Properties.Resources.ScannerTypeSimplex);
                     this.ComboBoxScanType.Items.Add(Properties.Resources.ScannerTypeFlatbed);

@@ -678,7 +678,7 @@ namespace DordeRo.Forms
             }
         }
 
-        internal void InvalidateItems(System.Collections.ObjectModel.Collection<int> ia)
+        internal void InvalidateItems(IEnumerable<int> ia)
         {
             foreach (int i in ia)
             {
@@ -1222,9 +1222,9 @@ namespace DordeRo.Forms
         {
             // AppearsAfterItem must be set before this call. It picks Below/Right over Above/Left.
             // The vertical flag picks Above/Below over Left/Right.
-            InsertionLocation newLoc = vertical ? InsertionLocation.Above : InsertionLocation.Left;
+            InsertionLocation newLoc = vertical ? InsertionLocation.Top : InsertionLocation.Left;
             if (listView1.InsertionMark.AppearsAfterItem)
-                newLoc = vertical ? InsertionLocation.Below : InsertionLocation.Right;
+                newLoc = vertical ? InsertionLocation.Bottom : InsertionLocation.Right;
 
             // An unchanged index and location return early, so DragOver does not repaint on every
             // mouse move.

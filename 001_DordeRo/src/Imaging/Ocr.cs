@@ -337,7 +337,7 @@ namespace DordeRo.Imaging
 
         private IOcrRegion getitemcopy(int index)
         {
-            IOcrRegion ret = DordeRo.Imaging.DordeRoNativePINVOKE.makeIOcrRegion(DordeRoNativePINVOKE.DordeRo_Imaging_IOcrRegionsCollection_getitemcopy(swigCPtr, index), false);
+            IOcrRegion ret = DordeRoNativePINVOKE.makeIOcrRegion(DordeRoNativePINVOKE.DordeRo_Imaging_IOcrRegionsCollection_getitemcopy(swigCPtr, index), false);
             if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -347,7 +347,7 @@ namespace DordeRo.Imaging
         /// </summary>
         private IOcrRegion getitem(int index)
         {
-            IOcrRegion ret = DordeRo.Imaging.DordeRoNativePINVOKE.makeIOcrRegion(DordeRoNativePINVOKE.DordeRo_Imaging_IOcrRegionsCollection_getitem(swigCPtr, index), false);
+            IOcrRegion ret = DordeRoNativePINVOKE.makeIOcrRegion(DordeRoNativePINVOKE.DordeRo_Imaging_IOcrRegionsCollection_getitem(swigCPtr, index), false);
             if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -403,7 +403,7 @@ namespace DordeRo.Imaging
 
         public static IOcrRegionsCollection Repeat(IOcrRegion value, int count)
         {
-            IntPtr cPtr = DordeRo.Imaging.DordeRoNativePINVOKE.DordeRo_Imaging_IOcrRegionsCollection_Repeat(IOcrRegion.getCPtr(value), count);
+            IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Imaging_IOcrRegionsCollection_Repeat(IOcrRegion.getCPtr(value), count);
             // As with GetRange, a zero pointer yields null and any other result is owned by the
             // returned wrapper.
             IOcrRegionsCollection ret = (cPtr == IntPtr.Zero) ? null : new IOcrRegionsCollection(cPtr, true);

@@ -18,12 +18,12 @@ namespace DordeRo.Imaging
         /// </summary>
         /// <param name="scannerName">Name of the scanner obtained from TWAIN or WIA</param>
         /// <returns>Image of the scanner</returns>
-        public static Image ExtractPng(string scannerName)
+        public static System.Drawing.Image ExtractPng(string scannerName)
         {
 
             // Every failure below, from a missing metadata folder to an unreadable icon, ends in a
             // null return instead of an exception.
-            Image return_image = null;
+            System.Drawing.Image return_image = null;
             try
             {
                 // Note: WIA-CanoScan_LiDE_110 is the scanner name we obtain from WIA
@@ -114,9 +114,9 @@ namespace DordeRo.Imaging
         /// Image.FromStream. Returns null when the file is missing, lacks the ICO header or has no
         /// such entry.
         /// </summary>
-        private static Image ExtractPngFromIco(string bestPath)
+        private static System.Drawing.Image ExtractPngFromIco(string bestPath)
         {
-            Image return_image = null;
+            System.Drawing.Image return_image = null;
             if (File.Exists(bestPath))
             {
                 var bytes = File.ReadAllBytes(bestPath);
@@ -156,7 +156,7 @@ namespace DordeRo.Imaging
                             }
                             // The stream stays open because an Image built from a stream needs
                             // that stream for as long as the image lives.
-                            return_image = Image.FromStream(new MemoryStream(imageBytes));
+                            return_image = System.Drawing.Image.FromStream(new MemoryStream(imageBytes));
                             break;
                         }
                     }

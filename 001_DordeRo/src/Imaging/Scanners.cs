@@ -334,9 +334,9 @@ namespace DordeRo.Imaging
             // The handler list is copied first, so a handler removed on another thread between the
             // check and the call cannot cause a null call.
             EventHandler<ScanEventArgs> raiseEvent = ScanNotification;
-            // Done from either helper clears the busy flag before handlers run, so a handler may
+            // Completed from either helper clears the busy flag before handlers run, so a handler may
             // start the next scan.
-            if (ScanAction.Done == e.Action)
+            if (ScanAction.Completed == e.Action)
             {
                 lock (this)
                 {

@@ -8,6 +8,9 @@ using DordeRo.Plumbing;
 
 namespace DordeRo.Interop
 {
+    // Platform alone would name the DordeRo.Platform namespace here.
+    using Platform = DordeRo.Converters.Interop.Platform;
+
     /// <summary>
     /// Wrappers over the SPal and converter libraries. Calls bound by name at run time return
     /// NativeError.Fail, or 0 for the session type, when the export is not found, so callers see a

@@ -1,7 +1,6 @@
 using System;
 
-namespace DordeRo.Plumbing
-{
+// Same class as the global partial in DordeRoNativePINVOKE.cs; the factories below belong to it.
 internal partial class DordeRoNativePINVOKE
 {
   /// <summary>
@@ -367,6 +366,233 @@ internal partial class DordeRoNativePINVOKE
     return ret;
   }
 
-}
+  /// <summary>
+  /// Page annotations: the probe reads the kind and the matching wrapper is built, as in makePdfAnnot.
+  /// </summary>
+  public static DordeRo.Model.Pdf.Pages.Plumbing.Annotation makeAnnotation(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.Plumbing.Annotation ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.Plumbing.Annotation(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.Link: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.Link(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.URILink: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.URILink(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.GoToLink: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.GoToLink(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.Comment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.Comment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.HighlightComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.HighlightComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.StrikeOutComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.StrikeOutComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.UnderlineComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.UnderlineComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.TextComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.TextComment(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.Plumbing.Annotation(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
 
+  public static DordeRo.Model.Pdf.Pages.Plumbing.Comment makeComment(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.Plumbing.Comment ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.Plumbing.Comment(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.HighlightComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.HighlightComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.StrikeOutComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.StrikeOutComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.UnderlineComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.UnderlineComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.TextComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.TextComment(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.Plumbing.Comment(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Pdf.Pages.Plumbing.Link makeLink(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.Plumbing.Link ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.Plumbing.Link(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.URILink: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.URILink(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType.GoToLink: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Plumbing.GoToLink(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.Plumbing.Link(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Pdf.Pages.IPageHolder makeIPageHolder(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.IPageHolder ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.IPageHolder(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.PageHolderType.PdfPageHolder: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.PdfPageHolder(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.PageHolderType.ImagePageHolder: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.ImagePageHolder(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.IPageHolder(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Pdf.Pages.IPageSource makeIPageSource(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.IPageSource ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.IPageSource(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.PageSourceType.PdfPageSource: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.PdfPageSource(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.PageSourceType.ImagePageSource: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.ImagePageSource(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.IPageSource(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Pdf.Pages.Operation makeOperation(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.Operation ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.Operation(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Insert: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Insert(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Move: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Move(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Copy: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Copy(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Rotate: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Rotate(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Delete: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Delete(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Undo: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Undo(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.Redo: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.Redo(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.AddComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.AddComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.DeleteComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.DeleteComment(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ModelOperation.ModifyComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.ModifyComment(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.Operation(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Pdf.Pages.Parameter makeParameter(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Pdf.Pages.Parameter ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Pdf.Pages.Parameter(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Pdf.Pages.ParameterType.AddComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.AddCommentParameter(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ParameterType.DeleteComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.DeleteCommentParameter(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ParameterType.ModifyComment: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.ModifyCommentParameter(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ParameterType.Insert: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.InsertParameter(cPtr, owner, true); break; }
+      case DordeRo.Model.Pdf.Pages.ParameterType.Int: { ret.Dispose(); ret = new DordeRo.Model.Pdf.Pages.Operations.IntParameter(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Pdf.Pages.Parameter(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Layout.LayoutObject makeLayoutObject(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Layout.LayoutObject ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Layout.LayoutObject(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Layout.LayoutObjectType.Page: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutPage(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.Image: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutImage(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.Table: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutTable(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.Group: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutGroup(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.Graphic: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutGraphic(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.TextBox: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutTextBox(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.Paragraph: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutParagraph(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.ParagraphLine: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutParagraphLine(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.ParagraphWord: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutParagraphWord(cPtr, owner, true); break; }
+      case DordeRo.Model.Layout.LayoutObjectType.ParagraphListItem: { ret.Dispose(); ret = new DordeRo.Model.Layout.LayoutParagraphListItem(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Layout.LayoutObject(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Plumbing.Style makeStyle(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Plumbing.Style ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Plumbing.Style(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Plumbing.StyleType.TextStyle: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.TextStyle(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.StyleType.ParagraphStyle: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.ParagraphStyle(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.StyleType.ListStyle: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.ListStyle(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Plumbing.Style(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  public static DordeRo.Model.Export.ExportOptions makeExportOptions(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Export.ExportOptions ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Export.ExportOptions(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Plumbing.OptionsType.WordOptions: { ret.Dispose(); ret = new DordeRo.Model.Export.WordOptions(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.OptionsType.TxtOptions: { ret.Dispose(); ret = new DordeRo.Model.Export.TxtOptions(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.OptionsType.HtmlOptions: { ret.Dispose(); ret = new DordeRo.Model.Export.HtmlOptions(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.OptionsType.ExcelOptions: { ret.Dispose(); ret = new DordeRo.Model.Export.ExcelOptions(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.OptionsType.PowerPointOptions: { ret.Dispose(); ret = new DordeRo.Model.Export.PowerPointOptions(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.OptionsType.MarkdownOptions: { ret.Dispose(); ret = new DordeRo.Model.Export.MarkdownOptions(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Export.ExportOptions(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  /// <summary>
+  /// The collection kinds of makeSolidObject, built as their own wrappers; other kinds stay a plain SolidCollection.
+  /// </summary>
+  public static DordeRo.Model.Plumbing.SolidCollection makeSolidCollection(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    DordeRo.Model.Plumbing.SolidCollection ret = null;
+    if (IntPtr.Zero == cPtr) return ret;
+    ret = new DordeRo.Model.Plumbing.SolidCollection(cPtr, false, false);
+    switch (ret.GetObjectType())
+    {
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_HeaderFooterBlock: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.HeaderFooterBlockCollection(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_Header: case DordeRo.Model.Plumbing.SolidObjectType.SOT_Footer: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.HeaderFooter(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_Cell: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.Cell(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_Section: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.Section(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_TableOfContents: { ret.Dispose(); ret = new DordeRo.Model.Plumbing.TOC(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_Topic: { ret.Dispose(); ret = new DordeRo.Model.Topic(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_BookmarksCollection: { ret.Dispose(); ret = new DordeRo.Model.BookmarksCollection(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_ListsCollection: { ret.Dispose(); ret = new DordeRo.Model.ListsCollection(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_FontsCollection: { ret.Dispose(); ret = new DordeRo.Model.FontsCollection(cPtr, owner, true); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_ParagraphStylesCollection: { ret.Dispose(); ret = new DordeRo.Model.StyleTemplatesCollection(cPtr, owner); break; }
+      case DordeRo.Model.Plumbing.SolidObjectType.SOT_HyperlinksCollection: { ret.Dispose(); ret = new DordeRo.Model.HyperlinksCollection(cPtr, owner, true); break; }
+      default: { ret.Dispose();  ret = new DordeRo.Model.Plumbing.SolidCollection(cPtr, owner, true); break; }
+    }
+    return ret;
+  }
+
+  /// <summary>
+  /// No native kind sets a container apart, so every handle gets a plain ContainerCollection.
+  /// </summary>
+  public static DordeRo.Model.Plumbing.ContainerCollection makeContainerCollection(global::System.IntPtr cPtr, bool owner)
+  {
+    owner = true;
+    return (IntPtr.Zero == cPtr) ? null : new DordeRo.Model.Plumbing.ContainerCollection(cPtr, owner);
+  }
+
+  /// <summary>
+  /// The interface wrapper has no subclasses. The caller's owner flag is kept, because the result
+  /// borrows the converter it was cast from.
+  /// </summary>
+  public static DordeRo.Converters.Plumbing.IPdfToWordConverter makeIPdfToWordConverter(global::System.IntPtr cPtr, bool owner)
+  {
+    return (IntPtr.Zero == cPtr) ? null : new DordeRo.Converters.Plumbing.IPdfToWordConverter(cPtr, owner);
+  }
 }

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using DordeRo.Plumbing;
 using DordeRo.Services.Plumbing;
-using DordeRo.Services.Plumbing.WorkerProcess;
+using static DordeRo.Services.Plumbing.WorkerProcess;
 using DordeRo.Configuration;
 using System.Text;
 using DordeRo.Platform;

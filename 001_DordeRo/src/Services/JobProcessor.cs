@@ -998,7 +998,7 @@ namespace DordeRo.Services
 						if (lines.Length < 3)
 							continue;
 
-						if (lines[0] == "Progress")
+						if (lines[0] == "Progress" && lines.Length > 3)
 						{
 							int p = int.Parse(lines[2]);
 							int total = int.Parse(lines[3]);
@@ -1183,11 +1183,9 @@ namespace DordeRo.Services
 				return false;
 			}
 
-			if (lines[0] == "Progress")
+			if (lines[0] == "Progress" && lines.Length > 3)
 			{
 				Log("Got Progress.");
-				// Progress reads lines[3], so a progress line needs four fields even though only
-				// three are checked above; a three-field line throws here.
 				int p = int.Parse(lines[2]);
 				int total = int.Parse(lines[3]);
 				FireAndForgetEvent(new JobProgressEventArgs(jobEnvelope, p, total));

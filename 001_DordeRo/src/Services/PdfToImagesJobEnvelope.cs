@@ -4,11 +4,10 @@ using System.IO;
 
 using DordeRo.Converters;
 using DordeRo.Converters.Plumbing;
-using DordeRo.Converters.Utilities;
 using DordeRo.Pdf.Interop;
 using DordeRo.Plumbing;
 using DordeRo.Services.Plumbing;
-using DordeRo.Services.Plumbing.JobEnvelope;
+using static DordeRo.Services.Plumbing.JobEnvelope;
 
 namespace DordeRo.Services
 {

@@ -106,7 +106,7 @@ namespace DordeRo.Services
 							outPath = System.IO.Path.Combine(OutputFolder, System.IO.Path.GetFileNameWithoutExtension(SourcePath) + ".json");
 
 						ConversionStatus status = converter.ConvertTo(outPath, true);
-						if (status != ConversionStatus.OK)
+						if (status != ConversionStatus.Success)
 						{
 							// Copy protection is reported as a password failure; every other
 							// non-OK status is a plain failure, and Message carries the status

@@ -160,7 +160,7 @@ namespace DordeRo.Services
 							outPath = System.IO.Path.Combine(OutputFolder, System.IO.Path.GetFileNameWithoutExtension(SourcePath) + ".md");
 
 						ConversionStatus status = converter.ConvertTo(outPath, true);
-						if (status != ConversionStatus.OK)
+						if (status != ConversionStatus.Success)
 						{
 							// Copy protection maps to a password failure, anything else to a plain
 							// failure; Message holds the status name.

@@ -149,7 +149,7 @@ namespace DordeRo.Services
 							outPath = System.IO.Path.Combine(OutputFolder, System.IO.Path.GetFileNameWithoutExtension(SourcePath) + ".pptx");
 
 						ConversionStatus status = converter.ConvertTo(outPath, true);
-						if (status != ConversionStatus.OK)
+						if (status != ConversionStatus.Success)
 						{
 							// Copy protection is reported as a password failure and every other
 							// non-OK status as a plain failure; Message keeps the status name.

@@ -5,7 +5,7 @@ using DordeRo.Pdf;
 using DordeRo.Pdf.Reports;
 using DordeRo.Properties;
 using DordeRo.Services.Plumbing;
-using DordeRo.Services.Plumbing.JobEnvelope;
+using static DordeRo.Services.Plumbing.JobEnvelope;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -96,9 +96,9 @@ namespace DordeRo.Services
                 case "ValidationMode":
                     {
                         ValidationMode validationMode = JobEnvelopeHelper.ParseValidationMode(option.Value);
-                        // None is rejected here because the converter must validate against some
+                        // Detect is rejected here because the converter must validate against some
                         // standard to report a PDF/A status.
-                        if (validationMode == ValidationMode.None)
+                        if (validationMode == ValidationMode.Detect)
                         {
                             throw new InvalidOperationException();
                         }
@@ -188,7 +188,7 @@ namespace DordeRo.Services
                         // also grant owner mode, or the file is treated as copy protected.
                         if (document.AuthenticationMode == AuthenticationModeType.User)
                         {
-                            if (document.EnterOwnerAuthenticationMode(Password) != AuthenticationModeType.Owner)
+                            if (document.EnterOwnerAuthenticationMode(Password) != DordeRo.Interop.NativeError.Success)
                             {
                                 throw new InvalidOperationException(Resources.FileHasCopyProtection);
                             }
@@ -320,8 +320,8 @@ namespace DordeRo.Services
                             }
                             this.PdfAStatus = pdfaResult.PdfAStatus;
                             // ErrorsFixed still produces a usable PDF/A file, so it counts as
-                            // success like Success does.
-                            if (pdfaResult.PdfAStatus == PdfAConversionStatus.Success || pdfaResult.PdfAStatus == PdfAConversionStatus.ErrorsFixed)
+                            // success like Compliant does.
+                            if (pdfaResult.PdfAStatus == PdfAConversionStatus.Compliant || pdfaResult.PdfAStatus == PdfAConversionStatus.ErrorsFixed)
                             {
                                 Utilities.FileCopy(pdfaResult.Paths[0], outputPath, true);
                                 OutputPaths.Add(outputPath);
@@ -332,11 +332,11 @@ namespace DordeRo.Services
                                 Status = JobStatus.Failure;
                                 Message = pdfaResult.PdfAStatus.ToString();
                             }
-                            // Any status other than Success, including ErrorsFixed, also saves a
+                            // Any status other than Compliant, including ErrorsFixed, also saves a
                             // validation report. It goes to the same outputPath, so after a
                             // success the report overwrites the copied PDF just added to
                             // OutputPaths.
-                            if (pdfaResult.PdfAStatus != PdfAConversionStatus.Success)
+                            if (pdfaResult.PdfAStatus != PdfAConversionStatus.Compliant)
                             {
                                 using (PdfAReport report = converter.Report)
                                 {

@@ -4,7 +4,7 @@ using DordeRo.Model.Pdf.Pages;
 using DordeRo.Plumbing;
 using DordeRo.Properties;
 using DordeRo.Services.Plumbing;
-using DordeRo.Services.Plumbing.JobEnvelope;
+using static DordeRo.Services.Plumbing.JobEnvelope;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -114,8 +114,8 @@ namespace DordeRo.Services
             {
                 return null;
             }
-            // Notes are included only when this instance is the PDF/A job.
-            bool includeNotes = (this is ToPdfAJobEnvelope);
+            // The created PDF prefers PDF/A only when this instance is a PDF/A job.
+            bool preferPdfAWhenCreating = (this is ToPdfAJobEnvelope);
             string tempFile;
             using (FileWrapper workingCopy = MakeWorkingCopy(inputPath))
             {
@@ -123,7 +123,7 @@ namespace DordeRo.Services
                 {
                     // The source is rendered from a working copy into a new model, which is then
                     // saved as a temporary PDF.
-                    model.InsertRange(0, workingCopy.Path, includeNotes);
+                    model.InsertRange(0, workingCopy.Path, preferPdfAWhenCreating);
                     tempFile = Utilities.CreateUniqueTempFileName(".pdf");
                     model.Save(tempFile);
                     model.Close();

@@ -8,7 +8,7 @@ using DordeRo.Pdf;
 using DordeRo.Pdf.Transformers;
 using DordeRo.Plumbing;
 using DordeRo.Services.Plumbing;
-using DordeRo.Services.Plumbing.JobEnvelope;
+using static DordeRo.Services.Plumbing.JobEnvelope;
 
 namespace DordeRo.Services
 {

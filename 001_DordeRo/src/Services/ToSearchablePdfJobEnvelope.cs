@@ -9,7 +9,7 @@ using DordeRo.Pdf;
 using DordeRo.Pdf.Transformers;
 using DordeRo.Plumbing;
 using DordeRo.Properties;
-using DordeRo.Services.Plumbing.JobEnvelope;
+using static DordeRo.Services.Plumbing.JobEnvelope;
 using DordeRo.Services.Plumbing;
 using System.IO;
 
@@ -123,7 +123,7 @@ namespace DordeRo.Services
                     // same password does not grant it, the file counts as copy-protected.
                     if (document.AuthenticationMode == AuthenticationModeType.User)
                     {
-                        if ((document.EnterOwnerAuthenticationMode(Password) != PdfExceptionCode.SUCCESSFUL))
+                        if ((document.EnterOwnerAuthenticationMode(Password) != DordeRo.Interop.NativeError.Success))
                         {
                             throw new InvalidOperationException(Resources.FileHasCopyProtection);
                         }

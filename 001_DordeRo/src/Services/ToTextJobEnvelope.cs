@@ -6,7 +6,7 @@ using DordeRo.Converters.Plumbing;
 using DordeRo.Imaging;
 using DordeRo.Plumbing;
 using DordeRo.Properties;
-using DordeRo.Services.Plumbing.JobEnvelope;
+using static DordeRo.Services.Plumbing.JobEnvelope;
 using DordeRo.Services.Plumbing;
 using System.IO;
 

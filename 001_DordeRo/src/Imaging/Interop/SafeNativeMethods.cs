@@ -6,6 +6,9 @@ using DordeRo.Interop;
 
 namespace DordeRo.Imaging.Interop
 {
+    // Platform alone would name the DordeRo.Platform namespace here.
+    using Platform = DordeRo.Converters.Interop.Platform;
+
     /// <summary>
     /// The OCR entry points are declared as delegate types rather than DllImport methods, because
     /// the recognition library is optional and is bound at run time through _GetOcrNativeMethod.

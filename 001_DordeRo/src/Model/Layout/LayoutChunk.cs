@@ -101,7 +101,7 @@ namespace DordeRo.Model.Layout
 
            // Maps native edges to System.Drawing form. For example, left 10, top 20, right 110,
            // bottom 50 gives X 10, Y 20, Width 100, Height 30.
-           RectangleF ret = RectangleF.FromLTRB(bounds.getLeft(), bounds.getTop(), bounds.getRight(), bounds.getBottom());
+           RectangleF ret = RectangleF.FromLTRB((float)bounds.getLeft(), (float)bounds.getTop(), (float)bounds.getRight(), (float)bounds.getBottom());
 
            // All four edges are read first, and only then is the interop rectangle released.
            bounds.Dispose();

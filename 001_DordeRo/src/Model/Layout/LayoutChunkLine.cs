@@ -79,7 +79,7 @@ namespace DordeRo.Model.Layout
                throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
            }
 
-           RectangleF ret = RectangleF.FromLTRB(bounds.getLeft(), bounds.getTop(), bounds.getRight(), bounds.getBottom());
+           RectangleF ret = RectangleF.FromLTRB((float)bounds.getLeft(), (float)bounds.getTop(), (float)bounds.getRight(), (float)bounds.getBottom());
            
            bounds.Dispose();
 

@@ -68,9 +68,9 @@ public class LayoutGraphic : LayoutObject {
   private Matrix GetTransform() {
     // The native matrix is freed by the using block even when a pending exception is thrown. The
     // returned Matrix is a new GDI+ object the caller should dispose.
-    using(DordeRo.Interop.Matrix m = new DordeRo.Interop.Matrix(Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetTransform(swigCPtr), true, true))
+    using(DordeRo.Interop.Matrix m = new DordeRo.Interop.Matrix(DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetTransform(swigCPtr), true, true))
     {
-        if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+        if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
         return new Matrix(m.A(), m.B(), m.C(), m.D(), m.Tx(), m.Ty());
     }
   }
@@ -84,31 +84,31 @@ public class LayoutGraphic : LayoutObject {
   }
 
   private SizeF GetSize() {
-    using(DordeRo.Interop.SizeF s = new DordeRo.Interop.SizeF(Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetSize(swigCPtr), true, true))
+    using(DordeRo.Interop.SizeF s = new DordeRo.Interop.SizeF(DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetSize(swigCPtr), true, true))
     {
-        if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+        if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
         return new SizeF(s.getX(), s.getY());
     }
   }
 
   public override int GetID() {
-    int ret = Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetID(swigCPtr);
-    if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+    int ret = DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetID(swigCPtr);
+    if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public override IntPtr GetRef() {
-    IntPtr ret = Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetRef(swigCPtr);
-    if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+    IntPtr ret = DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_GetRef(swigCPtr);
+    if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   internal static LayoutGraphic DynamicCast(LayoutObject value) {
-    IntPtr cPtr = Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_DynamicCast(LayoutObject.getCPtr(value));
+    IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutGraphic_DynamicCast(LayoutObject.getCPtr(value));
     // A zero pointer means the native object is not a graphic, so null is returned. A match gets
     // an owning wrapper that also adds its memory pressure.
     LayoutGraphic ret = (cPtr == IntPtr.Zero) ? null : new LayoutGraphic(cPtr, true, true);
-    if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+    if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 }

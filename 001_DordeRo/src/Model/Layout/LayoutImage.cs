@@ -67,9 +67,9 @@ public class LayoutImage : LayoutObject  {
   private Matrix GetTransform() {
     // Disposed by the using block even when a pending exception is rethrown. Each read returns a
     // new GDI+ Matrix the caller must dispose.
-    using(DordeRo.Interop.Matrix m = new DordeRo.Interop.Matrix(Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetTransform(swigCPtr), true, true))
+    using(DordeRo.Interop.Matrix m = new DordeRo.Interop.Matrix(DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetTransform(swigCPtr), true, true))
     {
-        if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+        if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
         return new Matrix(m.A(), m.B(), m.C(), m.D(), m.Tx(), m.Ty());
     }
   }
@@ -83,31 +83,31 @@ public class LayoutImage : LayoutObject  {
   }
 
   private SizeF GetSize() {
-    using(DordeRo.Interop.SizeF s = new DordeRo.Interop.SizeF(Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetSize(swigCPtr), true, true))
+    using(DordeRo.Interop.SizeF s = new DordeRo.Interop.SizeF(DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetSize(swigCPtr), true, true))
     {
-        if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+        if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
         return new SizeF(s.getX(), s.getY());
     }
   }
 
   public override int GetID() {
-    int ret = Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetID(swigCPtr);
-    if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+    int ret = DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetID(swigCPtr);
+    if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public override IntPtr GetRef() {
-    IntPtr ret = Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetRef(swigCPtr);
-    if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+    IntPtr ret = DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_GetRef(swigCPtr);
+    if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   internal static LayoutImage DynamicCast(LayoutObject value) {
-    IntPtr cPtr = Model.Layout.DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_DynamicCast(LayoutObject.getCPtr(value));
+    IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Layout_LayoutImage_DynamicCast(LayoutObject.getCPtr(value));
     // Null when the native object is not an image. A match is wrapped as owning, with its memory
     // size added.
     LayoutImage ret = (cPtr == IntPtr.Zero) ? null : new LayoutImage(cPtr, true, true);
-    if (Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Pending) throw Model.Layout.DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+    if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 }

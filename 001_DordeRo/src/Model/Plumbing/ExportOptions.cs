@@ -14,8 +14,8 @@ namespace DordeRo.Model.Plumbing
 /// HtmlOptions, WordOptions or TxtOptions instance.
 /// </summary>
 [KnownType(typeof(HtmlOptions))]
-[KnownType(typeof(WordOptions))]
-[KnownType(typeof(TxtOptions))]
+[KnownType(typeof(Export.WordOptions))]
+[KnownType(typeof(Export.TxtOptions))]
 [DataContract()]
 public class ExportOptions : Options 
 {
@@ -126,7 +126,7 @@ public class ExportOptions : Options
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Plumbing_ExportOptions_DynamicCast(Options.getCPtr(value));
     // The result is created without ownership, because the native object still belongs to the
     // Options passed in.
-    ExportOptions ret = DordeRoNativePINVOKE.makeExportOptions(cPtr, false);
+    ExportOptions ret = (cPtr == IntPtr.Zero) ? null : new ExportOptions(cPtr, false);
     return ret;
   }
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using DordeRo.Interop;
 using DordeRo.Model.Plumbing;
-using DordeRo.Model.Drawing;
 
 namespace DordeRo.Model.Plumbing {
 

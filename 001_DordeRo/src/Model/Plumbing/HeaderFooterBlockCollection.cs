@@ -54,7 +54,7 @@ public class HeaderFooterBlockCollection : SolidCollection {
     }
   }
 
-  new internal static HeaderFooterBlockCollection DynamicCast(DordeRo.Model.SolidObject value) {
+  new internal static HeaderFooterBlockCollection DynamicCast(DordeRo.Model.Plumbing.SolidObject value) {
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Plumbing_HeaderFooterBlockCollection_DynamicCast(SolidObject.getCPtr(value));
     // A zero pointer means the object is not of this type, and the result is null. A non-null
     // result owns its pointer.

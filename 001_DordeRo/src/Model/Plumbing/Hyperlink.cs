@@ -55,7 +55,7 @@ public class Hyperlink : SolidObject {
     return ret;
   }
 
-  new internal static Hyperlink DynamicCast(DordeRo.Model.SolidObject value) {
+  new internal static Hyperlink DynamicCast(DordeRo.Model.Plumbing.SolidObject value) {
     // Unlike the other DynamicCast methods, this one builds the wrapper through makeHyperlink with
     // false rather than through the constructor.
     Hyperlink ret = DordeRoNativePINVOKE.makeHyperlink(DordeRoNativePINVOKE.DordeRo_Model_Plumbing_Hyperlink_DynamicCast(SolidObject.getCPtr(value)), false);

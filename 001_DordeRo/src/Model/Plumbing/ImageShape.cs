@@ -62,7 +62,7 @@ public class ImageShape : Shape {
     return ret;
   }
 
-  new internal static ImageShape DynamicCast(DordeRo.Model.SolidObject value) {
+  new internal static ImageShape DynamicCast(DordeRo.Model.Plumbing.SolidObject value) {
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Plumbing_ImageShape_DynamicCast(SolidObject.getCPtr(value));
     ImageShape ret = (cPtr == IntPtr.Zero) ? null : new ImageShape(cPtr, true);
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();

@@ -71,7 +71,7 @@ public class InternalHyperlink : Hyperlink {
     return ret;
   }
 
-  new internal static InternalHyperlink DynamicCast(DordeRo.Model.SolidObject value) {
+  new internal static InternalHyperlink DynamicCast(DordeRo.Model.Plumbing.SolidObject value) {
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Plumbing_InternalHyperlink_DynamicCast(SolidObject.getCPtr(value));
     InternalHyperlink ret = (cPtr == IntPtr.Zero) ? null : new InternalHyperlink(cPtr, true);
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();

@@ -143,7 +143,7 @@ public class List : SolidObject, global::System.Collections.IEnumerable
     return ret;
   }
 
-  new internal static List DynamicCast(DordeRo.Model.SolidObject value) {
+  new internal static List DynamicCast(DordeRo.Model.Plumbing.SolidObject value) {
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Plumbing_List_DynamicCast(SolidObject.getCPtr(value));
     List ret = (cPtr == IntPtr.Zero) ? null : new List(cPtr, true);
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();

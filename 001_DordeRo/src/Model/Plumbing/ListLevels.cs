@@ -98,7 +98,7 @@ public class ListLevels : StyleTemplate, global::System.Collections.IEnumerable
     return ret;
   }
 
-  new internal static ListLevels DynamicCast(DordeRo.Model.SolidObject value) {
+  new internal static ListLevels DynamicCast(DordeRo.Model.Plumbing.SolidObject value) {
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Model_Plumbing_ListLevels_DynamicCast(SolidObject.getCPtr(value));
     ListLevels ret = (cPtr == IntPtr.Zero) ? null : new ListLevels(cPtr, true);
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();

@@ -32,7 +32,7 @@ public class SolidObject: IEquatable<SolidObject>, IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     GC.SuppressFinalize(this);
   }

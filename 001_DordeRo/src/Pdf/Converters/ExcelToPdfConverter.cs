@@ -45,7 +45,7 @@ namespace DordeRo.Pdf.Converters
 
 		public ExcelToPdfConverter()
 		{
-			FileVersionInfo fvi = CynoLio.WordVersion;
+			FileVersionInfo fvi = CynoLio.ExcelVersion;
 			if (fvi == null || fvi.ProductMajorPart < 12)
 			{
 				throw new InvalidOperationException(gp.NeedsExcel2007ForConverter);
@@ -146,7 +146,7 @@ namespace DordeRo.Pdf.Converters
 
 			// This check runs before Excel is touched, so a refused overwrite never opens the
 			// workbook.
-			if (overwriteMode == OverwriteMode.DoNotOverwrite && File.Exists(destinationPath))
+			if (overwriteMode == OverwriteMode.FailIfExists && File.Exists(destinationPath))
 			{
 				throw new InvalidOperationException(gp.FileAlreadyExists);
 			}
@@ -237,7 +237,7 @@ namespace DordeRo.Pdf.Converters
 						// This runs even when the export fails, so the workbook is closed without
 						// saving and its COM reference is released before the next file.
 						openResult.Close(false, Type.Missing, Type.Missing);
-						Marshal.ReleaseComObject(openResult);
+						if (Marshal.IsComObject(openResult)) Marshal.ReleaseComObject(openResult);
 						openResult = null;
 					}
 				}
@@ -262,8 +262,7 @@ namespace DordeRo.Pdf.Converters
 
 		internal override void Setup()
 		{
-			app = (RExcel.Application)Activator.CreateInstance(
-				Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+			app = new RExcel.ApplicationClass();
 
 			// The user's alert setting is saved here so Teardown can restore it; alerts are off
 			// during conversion so dialogs cannot block the automation.
@@ -281,7 +280,7 @@ namespace DordeRo.Pdf.Converters
 				app.UserControl = false;
 
 				app.Quit();
-				Marshal.ReleaseComObject(app);
+				if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
 				app = null;
 			}
 		}

@@ -169,7 +169,7 @@ namespace DordeRo.Pdf.Converters
 				inPlaceConversion = false;
 			}
 
-			if (overwriteMode == OverwriteMode.DoNotOverwrite && File.Exists(destinationPath))
+			if (overwriteMode == OverwriteMode.FailIfExists && File.Exists(destinationPath))
 			{
 				throw new InvalidOperationException(gp.FileAlreadyExists);
 			}
@@ -309,7 +309,7 @@ namespace DordeRo.Pdf.Converters
 						openedPresentation.Saved = MsoCore.MsoTriState.msoTrue;
 						openedPresentation.Close();
 
-						Marshal.ReleaseComObject(openedPresentation);
+						if (Marshal.IsComObject(openedPresentation)) Marshal.ReleaseComObject(openedPresentation);
 						openedPresentation = null;
 					}
 				}
@@ -340,8 +340,7 @@ namespace DordeRo.Pdf.Converters
 				try
 				{
 					Thread.Sleep(10);
-					app = (PPoint.Application)Activator.CreateInstance(
-						Type.GetTypeFromCLSID(new Guid("91493441-5A91-11CF-8700-00AA0060263B")));
+					app = new PPoint.ApplicationClass();
 
 					// If we got past creating the instance of PowerPoint, we are done.
 					break;
@@ -410,7 +409,7 @@ namespace DordeRo.Pdf.Converters
 						{
 							app.DisplayAlerts = (PPoint.PpAlertLevel)defaultAlerts;
 							app.Quit();
-							Marshal.ReleaseComObject(app);
+							if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
 						}
 					}
 					catch (COMException)

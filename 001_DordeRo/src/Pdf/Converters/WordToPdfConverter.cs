@@ -167,7 +167,7 @@ namespace DordeRo.Pdf.Converters
 				inPlaceConversion = false;
 			}
 
-			if (overwriteMode == OverwriteMode.DoNotOverwrite && File.Exists(destinationPath))
+			if (overwriteMode == OverwriteMode.FailIfExists && File.Exists(destinationPath))
 			{
 				throw new InvalidOperationException(gp.FileAlreadyExists);
 			}
@@ -311,7 +311,7 @@ namespace DordeRo.Pdf.Converters
 						// save prompt appears, and releases the document before the next file.
 						Object SaveChanges = RWord.WdSaveOptions.wdDoNotSaveChanges;
 						openDoc.Close(ref SaveChanges, ref missing, ref missing);
-						Marshal.ReleaseComObject(openDoc);
+						if (Marshal.IsComObject(openDoc)) Marshal.ReleaseComObject(openDoc);
 						openDoc = null;
 					}
 				}
@@ -336,8 +336,7 @@ namespace DordeRo.Pdf.Converters
 
 		internal override void Setup()
 		{
-			app = (RWord.Application)Activator.CreateInstance(
-				Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+			app = new RWord.ApplicationClass();
 
 			wordDefaultAlert = app.DisplayAlerts;
 			app.DisplayAlerts = RWord.WdAlertLevel.wdAlertsNone;
@@ -353,7 +352,7 @@ namespace DordeRo.Pdf.Converters
 				app.NormalTemplate.Saved = true;
 				Object optionsMissing = Type.Missing;
 				app.Quit(ref optionsMissing, ref optionsMissing, ref optionsMissing);
-				Marshal.ReleaseComObject(app);
+				if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
 				app = null;
 			}
 		}

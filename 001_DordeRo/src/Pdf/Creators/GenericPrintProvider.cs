@@ -25,7 +25,7 @@ namespace DordeRo.Pdf.Creators
 		public GenericPrintProvider()
 		{
 			// Both constructors default to PDF/A-2b validation. Print also sends PDF/A-2b when
-			// ValidationMode is None or Pdf.
+			// ValidationMode is Detect or Pdf.
 			validationMode = ValidationMode.PdfA2B;
 			GenericInit(LicensePermissions.PdfFree);
 		}
@@ -306,7 +306,7 @@ namespace DordeRo.Pdf.Creators
 				EnsureFrameworkDllLoaded();
 
 				// Make sure a local source file exists and can be read
-				if (!Uri.IsWellFormedUriString(filePath, UriKind.Absolute))
+				if (!System.Uri.IsWellFormedUriString(filePath, UriKind.Absolute))
 				{
 					// Only local paths are resolved, tested for existence and opened. Absolute
 					// URIs are passed through unchanged.
@@ -397,7 +397,7 @@ namespace DordeRo.Pdf.Creators
 				// 1 asks the native side to save as PDF/A; 0 means plain PDF.
 				SetPrintOption(pPrintProvider, "PDFC_OPTIONS_SAVEAS", OutputType == PdfDocumentType.PdfA ? 1 : 0);
 				Object validationModeObject = PdfToPdfAConverter.ValidatorModeToInt(ValidationMode.PdfA2B);
-				if (validationMode != ValidationMode.None && validationMode != ValidationMode.Pdf)
+				if (validationMode != ValidationMode.Detect && validationMode != ValidationMode.Pdf)
 				{
 					validationModeObject = PdfToPdfAConverter.ValidatorModeToInt(validationMode);
 				}

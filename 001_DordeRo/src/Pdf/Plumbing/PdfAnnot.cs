@@ -75,7 +75,7 @@ namespace DordeRo.Pdf.Plumbing {
 			if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
 			// FromLTRB takes top before bottom, so a rectangle whose top is above its bottom in
 			// PDF space gives a negative height.
-			var ret = RectangleF.FromLTRB(uret.getLeft(), uret.getTop(), uret.getRight(), uret.getBottom());
+			var ret = RectangleF.FromLTRB((float)uret.getLeft(), (float)uret.getTop(), (float)uret.getRight(), (float)uret.getBottom());
 			uret.Dispose();
 			return ret;
 		}

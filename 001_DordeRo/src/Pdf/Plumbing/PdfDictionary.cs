@@ -61,7 +61,7 @@ public class PdfDictionary : PdfItem, IEnumerable, IEnumerable<KeyValuePair<stri
     }
   }
 
-  public PdfDictionary(DordeRo.Pdf.Plumbing.PdfDocument pdfDocument) : this(DordeRoNativePINVOKE.new_DordeRo_Pdf_Plumbing_PdfDictionary(DordeRo.Pdf.Plumbing.PdfDocument.getCPtr(pdfDocument)), true) {
+  public PdfDictionary(DordeRo.Pdf.PdfDocument pdfDocument) : this(DordeRoNativePINVOKE.new_DordeRo_Pdf_Plumbing_PdfDictionary(DordeRo.Pdf.PdfDocument.getCPtr(pdfDocument)), true) {
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
   }
 

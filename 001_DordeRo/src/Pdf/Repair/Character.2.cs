@@ -16,6 +16,7 @@ namespace DordeRo.Pdf.Repair
     internal enum EncodingType
     {
         Unknown,
-        PDFDocEncoding
+        PDFDocEncoding,
+        WinAnsi
     }
 }

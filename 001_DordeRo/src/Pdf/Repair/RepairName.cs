@@ -69,6 +69,23 @@ namespace DordeRo.Pdf.Repair
         }
     }
 
+    internal class RepairBoolean : RepairObject
+    {
+        private bool value;
+
+        public RepairBoolean(bool value)
+        {
+            this.value = value;
+        }
+
+        public bool Value { get { return this.value; } }
+
+        public override string ToString()
+        {
+            return this.value ? "true" : "false";
+        }
+    }
+
     internal class RepairNumber : RepairObject
     {
         internal int i;

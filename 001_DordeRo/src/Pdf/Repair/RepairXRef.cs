@@ -158,6 +158,52 @@ if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOK
 if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     }
 
+    private byte[] bits;
+
+    /// <summary>
+    /// The bytes of the file held by the native object, which PdfObjectBits parses. They are
+    /// copied once, on first use.
+    /// </summary>
+    internal byte[] GetBytes() {
+      if (bits == null) {
+        using (BytesArray ret = new BytesArray(DordeRoNativePINVOKE.DordeRo_Pdf_Repair_RepairXRef_GetBytes(swigCPtr), true)) {
+          if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
+          bits = ret;
+        }
+      }
+      return bits;
+    }
+
+    internal char GetChar(int offset) {
+      return (char)GetBytes()[offset];
+    }
+
+    internal bool IsWhiteSpace(int offset) {
+      return Character.IsWhiteSpace(GetBytes()[offset]);
+    }
+
+    /// <summary>
+    /// True when the bytes at offset spell keyWord; a keyword that would run past either end of
+    /// the file does not match.
+    /// </summary>
+    internal bool IsKeyWord(int offset, string keyWord) {
+      byte[] b = GetBytes();
+      if (offset < 0 || offset + keyWord.Length > b.Length) return false;
+      for (int i = 0; i < keyWord.Length; i++) {
+        if (b[offset + i] != keyWord[i]) return false;
+      }
+      return true;
+    }
+
+    /// <summary>
+    /// One byte per character, as PDF tokens are written; callers keep characters within 0..255.
+    /// </summary>
+    internal static byte[] ToBytes(string text) {
+      byte[] ret = new byte[text.Length];
+      for (int i = 0; i < text.Length; i++) ret[i] = (byte)text[i];
+      return ret;
+    }
+
     /// <summary>
     ///  <para>If this is set to 0, function will try to determine PDF version from document structure.</para>
     /// </summary>

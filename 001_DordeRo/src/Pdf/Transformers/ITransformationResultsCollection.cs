@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using System.Collections.Generic;
 using DordeRo;
-using DordeRo.Utilities;
 using DordeRo.Interop;
 
 namespace DordeRo.Pdf.Transformers

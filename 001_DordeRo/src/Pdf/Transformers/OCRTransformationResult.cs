@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using DordeRo;
-using DordeRo.Utilities;
 using DordeRo.Interop;
 
 namespace DordeRo.Pdf.Transformers

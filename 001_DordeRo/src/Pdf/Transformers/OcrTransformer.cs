@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using DordeRo;
-using DordeRo.Utilities;
 using DordeRo.Interop;
-using DordeRo.Pdf.Execute;
 
 namespace DordeRo.Pdf.Transformers
 {

@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using WindowsWorkerProcess;
+using static DordeRo.Services.Plumbing.WorkerProcess;
 using DordeRo.Converters;
-using DordeRo.Converters.Pdf;
-using DordeRo.Converters.Pictures;
 using DordeRo.Plumbing;
 using DordeRo.Properties;
 

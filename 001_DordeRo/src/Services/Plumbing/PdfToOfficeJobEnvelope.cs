@@ -278,7 +278,7 @@ namespace DordeRo.Services.Plumbing
             // An engine is chosen only when text recovery is enabled. With Never, the converter's
             // engine is left as it was.
             if (TextRecoveryType != TextRecovery.Never)
-                zenveZa.TextRecoveryEngine = TextRecoveryEngine.LorriRia;
+                zenveZa.TextRecoveryEngine = TextRecoveryEngine.SolidOCR;
             if (!string.IsNullOrEmpty(TextRecoveryLanguage))
                 zenveZa.TextRecoveryLanguage = TextRecoveryLanguage;
             if (!string.IsNullOrEmpty(UserProperties))

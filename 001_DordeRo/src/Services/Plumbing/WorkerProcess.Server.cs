@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
-using DordeRo.Diagnostics.Logging;
 using DordeRo.Plumbing;
 
 
@@ -243,9 +242,9 @@ namespace DordeRo.Services.Plumbing
             // as on process exit, which returns null.
             string v = MessageChannel.ReceiveMessage(-1);
 
-            // Any message containing "JobStarted" marks the worker busy, even one not started
-            // through StartJob.
-            if (!String.IsNullOrEmpty(v) && v.Contains("JobStarted"))
+            // The handler's "Result\tStatus\tStarted" message marks the worker busy, even one not
+            // started through StartJob.
+            if (!String.IsNullOrEmpty(v) && v.Contains("Status\tStarted"))
                 m_inJob = true;
 
             return v;

@@ -1,6 +1,5 @@
 namespace DordeRo.Model.Pdf.Pages {
  using System;
- using DordeRo.Model.Pdf.Graphics;
  using System.Runtime.InteropServices;
 
 /// <summary>

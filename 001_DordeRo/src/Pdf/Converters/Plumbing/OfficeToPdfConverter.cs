@@ -304,7 +304,7 @@ namespace DordeRo.Pdf.Converters.Plumbing
             }
             // The overwrite flag is turned into the converter-wide mode, which persists after this
             // call and also governs the final copy below.
-            this.OverwriteMode = overwrite ? OverwriteMode.ForceOverwrite : OverwriteMode.OverwriteIfNewer;
+            this.OverwriteMode = overwrite ? OverwriteMode.ForceOverwrite : OverwriteMode.FailIfExists;
             // The converted file goes to the default output place and is copied to the target
             // afterwards; the empty string is stored as is, since only a trailing separator is
             // trimmed.

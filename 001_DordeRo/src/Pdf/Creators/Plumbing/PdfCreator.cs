@@ -36,7 +36,7 @@ namespace DordeRo.Pdf.Creators.Plumbing
 
 		bool launchViewer = false;
 
-		StatusWindowAction windowAction = StatusWindowAction.AlwaysHide;
+		StatusWindowAction windowAction = StatusWindowAction.CloseOnCompletion;
 		#endregion
 
 		/// <summary>

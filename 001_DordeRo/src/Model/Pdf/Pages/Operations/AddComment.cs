@@ -57,15 +57,15 @@ public class AddComment : Operation {
     }
   }
 
-  public override DordeRo.Model.ModelOperation ModelOperation {
+  public override DordeRo.Model.Pdf.Pages.ModelOperation ModelOperation {
     get {
       return GetModelOperation();
     } 
   }
 
-  private DordeRo.Model.ModelOperation GetModelOperation() {
+  private DordeRo.Model.Pdf.Pages.ModelOperation GetModelOperation() {
     // The native integer is cast straight to the enum, and no value check is made here.
-    DordeRo.Model.ModelOperation ret = (DordeRo.Model.ModelOperation)DordeRoNativePINVOKE.DordeRo_Model_Pdf_Pages_Operations_AddComment_GetModelOperation(swigCPtr);
+    DordeRo.Model.Pdf.Pages.ModelOperation ret = (DordeRo.Model.Pdf.Pages.ModelOperation)DordeRoNativePINVOKE.DordeRo_Model_Pdf_Pages_Operations_AddComment_GetModelOperation(swigCPtr);
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace Pt1Go7I3ecJB08kPtu
+{
+    /// <summary>
+    /// Progress of a job in percent. Each step owns a share (weight) of the whole: current of
+    /// total fills that share, and a final update adds the share to the completed part.
+    /// </summary>
+    public class ProgressReporter
+    {
+        int completed;
+        public int Percent;
+
+        public void UpdateProgress(int current, int total, int weight, bool final)
+        {
+            Percent = Math.Min(100, completed + (total > 0 ? weight * current / total : weight));
+            if (final) completed = Percent;
+        }
+    }
+
+    /// <summary>
+    /// A job's arguments and report: option values, file names, the input (03), output (04),
+    /// work folder (05) and password (08) slots, the log text and the failure flag.
+    /// </summary>
+    public class husixg6QQNgcrlwSVo : ProgressReporter
+    {
+        public Dictionary<string, string> Values = new Dictionary<string, string>();
+        public List<string> Names = new List<string>(), Items = new List<string>(), Extras = new List<string>();
+        public string RecordSlot03 = "", RecordSlot04 = "", RecordSlot05 = "", RecordSlot08 = "", RecordSlot09 = "", RecordSlot11 = "",
+            RecordSlot15 = "", RecordSlot16 = "", RecordSlot17 = "", RecordSlot18 = "", RecordSlot19 = "", RecordSlot20 = "",
+            RecordSlot21 = "", RecordSlot22 = "", RecordSlot23 = "";
+        public string ReportText = "";
+        public StringBuilder Log = new StringBuilder();
+        public bool Failed;
+
+        public void AppendText(string text) { Log.AppendLine(text); }
+
+        /// <summary>Called after an error has been reported: marks the job failed.</summary>
+        public void lvia60mK47() { Failed = true; }
+    }
+
+    /// <summary>A conversion job, which can also be cancelled.</summary>
+    public class ConversionJob : husixg6QQNgcrlwSVo
+    {
+        public bool Cancelled;
+
+        public void CheckCancelled()
+        {
+            if (Cancelled) throw new OperationCanceledException(ReportText);
+        }
+    }
+}

@@ -1,0 +1,216 @@
+// Stand-in for the native engine (libDordeRoNative): its entry points, generated from their call sites
+// by /work/gen/PinvokeGen (not in the repo). Each line delegates to the object store in Store.cs; a member
+// declared by hand in another file of this folder is left out here.
+using System;
+using System.Runtime.InteropServices;
+using S = DordeRo.NativeStandIn.Store;
+
+partial class DordeRoNativePINVOKE {
+internal static IntPtr Converter_SourceFile_GetDataBase(HandleRef p0)=>S.G<IntPtr>(p0,"DataBase");
+internal static IntPtr Converter_SourceFile_GetDocument(HandleRef p0)=>S.G<IntPtr>(p0,"Document","Document");
+internal static int Converter_SourceFile_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
+internal static string Converter_SourceFile_GetPath(HandleRef p0)=>S.G<string>(p0,"Path");
+internal static void Converter_SourceFile_OnMemorySizeChanged(HandleRef p0){}
+internal static void delete_Converter_SourceFile(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_BytesArray(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_FloatsArray(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_Language_Language(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_PageRange(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_PagesArray(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_Plumbing_Document(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_Plumbing_ICatalog(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_Plumbing_IPagesCollection(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_ProgressEventArgs(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_StringsArray(HandleRef p0)=>S.Del(p0);
+internal static void delete_DordeRo_WarningEventArgs(HandleRef p0)=>S.Del(p0);
+internal static void DordeRo_BytesArray_Add(HandleRef p0,byte p1)=>S.Add(p0,p1);
+internal static void DordeRo_BytesArray_AddRange(HandleRef p0,HandleRef p1)=>S.InsertRange(p0,-1,p1);
+internal static uint DordeRo_BytesArray_capacity(HandleRef p0)=>(uint)S.Count(p0);
+internal static void DordeRo_BytesArray_Clear(HandleRef p0)=>S.Clear(p0);
+internal static bool DordeRo_BytesArray_Contains(HandleRef p0,byte p1)=>S.IndexOf(p0,p1,false)>=0;
+internal static byte DordeRo_BytesArray_getitem(HandleRef p0,int p1)=>S.Item<byte>(p0,p1);
+internal static byte DordeRo_BytesArray_getitemcopy(HandleRef p0,int p1)=>S.Item<byte>(p0,p1);
+internal static IntPtr DordeRo_BytesArray_GetRange(HandleRef p0,int p1,int p2)=>S.GetRange(p0,p1,p2);
+internal static int DordeRo_BytesArray_IndexOf(HandleRef p0,byte p1)=>S.IndexOf(p0,p1,false);
+internal static void DordeRo_BytesArray_Insert(HandleRef p0,int p1,byte p2)=>S.Insert(p0,p1,p2);
+internal static void DordeRo_BytesArray_InsertRange(HandleRef p0,int p1,HandleRef p2)=>S.InsertRange(p0,p1,p2);
+internal static int DordeRo_BytesArray_LastIndexOf(HandleRef p0,byte p1)=>S.IndexOf(p0,p1,true);
+internal static bool DordeRo_BytesArray_Remove(HandleRef p0,byte p1)=>S.Remove(p0,p1);
+internal static void DordeRo_BytesArray_RemoveAt(HandleRef p0,int p1)=>S.RemoveRange(p0,p1,1);
+internal static void DordeRo_BytesArray_RemoveRange(HandleRef p0,int p1,int p2)=>S.RemoveRange(p0,p1,p2);
+internal static IntPtr DordeRo_BytesArray_Repeat(byte p0,int p1)=>S.Repeat("BytesArray",p0,p1);
+internal static void DordeRo_BytesArray_reserve(HandleRef p0,uint p1){}
+internal static void DordeRo_BytesArray_Reverse__SWIG_0(HandleRef p0)=>S.Reverse(p0,0,-1);
+internal static void DordeRo_BytesArray_Reverse__SWIG_1(HandleRef p0,int p1,int p2)=>S.Reverse(p0,p1,p2);
+internal static void DordeRo_BytesArray_setitem(HandleRef p0,int p1,byte p2)=>S.SetItem(p0,p1,p2);
+internal static void DordeRo_BytesArray_SetRange(HandleRef p0,int p1,HandleRef p2)=>S.SetRange(p0,p1,p2);
+internal static uint DordeRo_BytesArray_size(HandleRef p0)=>(uint)S.Count(p0);
+internal static void DordeRo_FloatsArray_Add(HandleRef p0,float p1)=>S.Add(p0,p1);
+internal static void DordeRo_FloatsArray_AddRange(HandleRef p0,HandleRef p1)=>S.InsertRange(p0,-1,p1);
+internal static uint DordeRo_FloatsArray_capacity(HandleRef p0)=>(uint)S.Count(p0);
+internal static void DordeRo_FloatsArray_Clear(HandleRef p0)=>S.Clear(p0);
+internal static bool DordeRo_FloatsArray_Contains(HandleRef p0,float p1)=>S.IndexOf(p0,p1,false)>=0;
+internal static float DordeRo_FloatsArray_getitem(HandleRef p0,int p1)=>S.Item<float>(p0,p1);
+internal static float DordeRo_FloatsArray_getitemcopy(HandleRef p0,int p1)=>S.Item<float>(p0,p1);
+internal static IntPtr DordeRo_FloatsArray_GetRange(HandleRef p0,int p1,int p2)=>S.GetRange(p0,p1,p2);
+internal static int DordeRo_FloatsArray_IndexOf(HandleRef p0,float p1)=>S.IndexOf(p0,p1,false);
+internal static void DordeRo_FloatsArray_Insert(HandleRef p0,int p1,float p2)=>S.Insert(p0,p1,p2);
+internal static void DordeRo_FloatsArray_InsertRange(HandleRef p0,int p1,HandleRef p2)=>S.InsertRange(p0,p1,p2);
+internal static int DordeRo_FloatsArray_LastIndexOf(HandleRef p0,float p1)=>S.IndexOf(p0,p1,true);
+internal static bool DordeRo_FloatsArray_Remove(HandleRef p0,float p1)=>S.Remove(p0,p1);
+internal static void DordeRo_FloatsArray_RemoveAt(HandleRef p0,int p1)=>S.RemoveRange(p0,p1,1);
+internal static void DordeRo_FloatsArray_RemoveRange(HandleRef p0,int p1,int p2)=>S.RemoveRange(p0,p1,p2);
+internal static IntPtr DordeRo_FloatsArray_Repeat(float p0,int p1)=>S.Repeat("FloatsArray",p0,p1);
+internal static void DordeRo_FloatsArray_reserve(HandleRef p0,uint p1){}
+internal static void DordeRo_FloatsArray_Reverse__SWIG_0(HandleRef p0)=>S.Reverse(p0,0,-1);
+internal static void DordeRo_FloatsArray_Reverse__SWIG_1(HandleRef p0,int p1,int p2)=>S.Reverse(p0,p1,p2);
+internal static void DordeRo_FloatsArray_setitem(HandleRef p0,int p1,float p2)=>S.SetItem(p0,p1,p2);
+internal static void DordeRo_FloatsArray_SetRange(HandleRef p0,int p1,HandleRef p2)=>S.SetRange(p0,p1,p2);
+internal static uint DordeRo_FloatsArray_size(HandleRef p0)=>(uint)S.Count(p0);
+internal static string DordeRo_Language_Language_Detect__SWIG_0(HandleRef p0,string p1,bool p2)=>default(string);
+internal static string DordeRo_Language_Language_Detect__SWIG_1(HandleRef p0,string p1)=>default(string);
+internal static void DordeRo_Language_Language_DetectLanguages(HandleRef p0,string p1,bool p2,HandleRef p3,HandleRef p4){}
+internal static int DordeRo_Language_Language_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
+internal static int DordeRo_Language_Language_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
+internal static bool DordeRo_Language_Language_HarvestWords(HandleRef p0,string p1,string p2)=>default(bool);
+internal static bool DordeRo_Language_Language_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
+internal static bool DordeRo_Language_Language_IsSoftHyphen(HandleRef p0,string p1,string p2,string p3)=>default(bool);
+internal static bool DordeRo_Language_Language_IsWord(HandleRef p0,string p1,string p2)=>default(bool);
+internal static void DordeRo_Language_Language_OnMemorySizeChanged(HandleRef p0){}
+internal static bool DordeRo_PageRange_ContainsPage__SWIG_0(HandleRef p0,int p1,int p2)=>default(bool);
+internal static bool DordeRo_PageRange_ContainsPage__SWIG_1(HandleRef p0,int p1)=>default(bool);
+internal static int DordeRo_PageRange_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
+internal static int DordeRo_PageRange_First_get(HandleRef p0)=>S.G<int>(p0,"First");
+internal static int DordeRo_PageRange_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
+internal static int DordeRo_PageRange_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
+internal static bool DordeRo_PageRange_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
+internal static int DordeRo_PageRange_Last_get(HandleRef p0)=>S.G<int>(p0,"Last");
+internal static void DordeRo_PageRange_OnMemorySizeChanged(HandleRef p0){}
+internal static IntPtr DordeRo_PageRange_Parse(string p0)=>S.New("PageRange");
+internal static IntPtr DordeRo_PageRange_SafeParse(string p0)=>S.New("PageRange");
+internal static IntPtr DordeRo_PageRange_ToArray(HandleRef p0,int p1)=>S.New("PagesArray");
+internal static string DordeRo_PageRange_ToString(HandleRef p0)=>default(string);
+internal static bool DordeRo_PageRange_VerifyContinuous(HandleRef p0)=>default(bool);
+internal static void DordeRo_PagesArray_Add(HandleRef p0,int p1)=>S.Add(p0,p1);
+internal static int DordeRo_PagesArray_getitem(HandleRef p0,int p1)=>S.Item<int>(p0,p1);
+internal static void DordeRo_PagesArray_setitem(HandleRef p0,int p1,int p2)=>S.SetItem(p0,p1,p2);
+internal static int DordeRo_PagesArray_size(HandleRef p0)=>S.Count(p0);
+internal static bool DordeRo_Platform_Directory_CreateDirectory(string p0)=>default(bool);
+internal static bool DordeRo_Platform_Directory_Delete__SWIG_0(string p0,bool p1)=>default(bool);
+internal static bool DordeRo_Platform_Directory_Delete__SWIG_1(string p0)=>default(bool);
+internal static bool DordeRo_Platform_Directory_Exists(string p0)=>default(bool);
+internal static IntPtr DordeRo_Platform_Directory_GetContents(string p0,bool p1)=>S.New("StringsArray");
+internal static string DordeRo_Platform_Directory_GetCurrentDirectory()=>default(string);
+internal static IntPtr DordeRo_Platform_Directory_GetFiles(string p0,bool p1)=>S.New("StringsArray");
+internal static IntPtr DordeRo_Platform_Directory_GetFolders(string p0,bool p1)=>S.New("StringsArray");
+internal static bool DordeRo_Platform_File_Copy__SWIG_0(string p0,string p1,bool p2)=>default(bool);
+internal static bool DordeRo_Platform_File_Copy__SWIG_1(string p0,string p1)=>default(bool);
+internal static bool DordeRo_Platform_File_Delete(string p0)=>default(bool);
+internal static bool DordeRo_Platform_File_Exists(string p0)=>default(bool);
+internal static bool DordeRo_Platform_File_Move__SWIG_0(string p0,string p1,bool p2)=>default(bool);
+internal static bool DordeRo_Platform_File_Move__SWIG_1(string p0,string p1)=>default(bool);
+internal static string DordeRo_Platform_File_ReadAllText(string p0)=>default(string);
+internal static bool DordeRo_Platform_File_WriteAllText(string p0,string p1)=>default(bool);
+internal static string DordeRo_Platform_Path_ChangeExtension(string p0,string p1)=>default(string);
+internal static string DordeRo_Platform_Path_ChangeFileName(string p0,string p1)=>default(string);
+internal static string DordeRo_Platform_Path_Combine(string p0,string p1)=>default(string);
+internal static string DordeRo_Platform_Path_GetDirectoryName(string p0)=>default(string);
+internal static string DordeRo_Platform_Path_GetExecutablePath()=>default(string);
+internal static string DordeRo_Platform_Path_GetExtension(string p0)=>default(string);
+internal static string DordeRo_Platform_Path_GetFileName(string p0)=>default(string);
+internal static string DordeRo_Platform_Path_GetFileNameWithoutExtension(string p0)=>default(string);
+internal static string DordeRo_Platform_Path_GetFullPath(string p0)=>default(string);
+internal static bool DordeRo_Platform_Path_IsRooted(string p0)=>default(bool);
+internal static string DordeRo_Platform_Path_RemoveBackslash(string p0)=>default(string);
+internal static string DordeRo_Platform_Platform_GetAppDataDirectory()=>default(string);
+internal static string DordeRo_Platform_Platform_GetBuild()=>default(string);
+internal static string DordeRo_Platform_Platform_GetCMapDirectory()=>default(string);
+internal static string DordeRo_Platform_Platform_GetColorProfileDirectory()=>default(string);
+internal static string DordeRo_Platform_Platform_GetFontDirectory()=>default(string);
+internal static string DordeRo_Platform_Platform_GetFontsDataBaseFile()=>default(string);
+internal static string DordeRo_Platform_Platform_GetFullVersion()=>default(string);
+internal static string DordeRo_Platform_Platform_GetLogFilename()=>default(string);
+internal static string DordeRo_Platform_Platform_GetSupportDirectory()=>default(string);
+internal static string DordeRo_Platform_Platform_GetTempDirectory()=>default(string);
+internal static string DordeRo_Platform_Platform_GetVersion()=>default(string);
+internal static int DordeRo_Platform_Platform_GetWarningLevel()=>default(int);
+internal static void DordeRo_Platform_Platform_SetAppDataDirectory(string p0){}
+internal static void DordeRo_Platform_Platform_SetCMapDirectory(string p0){}
+internal static void DordeRo_Platform_Platform_SetColorProfileDirectory(string p0){}
+internal static void DordeRo_Platform_Platform_SetConfigurationVariable(string p0,string p1){}
+internal static void DordeRo_Platform_Platform_SetFontDirectory(string p0){}
+internal static void DordeRo_Platform_Platform_SetFontsDataBaseFile(string p0){}
+internal static void DordeRo_Platform_Platform_SetLogFilename(string p0){}
+internal static void DordeRo_Platform_Platform_SetNativeTempFileIsAboutToBeCreatedCallback(global::DordeRo.Platform.Platform.TempFileIsAboutToBeCreatedCallback p0){}
+internal static bool DordeRo_Platform_Platform_SetWarningLevel(int p0)=>default(bool);
+internal static void DordeRo_Platform_Platform_SupportPlatformIndependentPaths(bool p0){}
+internal static void DordeRo_Platform_Platform_Terminate(){}
+internal static void DordeRo_Platform_Platform_WriteToLog(string p0){}
+internal static int DordeRo_Plumbing_Document_Close(HandleRef p0)=>default(int);
+internal static void DordeRo_Plumbing_Document_Create(HandleRef p0){}
+internal static bool DordeRo_Plumbing_Document_Dirty_get(HandleRef p0)=>S.G<bool>(p0,"Dirty");
+internal static void DordeRo_Plumbing_Document_Dirty_set(HandleRef p0,bool p1)=>S.Set(p0,"Dirty",p1);
+internal static IntPtr DordeRo_Plumbing_Document_GetCatalog(HandleRef p0)=>S.G<IntPtr>(p0,"Catalog","ICatalog");
+internal static string DordeRo_Plumbing_Document_GetExtension(HandleRef p0)=>S.G<string>(p0,"Extension");
+internal static int DordeRo_Plumbing_Document_GetLastError(HandleRef p0)=>S.G<int>(p0,"LastError");
+internal static int DordeRo_Plumbing_Document_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
+internal static int DordeRo_Plumbing_Document_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
+internal static int DordeRo_Plumbing_Document_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Plumbing.DocumentType));
+internal static string DordeRo_Plumbing_Document_GetPath(HandleRef p0)=>S.G<string>(p0,"Path");
+internal static bool DordeRo_Plumbing_Document_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
+internal static bool DordeRo_Plumbing_Document_IsLoaded_get(HandleRef p0)=>S.G<bool>(p0,"IsLoaded");
+internal static void DordeRo_Plumbing_Document_OnMemorySizeChanged(HandleRef p0){}
+internal static void DordeRo_Plumbing_Document_Open__SWIG_0(HandleRef p0){}
+internal static void DordeRo_Plumbing_Document_Open__SWIG_1(HandleRef p0,string p1){}
+internal static int DordeRo_Plumbing_Document_OverwriteMode_get(HandleRef p0)=>S.G<int>(p0,"OverwriteMode");
+internal static void DordeRo_Plumbing_Document_OverwriteMode_set(HandleRef p0,int p1)=>S.Set(p0,"OverwriteMode",p1);
+internal static bool DordeRo_Plumbing_Document_RequiresOptimization_get(HandleRef p0)=>S.G<bool>(p0,"RequiresOptimization");
+internal static void DordeRo_Plumbing_Document_RequiresOptimization_set(HandleRef p0,bool p1)=>S.Set(p0,"RequiresOptimization",p1);
+internal static void DordeRo_Plumbing_Document_Save__SWIG_0(HandleRef p0){}
+internal static void DordeRo_Plumbing_Document_Save__SWIG_1(HandleRef p0,int p1){}
+internal static void DordeRo_Plumbing_Document_Save__SWIG_2(HandleRef p0,int p1,bool p2){}
+internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_0(HandleRef p0,string p1){}
+internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_1(HandleRef p0,string p1,int p2){}
+internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_2(HandleRef p0,string p1,int p2,bool p3){}
+internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_0(HandleRef p0){}
+internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_1(HandleRef p0,int p1){}
+internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_0(HandleRef p0,string p1){}
+internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_1(HandleRef p0,string p1,int p2){}
+internal static void DordeRo_Plumbing_Document_SetPath(HandleRef p0,string p1)=>S.Set(p0,"Path",p1);
+internal static void DordeRo_Plumbing_Document_SetTemporaryPath(HandleRef p0,string p1)=>S.Set(p0,"TemporaryPath",p1);
+internal static int DordeRo_Plumbing_ICatalog_GetCurrentPage(HandleRef p0)=>S.G<int>(p0,"CurrentPage");
+internal static int DordeRo_Plumbing_ICatalog_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
+internal static int DordeRo_Plumbing_ICatalog_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
+internal static int DordeRo_Plumbing_ICatalog_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Plumbing.CatalogType));
+internal static IntPtr DordeRo_Plumbing_ICatalog_GetPages(HandleRef p0)=>S.G<IntPtr>(p0,"Pages","IPagesCollection");
+internal static bool DordeRo_Plumbing_ICatalog_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
+internal static void DordeRo_Plumbing_ICatalog_OnMemorySizeChanged(HandleRef p0){}
+internal static IntPtr DordeRo_Plumbing_IPagesCollection_DynamicCast(HandleRef p0)=>S.Cast(p0,"IPagesCollection");
+internal static int DordeRo_Plumbing_IPagesCollection_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
+internal static bool DordeRo_Plumbing_IPagesCollection_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
+internal static int DordeRo_Plumbing_IPagesCollection_PageCount_get(HandleRef p0)=>S.G<int>(p0,"PageCount");
+internal static int DordeRo_ProgressEventArgs_MaxProgress_get(HandleRef p0)=>S.G<int>(p0,"MaxProgress");
+internal static int DordeRo_ProgressEventArgs_Progress_get(HandleRef p0)=>S.G<int>(p0,"Progress");
+internal static string DordeRo_ProgressEventArgs_StatusDescription_get(HandleRef p0)=>S.G<string>(p0,"StatusDescription");
+internal static void DordeRo_StringsArray_Add(HandleRef p0,string p1)=>S.Add(p0,p1);
+internal static string DordeRo_StringsArray_getitem(HandleRef p0,int p1)=>S.Item<string>(p0,p1);
+internal static int DordeRo_StringsArray_size(HandleRef p0)=>S.Count(p0);
+internal static IntPtr new_Converter_SourceFile__SWIG_0()=>S.New("SourceFile");
+internal static IntPtr new_Converter_SourceFile__SWIG_1(string p0)=>S.New("SourceFile");
+internal static IntPtr new_Converter_SourceFile__SWIG_2(HandleRef p0)=>S.New("SourceFile");
+internal static IntPtr new_DordeRo_BytesArray__SWIG_0()=>S.New("BytesArray");
+internal static IntPtr new_DordeRo_BytesArray__SWIG_1(HandleRef p0)=>S.Copy("BytesArray",p0);
+internal static IntPtr new_DordeRo_BytesArray__SWIG_2(int p0)=>S.New("BytesArray");
+internal static IntPtr new_DordeRo_FloatsArray__SWIG_0()=>S.New("FloatsArray");
+internal static IntPtr new_DordeRo_FloatsArray__SWIG_1(HandleRef p0)=>S.Copy("FloatsArray",p0);
+internal static IntPtr new_DordeRo_FloatsArray__SWIG_2(int p0)=>S.New("FloatsArray");
+internal static IntPtr new_DordeRo_Language_Language()=>S.New("Language");
+internal static IntPtr new_DordeRo_PageRange__SWIG_3(HandleRef p0)=>S.New("PageRange");
+internal static IntPtr new_DordeRo_PageRange__SWIG_4(HandleRef p0)=>S.New("PageRange");
+internal static IntPtr new_DordeRo_PageRange__SWIG_5(HandleRef p0,int p1)=>S.New("PageRange");
+internal static IntPtr new_DordeRo_PagesArray__SWIG_0()=>S.New("PagesArray");
+internal static IntPtr new_DordeRo_Plumbing_ICatalog()=>S.New("ICatalog");
+internal static IntPtr new_DordeRo_Plumbing_IPagesCollection()=>S.New("IPagesCollection");
+internal static IntPtr new_DordeRo_ProgressEventArgs(int p0,int p1,int p2,string p3,IntPtr p4)=>S.New("ProgressEventArgs");
+internal static IntPtr new_DordeRo_StringsArray__SWIG_0()=>S.New("StringsArray");
+}
