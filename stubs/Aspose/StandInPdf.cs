@@ -23,6 +23,7 @@ namespace StandIn
     {
         public double Width = 595, Height = 842;
         public string Text = "";
+        // Words with their baseline start (PDF points, origin bottom-left) and font size.
         public List<(string Text, double X, double Y, double Size)> Words = new List<(string, double, double, double)>();
         public List<byte[]> Images = new List<byte[]>();
         public string[] Lines => Text.Replace("\r", "").Split('\n');
@@ -38,7 +39,7 @@ namespace StandIn
                 return doc.GetPages().Select(p => new PageText
                 {
                     Width = p.Width, Height = p.Height, Text = Clean(ContentOrderTextExtractor.GetText(p)),
-                    Words = p.GetWords().Select(w => (Clean(w.Text), w.BoundingBox.Left, w.BoundingBox.Bottom, Math.Max(1, w.BoundingBox.Height))).ToList(),
+                    Words = p.GetWords().Select(w => (Clean(w.Text), w.Letters[0].StartBaseLine.X, w.Letters[0].StartBaseLine.Y, Math.Max(1, w.Letters.Max(l => l.PointSize)))).ToList(),
                     Images = p.GetImages().Select(i => i.TryGetPng(out var png) ? png : i.RawBytes.ToArray()).ToList()
                 }).ToList();
         }
@@ -186,7 +187,7 @@ namespace StandIn
             File.WriteAllText(path, "<!DOCTYPE html><html><head><meta charset=\"utf-8\"/><title>" + X(Path.GetFileNameWithoutExtension(path)) + "</title></head><body>" + Body(pages, "<hr/>") + "</body></html>");
 
         public static void Mobi(string path, IList<PageText> pages) =>
-            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><html xmlns:mbp=\"https://kindlegen.s3.amazonaws.com/AmazonKindlePublishingGuidelines.pdf\"><head><title>" + X(Path.GetFileNameWithoutExtension(path)) + "</title></head><body>" + Body(pages, "<mbp:pagebreak/>") + "</body></html>");
+            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><html xmlns:mbp=\"urn:mbp\"><head><title>" + X(Path.GetFileNameWithoutExtension(path)) + "</title></head><body>" + Body(pages, "<mbp:pagebreak/>") + "</body></html>");
 
         public static void Epub(string path, IList<PageText> pages)
         {

@@ -67,7 +67,7 @@ namespace CommandLine
                         else
                         {
                             // Removes the leading dot, so ".docx" is passed as "docx".
-                            PdfPageConversion.PdfPageExporter.Lvel4XwC0A(x, y, z, ac, ad, ah.Remove(0, 1));
+                            PdfPageConversion.PdfPageExporter.ConvertPages(x, y, z, ac, ad, ah.Remove(0, 1));
                         }
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10194)) || ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10206)))
@@ -80,7 +80,7 @@ namespace CommandLine
                         {
                             // The Excel targets pass one fixed format string instead of the
                             // extension.
-                            PdfPageConversion.PdfPageExporter.Lvel4XwC0A(x, y, z, ac, ad, LocalizedStrings.StringTable.iG7R3X4dwu(1540));
+                            PdfPageConversion.PdfPageExporter.ConvertPages(x, y, z, ac, ad, LocalizedStrings.StringTable.iG7R3X4dwu(1540));
                         }
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10454)))
@@ -133,8 +133,8 @@ namespace CommandLine
                 }
                 else if (ag.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10532)))
                 {
-                    LicenseApplier.LicenseSetup.of1lOXILIM();
-                    ImageConversion.ImageConverter.Twel3wwuKu(x, z, 0, true, 500, 500);
+                    LicenseApplier.LicenseSetup.ApplyCadLicense();
+                    new ImageConversion.ImageConverter().ConvertToImage(x, z, 0, true, 500, 500);
                 }
                 else
                 {
