@@ -890,8 +890,10 @@ namespace DordeRo
 
         private static string GetOfficeProductPath(string product)
         {
+            // Off Windows there is no registry to ask; the Office host that is there is the
+            // interop assembly serving the product, so its file carries the version.
             if (IsWindows == false)
-                return null;
+                return Type.GetType("Microsoft.Office.Interop." + product + ".ApplicationClass, Microsoft.Office.Interop")?.Assembly.Location;
 
             string exe = string.Empty;
             string path = string.Empty;

@@ -165,3 +165,14 @@ void CSharp_DordeRo_Pdf_SWIGStringHelper_CreateStringCallback(fn f) {}
 void CSharp_DordeRo_Pdf_SWIGWStringHelper_CreateWStringCallback(fn f) {}
 void CSharp_SolidExceptionHelper_RegisterHandler(fn f) {}
 void CSharp_SolidIWiterHelper_RegisterHandler(fn f) {}
+
+/* The store's way to write an object tree (Emit): op 0 start element, 1 attribute, 2 end element,
+ * through the IWriter callbacks registered above; a and b are wide strings. */
+typedef void (*w_str)(void *, const void *);
+typedef void (*w_str2)(void *, const void *, const void *);
+typedef void (*w_end)(void *);
+void DordeRoNative_Write(int op, void *h, const void *a, const void *b) {
+  if (op == 0 && iwriter[0]) ((w_str)iwriter[0])(h, a);
+  else if (op == 1 && iwriter[1]) ((w_str2)iwriter[1])(h, a, b);
+  else if (op == 2 && iwriter[2]) ((w_end)iwriter[2])(h);
+}

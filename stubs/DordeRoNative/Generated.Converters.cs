@@ -39,21 +39,12 @@ internal static void delete_DordeRo_Converters_Plumbing_SelectedArea(HandleRef p
 internal static void delete_DordeRo_Converters_Plumbing_SelectedAreas(HandleRef p0)=>S.Del(p0);
 internal static void delete_DordeRo_Converters_Plumbing_SelectedAreasCollection(HandleRef p0)=>S.Del(p0);
 internal static void delete_DordeRo_Converters_Plumbing_TextWatermark(HandleRef p0)=>S.Del(p0);
-internal static void DordeRo_Converters_Converter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_Converter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_Converter_AddSourceFiles(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_Converter_Cancel(HandleRef p0){}
-internal static void DordeRo_Converters_Converter_ClearSourceFiles(HandleRef p0){}
-internal static void DordeRo_Converters_Converter_Convert(HandleRef p0){}
-internal static int DordeRo_Converters_Converter_ConvertTo__SWIG_0(HandleRef p0,string p1)=>default(int);
-internal static int DordeRo_Converters_Converter_ConvertTo__SWIG_1(HandleRef p0,string p1,bool p2)=>default(int);
 internal static int DordeRo_Converters_Converter_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Converters_Converter_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static int DordeRo_Converters_Converter_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Converters.ConverterType));
 internal static string DordeRo_Converters_Converter_GetOutputDirectory(HandleRef p0)=>S.G<string>(p0,"OutputDirectory");
 internal static IntPtr DordeRo_Converters_Converter_GetResults(HandleRef p0)=>S.G<IntPtr>(p0,"Results","IConversionResultsCollection");
 internal static string DordeRo_Converters_Converter_GetSourceDirectory(HandleRef p0)=>S.G<string>(p0,"SourceDirectory");
-internal static bool DordeRo_Converters_Converter_IsCanceled(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Converters_Converter_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Converters_Converter_OnMemorySizeChanged(HandleRef p0){}
 internal static int DordeRo_Converters_Converter_OverwriteMode_get(HandleRef p0)=>S.G<int>(p0,"OverwriteMode");
@@ -61,10 +52,6 @@ internal static void DordeRo_Converters_Converter_OverwriteMode_set(HandleRef p0
 internal static void DordeRo_Converters_Converter_SetCustomData(HandleRef p0,IntPtr p1)=>S.Set(p0,"CustomData",p1);
 internal static void DordeRo_Converters_Converter_SetOutputDirectory(HandleRef p0,string p1)=>S.Set(p0,"OutputDirectory",p1);
 internal static void DordeRo_Converters_Converter_SetSourceDirectory(HandleRef p0,string p1)=>S.Set(p0,"SourceDirectory",p1);
-internal static void DordeRo_Converters_GarmeVex_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_GarmeVex_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_GarmeVex_Convert(HandleRef p0){}
-internal static int DordeRo_Converters_GarmeVex_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_GarmeVex_DetectSoftHyphens_get(HandleRef p0)=>S.G<bool>(p0,"DetectSoftHyphens");
 internal static void DordeRo_Converters_GarmeVex_DetectSoftHyphens_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectSoftHyphens",p1);
 internal static IntPtr DordeRo_Converters_GarmeVex_DynamicCast(HandleRef p0)=>S.Cast(p0,"GarmeVex");
@@ -83,20 +70,12 @@ internal static void DordeRo_Converters_GarmeVex_SetImageWatermark(HandleRef p0,
 internal static void DordeRo_Converters_GarmeVex_SetPageRange(HandleRef p0,HandleRef p1)=>S.Set(p0,"PageRange",p1);
 internal static void DordeRo_Converters_GarmeVex_SetPassword(HandleRef p0,string p1)=>S.Set(p0,"Password",p1);
 internal static IntPtr DordeRo_Converters_GarmeVex_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToDataConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToDataConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToDataConverter_AddSourceFileSwigExplicitPdfToDataConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToDataConverter_AddSourceFileSwigExplicitPdfToDataConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToDataConverter_AutoDetectSeparators_get(HandleRef p0)=>S.G<bool>(p0,"AutoDetectSeparators");
 internal static void DordeRo_Converters_PdfToDataConverter_AutoDetectSeparators_set(HandleRef p0,bool p1)=>S.Set(p0,"AutoDetectSeparators",p1);
 internal static int DordeRo_Converters_PdfToDataConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToDataConverter_CalcMemorySizeSwigExplicitPdfToDataConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToDataConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToDataConverter_CloseSwigExplicitPdfToDataConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToDataConverter_Convert(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToDataConverter_ConvertSwigExplicitPdfToDataConverter(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToDataConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToDataConverter_ConvertToSwigExplicitPdfToDataConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static int DordeRo_Converters_PdfToDataConverter_DecimalSeparator_get(HandleRef p0)=>S.G<int>(p0,"DecimalSeparator");
 internal static void DordeRo_Converters_PdfToDataConverter_DecimalSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"DecimalSeparator",p1);
 internal static int DordeRo_Converters_PdfToDataConverter_DelimiterOption_get(HandleRef p0)=>S.G<int>(p0,"DelimiterOption");
@@ -110,10 +89,6 @@ internal static IntPtr DordeRo_Converters_PdfToDataConverter_DynamicCast(HandleR
 internal static int DordeRo_Converters_PdfToDataConverter_ExportFormat_get(HandleRef p0)=>S.G<int>(p0,"ExportFormat");
 internal static void DordeRo_Converters_PdfToDataConverter_ExportFormat_set(HandleRef p0,int p1)=>S.Set(p0,"ExportFormat",p1);
 internal static int DordeRo_Converters_PdfToDataConverter_GetEncoding(HandleRef p0)=>S.G<int>(p0,"Encoding");
-internal static string DordeRo_Converters_PdfToDataConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToDataConverter_GetOutputFileExtensionSwigExplicitPdfToDataConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToDataConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToDataConverter_GetSourceFileExtensionSwigExplicitPdfToDataConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToDataConverter_LineTerminator_get(HandleRef p0)=>S.G<int>(p0,"LineTerminator");
 internal static void DordeRo_Converters_PdfToDataConverter_LineTerminator_set(HandleRef p0,int p1)=>S.Set(p0,"LineTerminator",p1);
 internal static int DordeRo_Converters_PdfToDataConverter_OutputType_get(HandleRef p0)=>S.G<int>(p0,"OutputType");
@@ -163,22 +138,12 @@ internal static void DordeRo_Converters_PdfToDataConverterBase_SingleTable_set(H
 internal static IntPtr DordeRo_Converters_PdfToDataConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Converters_PdfToDataConverterBase_ThousandsSeparator_get(HandleRef p0)=>S.G<int>(p0,"ThousandsSeparator");
 internal static void DordeRo_Converters_PdfToDataConverterBase_ThousandsSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"ThousandsSeparator",p1);
-internal static void DordeRo_Converters_PdfToExcelConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToExcelConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToExcelConverter_AddSourceFileSwigExplicitPdfToExcelConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToExcelConverter_AddSourceFileSwigExplicitPdfToExcelConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToExcelConverter_AutoDetectSeparators_get(HandleRef p0)=>S.G<bool>(p0,"AutoDetectSeparators");
 internal static void DordeRo_Converters_PdfToExcelConverter_AutoDetectSeparators_set(HandleRef p0,bool p1)=>S.Set(p0,"AutoDetectSeparators",p1);
 internal static int DordeRo_Converters_PdfToExcelConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToExcelConverter_CalcMemorySizeSwigExplicitPdfToExcelConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToExcelConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToExcelConverter_CloseSwigExplicitPdfToExcelConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToExcelConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToExcelConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToExcelConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToExcelConverter_ConvertSwigExplicitPdfToExcelConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToExcelConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToExcelConverter_ConvertToSwigExplicitPdfToExcelConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static int DordeRo_Converters_PdfToExcelConverter_DecimalSeparator_get(HandleRef p0)=>S.G<int>(p0,"DecimalSeparator");
 internal static void DordeRo_Converters_PdfToExcelConverter_DecimalSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"DecimalSeparator",p1);
 internal static bool DordeRo_Converters_PdfToExcelConverter_DetectTiledPages_get(HandleRef p0)=>S.G<bool>(p0,"DetectTiledPages");
@@ -189,10 +154,6 @@ internal static IntPtr DordeRo_Converters_PdfToExcelConverter_DoConversionSwigEx
 internal static IntPtr DordeRo_Converters_PdfToExcelConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToExcelConverter");
 internal static int DordeRo_Converters_PdfToExcelConverter_FootnotesMode_get(HandleRef p0)=>S.G<int>(p0,"FootnotesMode");
 internal static void DordeRo_Converters_PdfToExcelConverter_FootnotesMode_set(HandleRef p0,int p1)=>S.Set(p0,"FootnotesMode",p1);
-internal static string DordeRo_Converters_PdfToExcelConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToExcelConverter_GetOutputFileExtensionSwigExplicitPdfToExcelConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToExcelConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToExcelConverter_GetSourceFileExtensionSwigExplicitPdfToExcelConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToExcelConverter_HeaderAndFooterMode_get(HandleRef p0)=>S.G<int>(p0,"HeaderAndFooterMode");
 internal static void DordeRo_Converters_PdfToExcelConverter_HeaderAndFooterMode_set(HandleRef p0,int p1)=>S.Set(p0,"HeaderAndFooterMode",p1);
 internal static bool DordeRo_Converters_PdfToExcelConverter_KeepNonTableContent_get(HandleRef p0)=>S.G<bool>(p0,"KeepNonTableContent");
@@ -251,20 +212,10 @@ internal static bool DordeRo_Converters_PdfToExcelConverterBase_TextAnnotationsA
 internal static void DordeRo_Converters_PdfToExcelConverterBase_TextAnnotationsAsContent_set(HandleRef p0,bool p1)=>S.Set(p0,"TextAnnotationsAsContent",p1);
 internal static int DordeRo_Converters_PdfToExcelConverterBase_ThousandsSeparator_get(HandleRef p0)=>S.G<int>(p0,"ThousandsSeparator");
 internal static void DordeRo_Converters_PdfToExcelConverterBase_ThousandsSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"ThousandsSeparator",p1);
-internal static void DordeRo_Converters_PdfToHtmlConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToHtmlConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToHtmlConverter_AddSourceFileSwigExplicitPdfToHtmlConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToHtmlConverter_AddSourceFileSwigExplicitPdfToHtmlConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToHtmlConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToHtmlConverter_CalcMemorySizeSwigExplicitPdfToHtmlConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToHtmlConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToHtmlConverter_CloseSwigExplicitPdfToHtmlConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToHtmlConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToHtmlConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToHtmlConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToHtmlConverter_ConvertSwigExplicitPdfToHtmlConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToHtmlConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToHtmlConverter_ConvertToSwigExplicitPdfToHtmlConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_PdfToHtmlConverter_DetectLanguage_get(HandleRef p0)=>S.G<bool>(p0,"DetectLanguage");
 internal static void DordeRo_Converters_PdfToHtmlConverter_DetectLanguage_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLanguage",p1);
 internal static bool DordeRo_Converters_PdfToHtmlConverter_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
@@ -277,10 +228,6 @@ internal static IntPtr DordeRo_Converters_PdfToHtmlConverter_DoConversionSwigExp
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToHtmlConverter");
 internal static bool DordeRo_Converters_PdfToHtmlConverter_ExactMode_get(HandleRef p0)=>S.G<bool>(p0,"ExactMode");
 internal static void DordeRo_Converters_PdfToHtmlConverter_ExactMode_set(HandleRef p0,bool p1)=>S.Set(p0,"ExactMode",p1);
-internal static string DordeRo_Converters_PdfToHtmlConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToHtmlConverter_GetOutputFileExtensionSwigExplicitPdfToHtmlConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToHtmlConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToHtmlConverter_GetSourceFileExtensionSwigExplicitPdfToHtmlConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToHtmlConverter_HeaderAndFooterMode_get(HandleRef p0)=>S.G<int>(p0,"HeaderAndFooterMode");
 internal static void DordeRo_Converters_PdfToHtmlConverter_HeaderAndFooterMode_set(HandleRef p0,int p1)=>S.Set(p0,"HeaderAndFooterMode",p1);
 internal static int DordeRo_Converters_PdfToHtmlConverter_HtmlNavigation_get(HandleRef p0)=>S.G<int>(p0,"HtmlNavigation");
@@ -336,30 +283,18 @@ internal static void DordeRo_Converters_PdfToHtmlConverterBase_RebaseHtml(string
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_WidthLimit_get(HandleRef p0)=>S.G<int>(p0,"WidthLimit");
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_WidthLimit_set(HandleRef p0,int p1)=>S.Set(p0,"WidthLimit",p1);
-internal static void DordeRo_Converters_PdfToImageConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToImageConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToImageConverter_AddSourceFileSwigExplicitPdfToImageConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToImageConverter_AddSourceFileSwigExplicitPdfToImageConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToImageConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToImageConverter_CalcMemorySizeSwigExplicitPdfToImageConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToImageConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToImageConverter_CloseSwigExplicitPdfToImageConverter(HandleRef p0){}
 internal static int DordeRo_Converters_PdfToImageConverter_ConversionType_get(HandleRef p0)=>S.G<int>(p0,"ConversionType");
 internal static void DordeRo_Converters_PdfToImageConverter_ConversionType_set(HandleRef p0,int p1)=>S.Set(p0,"ConversionType",p1);
-internal static void DordeRo_Converters_PdfToImageConverter_Convert(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToImageConverter_ConvertSwigExplicitPdfToImageConverter(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToImageConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToImageConverter_ConvertToSwigExplicitPdfToImageConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static void DordeRo_Converters_PdfToImageConverter_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_0 p1,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_1 p2,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_2 p3,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_3 p4,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_4 p5,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_5 p6,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_6 p7,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_7 p8,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_8 p9,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_9 p10,global::DordeRo.Converters.PdfToImageConverter.SwigDelegatePdfToImageConverter_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
 internal static IntPtr DordeRo_Converters_PdfToImageConverter_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToImageConverter_DoConversionSwigExplicitPdfToImageConverter(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static int DordeRo_Converters_PdfToImageConverter_DrawingCore_get(HandleRef p0)=>S.G<int>(p0,"DrawingCore");
 internal static void DordeRo_Converters_PdfToImageConverter_DrawingCore_set(HandleRef p0,int p1)=>S.Set(p0,"DrawingCore",p1);
 internal static IntPtr DordeRo_Converters_PdfToImageConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToImageConverter");
-internal static string DordeRo_Converters_PdfToImageConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToImageConverter_GetOutputFileExtensionSwigExplicitPdfToImageConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToImageConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToImageConverter_GetSourceFileExtensionSwigExplicitPdfToImageConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToImageConverter_OutputType_get(HandleRef p0)=>S.G<int>(p0,"OutputType");
 internal static void DordeRo_Converters_PdfToImageConverter_OutputType_set(HandleRef p0,int p1)=>S.Set(p0,"OutputType",p1);
 internal static int DordeRo_Converters_PdfToImageConverter_PageDPI_get(HandleRef p0)=>S.G<int>(p0,"PageDPI");
@@ -394,22 +329,12 @@ internal static void DordeRo_Converters_PdfToImageConverterBase_PageDPI_set(Hand
 internal static bool DordeRo_Converters_PdfToImageConverterBase_SaveImage(HandleRef p0,HandleRef p1,string p2)=>default(bool);
 internal static bool DordeRo_Converters_PdfToImageConverterBase_SaveImageSwigExplicitPdfToImageConverterBase(HandleRef p0,HandleRef p1,string p2)=>default(bool);
 internal static IntPtr DordeRo_Converters_PdfToImageConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToJsonConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToJsonConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToJsonConverter_AddSourceFileSwigExplicitPdfToJsonConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToJsonConverter_AddSourceFileSwigExplicitPdfToJsonConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToJsonConverter_AverageCharacterScaling_get(HandleRef p0)=>S.G<bool>(p0,"AverageCharacterScaling");
 internal static void DordeRo_Converters_PdfToJsonConverter_AverageCharacterScaling_set(HandleRef p0,bool p1)=>S.Set(p0,"AverageCharacterScaling",p1);
 internal static int DordeRo_Converters_PdfToJsonConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToJsonConverter_CalcMemorySizeSwigExplicitPdfToJsonConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToJsonConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToJsonConverter_CloseSwigExplicitPdfToJsonConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToJsonConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToJsonConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToJsonConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToJsonConverter_ConvertSwigExplicitPdfToJsonConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToJsonConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToJsonConverter_ConvertToSwigExplicitPdfToJsonConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_PdfToJsonConverter_DetectLanguage_get(HandleRef p0)=>S.G<bool>(p0,"DetectLanguage");
 internal static void DordeRo_Converters_PdfToJsonConverter_DetectLanguage_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLanguage",p1);
 internal static bool DordeRo_Converters_PdfToJsonConverter_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
@@ -430,10 +355,6 @@ internal static IntPtr DordeRo_Converters_PdfToJsonConverter_DoConversionSwigExp
 internal static IntPtr DordeRo_Converters_PdfToJsonConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToJsonConverter");
 internal static int DordeRo_Converters_PdfToJsonConverter_FootnotesMode_get(HandleRef p0)=>S.G<int>(p0,"FootnotesMode");
 internal static void DordeRo_Converters_PdfToJsonConverter_FootnotesMode_set(HandleRef p0,int p1)=>S.Set(p0,"FootnotesMode",p1);
-internal static string DordeRo_Converters_PdfToJsonConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToJsonConverter_GetOutputFileExtensionSwigExplicitPdfToJsonConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToJsonConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToJsonConverter_GetSourceFileExtensionSwigExplicitPdfToJsonConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static bool DordeRo_Converters_PdfToJsonConverter_GetWordInstalled(HandleRef p0)=>S.G<bool>(p0,"WordInstalled");
 internal static int DordeRo_Converters_PdfToJsonConverter_HeaderAndFooterMode_get(HandleRef p0)=>S.G<int>(p0,"HeaderAndFooterMode");
 internal static void DordeRo_Converters_PdfToJsonConverter_HeaderAndFooterMode_set(HandleRef p0,int p1)=>S.Set(p0,"HeaderAndFooterMode",p1);
@@ -450,30 +371,16 @@ internal static void DordeRo_Converters_PdfToJsonConverter_ReconstructionMode_se
 internal static bool DordeRo_Converters_PdfToJsonConverter_SupportRightToLeftWritingDirection_get(HandleRef p0)=>S.G<bool>(p0,"SupportRightToLeftWritingDirection");
 internal static void DordeRo_Converters_PdfToJsonConverter_SupportRightToLeftWritingDirection_set(HandleRef p0,bool p1)=>S.Set(p0,"SupportRightToLeftWritingDirection",p1);
 internal static IntPtr DordeRo_Converters_PdfToJsonConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToMarkdownConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToMarkdownConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToMarkdownConverter_AddSourceFileSwigExplicitPdfToMarkdownConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToMarkdownConverter_AddSourceFileSwigExplicitPdfToMarkdownConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToMarkdownConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToMarkdownConverter_CalcMemorySizeSwigExplicitPdfToMarkdownConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToMarkdownConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToMarkdownConverter_CloseSwigExplicitPdfToMarkdownConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToMarkdownConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToMarkdownConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToMarkdownConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToMarkdownConverter_ConvertSwigExplicitPdfToMarkdownConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToMarkdownConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToMarkdownConverter_ConvertToSwigExplicitPdfToMarkdownConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static void DordeRo_Converters_PdfToMarkdownConverter_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_0 p1,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_1 p2,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_2 p3,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_3 p4,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_4 p5,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_5 p6,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_6 p7,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_7 p8,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_8 p9,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_9 p10,global::DordeRo.Converters.PdfToMarkdownConverter.SwigDelegatePdfToMarkdownConverter_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
 internal static IntPtr DordeRo_Converters_PdfToMarkdownConverter_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToMarkdownConverter_DoConversionSwigExplicitPdfToMarkdownConverter(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToMarkdownConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToMarkdownConverter");
 internal static int DordeRo_Converters_PdfToMarkdownConverter_Encoding_get(HandleRef p0)=>S.G<int>(p0,"Encoding");
 internal static void DordeRo_Converters_PdfToMarkdownConverter_Encoding_set(HandleRef p0,int p1)=>S.Set(p0,"Encoding",p1);
-internal static string DordeRo_Converters_PdfToMarkdownConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToMarkdownConverter_GetOutputFileExtensionSwigExplicitPdfToMarkdownConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToMarkdownConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToMarkdownConverter_GetSourceFileExtensionSwigExplicitPdfToMarkdownConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToMarkdownConverter_ImageExport_get(HandleRef p0)=>S.G<int>(p0,"ImageExport");
 internal static void DordeRo_Converters_PdfToMarkdownConverter_ImageExport_set(HandleRef p0,int p1)=>S.Set(p0,"ImageExport",p1);
 internal static int DordeRo_Converters_PdfToMarkdownConverter_ImageType_get(HandleRef p0)=>S.G<int>(p0,"ImageType");
@@ -483,12 +390,8 @@ internal static void DordeRo_Converters_PdfToMarkdownConverter_InlineHtml_set(Ha
 internal static int DordeRo_Converters_PdfToMarkdownConverter_LineTerminator_get(HandleRef p0)=>S.G<int>(p0,"LineTerminator");
 internal static void DordeRo_Converters_PdfToMarkdownConverter_LineTerminator_set(HandleRef p0,int p1)=>S.Set(p0,"LineTerminator",p1);
 internal static IntPtr DordeRo_Converters_PdfToMarkdownConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToOfficeDocumentConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToOfficeDocumentConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToOfficeDocumentConverter_AutoRotate_get(HandleRef p0)=>S.G<bool>(p0,"AutoRotate");
 internal static void DordeRo_Converters_PdfToOfficeDocumentConverter_AutoRotate_set(HandleRef p0,bool p1)=>S.Set(p0,"AutoRotate",p1);
-internal static void DordeRo_Converters_PdfToOfficeDocumentConverter_Convert(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToOfficeDocumentConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
 internal static IntPtr DordeRo_Converters_PdfToOfficeDocumentConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToOfficeDocumentConverter");
 internal static IntPtr DordeRo_Converters_PdfToOfficeDocumentConverter_GetSelectedAreas(HandleRef p0)=>S.G<IntPtr>(p0,"SelectedAreas","SelectedAreas");
 internal static string DordeRo_Converters_PdfToOfficeDocumentConverter_GetTextRecoveryLanguage(HandleRef p0)=>S.G<string>(p0,"TextRecoveryLanguage");
@@ -509,18 +412,10 @@ internal static bool DordeRo_Converters_PdfToOfficeDocumentConverter_TextRecover
 internal static void DordeRo_Converters_PdfToOfficeDocumentConverter_TextRecoverySuspects_set(HandleRef p0,bool p1)=>S.Set(p0,"TextRecoverySuspects",p1);
 internal static int DordeRo_Converters_PdfToOfficeDocumentConverter_TextRecoveryType_get(HandleRef p0)=>S.G<int>(p0,"TextRecoveryType");
 internal static void DordeRo_Converters_PdfToOfficeDocumentConverter_TextRecoveryType_set(HandleRef p0,int p1)=>S.Set(p0,"TextRecoveryType",p1);
-internal static void DordeRo_Converters_PdfToPdfAConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPdfAConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToPdfAConverter_AddSourceFileSwigExplicitPdfToPdfAConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPdfAConverter_AddSourceFileSwigExplicitPdfToPdfAConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToPdfAConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToPdfAConverter_CalcMemorySizeSwigExplicitPdfToPdfAConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToPdfAConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPdfAConverter_CloseSwigExplicitPdfToPdfAConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfAConverter_Convert(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfAConverter_ConvertSwigExplicitPdfToPdfAConverter(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPdfAConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfAConverter_ConvertToSwigExplicitPdfToPdfAConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static void DordeRo_Converters_PdfToPdfAConverter_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_0 p1,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_1 p2,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_2 p3,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_3 p4,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_4 p5,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_5 p6,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_6 p7,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_7 p8,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_8 p9,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_9 p10,global::DordeRo.Converters.PdfToPdfAConverter.SwigDelegatePdfToPdfAConverter_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_DoConversionSwigExplicitPdfToPdfAConverter(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
@@ -528,12 +423,8 @@ internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_DynamicCast(HandleR
 internal static string DordeRo_Converters_PdfToPdfAConverter_GetExportLogPath(HandleRef p0)=>S.G<string>(p0,"ExportLogPath");
 internal static string DordeRo_Converters_PdfToPdfAConverter_GetLogPath(HandleRef p0)=>S.G<string>(p0,"LogPath");
 internal static string DordeRo_Converters_PdfToPdfAConverter_GetOcrLanguage(HandleRef p0)=>S.G<string>(p0,"OcrLanguage");
-internal static string DordeRo_Converters_PdfToPdfAConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPdfAConverter_GetOutputFileExtensionSwigExplicitPdfToPdfAConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_GetReport(HandleRef p0)=>S.G<IntPtr>(p0,"Report","PdfAReport");
 internal static string DordeRo_Converters_PdfToPdfAConverter_GetReportLanguage(HandleRef p0)=>S.G<string>(p0,"ReportLanguage");
-internal static string DordeRo_Converters_PdfToPdfAConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToPdfAConverter_GetSourceFileExtensionSwigExplicitPdfToPdfAConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_GetTextWatermark(HandleRef p0)=>S.G<IntPtr>(p0,"TextWatermark","TextWatermark");
 internal static int DordeRo_Converters_PdfToPdfAConverter_IntToValidatorMode(int p0)=>default(int);
 internal static bool DordeRo_Converters_PdfToPdfAConverter_OcrAlways_get(HandleRef p0)=>S.G<bool>(p0,"OcrAlways");
@@ -554,12 +445,9 @@ internal static void DordeRo_Converters_PdfToPdfAConverter_SetTextWatermark(Hand
 internal static bool DordeRo_Converters_PdfToPdfAConverter_ShowWarnings_get(HandleRef p0)=>S.G<bool>(p0,"ShowWarnings");
 internal static void DordeRo_Converters_PdfToPdfAConverter_ShowWarnings_set(HandleRef p0,bool p1)=>S.Set(p0,"ShowWarnings",p1);
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToPdfAConverter_Validate__SWIG_0(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfAConverter_Validate__SWIG_1(HandleRef p0,int p1){}
 internal static int DordeRo_Converters_PdfToPdfAConverter_ValidationMode_get(HandleRef p0)=>S.G<int>(p0,"ValidationMode");
 internal static void DordeRo_Converters_PdfToPdfAConverter_ValidationMode_set(HandleRef p0,int p1)=>S.Set(p0,"ValidationMode",p1);
 internal static int DordeRo_Converters_PdfToPdfAConverter_ValidatorModeToInt(int p0)=>default(int);
-internal static void DordeRo_Converters_PdfToPdfAConverter_Verify(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFileSwigExplicitPdfToPdfAConverterBase__SWIG_0(HandleRef p0,string p1){}
@@ -616,23 +504,12 @@ internal static int DordeRo_Converters_PdfToPdfAConverterBase_ValidatorModeToInt
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_Verify(HandleRef p0){}
 internal static bool DordeRo_Converters_PdfToPdfAConverterBase_VerifyOnly_get(HandleRef p0)=>S.G<bool>(p0,"VerifyOnly");
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_VerifyOnly_set(HandleRef p0,bool p1)=>S.Set(p0,"VerifyOnly",p1);
-internal static void DordeRo_Converters_PdfToPdfConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPdfConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToPdfConverter_AddSourceFileSwigExplicitPdfToPdfConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPdfConverter_AddSourceFileSwigExplicitPdfToPdfConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToPdfConverter_ApplyWatermark(HandleRef p0,HandleRef p1)=>default(int);
 internal static int DordeRo_Converters_PdfToPdfConverter_ApplyWatermarkSwigExplicitPdfToPdfConverter(HandleRef p0,HandleRef p1)=>default(int);
 internal static int DordeRo_Converters_PdfToPdfConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToPdfConverter_CalcMemorySizeSwigExplicitPdfToPdfConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToPdfConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPdfConverter_CloseSwigExplicitPdfToPdfConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPdfConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfConverter_Convert__SWIG_3(string p0,string p1,bool p2,string p3)=>default(int);
-internal static void DordeRo_Converters_PdfToPdfConverter_ConvertSwigExplicitPdfToPdfConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPdfConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfConverter_ConvertToSwigExplicitPdfToPdfConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_PdfToPdfConverter_CreateTags_get(HandleRef p0)=>S.G<bool>(p0,"CreateTags");
 internal static void DordeRo_Converters_PdfToPdfConverter_CreateTags_set(HandleRef p0,bool p1)=>S.Set(p0,"CreateTags",p1);
 internal static void DordeRo_Converters_PdfToPdfConverter_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_0 p1,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_1 p2,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_2 p3,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_3 p4,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_4 p5,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_5 p6,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_6 p7,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_7 p8,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_8 p9,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_9 p10,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_10 p11,global::DordeRo.Converters.PdfToPdfConverter.SwigDelegatePdfToPdfConverter_11 p12)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11,p12);
@@ -640,11 +517,7 @@ internal static IntPtr DordeRo_Converters_PdfToPdfConverter_DoConversion(HandleR
 internal static IntPtr DordeRo_Converters_PdfToPdfConverter_DoConversionSwigExplicitPdfToPdfConverter(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToPdfConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToPdfConverter");
 internal static string DordeRo_Converters_PdfToPdfConverter_GetOcrLanguage(HandleRef p0)=>S.G<string>(p0,"OcrLanguage");
-internal static string DordeRo_Converters_PdfToPdfConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPdfConverter_GetOutputFileExtensionSwigExplicitPdfToPdfConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
 internal static string DordeRo_Converters_PdfToPdfConverter_GetPassword(HandleRef p0)=>S.G<string>(p0,"Password");
-internal static string DordeRo_Converters_PdfToPdfConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToPdfConverter_GetSourceFileExtensionSwigExplicitPdfToPdfConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static IntPtr DordeRo_Converters_PdfToPdfConverter_GetTextWatermark(HandleRef p0)=>S.G<IntPtr>(p0,"TextWatermark","TextWatermark");
 internal static bool DordeRo_Converters_PdfToPdfConverter_OcrAlways_get(HandleRef p0)=>S.G<bool>(p0,"OcrAlways");
 internal static void DordeRo_Converters_PdfToPdfConverter_OcrAlways_set(HandleRef p0,bool p1)=>S.Set(p0,"OcrAlways",p1);
@@ -704,20 +577,10 @@ internal static void DordeRo_Converters_PdfToPdfConverterBase_SetOcrLanguage(Han
 internal static void DordeRo_Converters_PdfToPdfConverterBase_SetPassword(HandleRef p0,string p1)=>S.Set(p0,"Password",p1);
 internal static void DordeRo_Converters_PdfToPdfConverterBase_SetTextWatermark(HandleRef p0,HandleRef p1)=>S.Set(p0,"TextWatermark",p1);
 internal static IntPtr DordeRo_Converters_PdfToPdfConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToPowerPointConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPowerPointConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToPowerPointConverter_AddSourceFileSwigExplicitPdfToPowerPointConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPowerPointConverter_AddSourceFileSwigExplicitPdfToPowerPointConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToPowerPointConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToPowerPointConverter_CalcMemorySizeSwigExplicitPdfToPowerPointConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToPowerPointConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPowerPointConverter_CloseSwigExplicitPdfToPowerPointConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPowerPointConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPowerPointConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToPowerPointConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToPowerPointConverter_ConvertSwigExplicitPdfToPowerPointConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPowerPointConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPowerPointConverter_ConvertToSwigExplicitPdfToPowerPointConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_PdfToPowerPointConverter_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
 internal static void DordeRo_Converters_PdfToPowerPointConverter_DetectLists_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLists",p1);
 internal static void DordeRo_Converters_PdfToPowerPointConverter_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_0 p1,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_1 p2,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_2 p3,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_3 p4,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_4 p5,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_5 p6,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_6 p7,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_7 p8,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_8 p9,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_9 p10,global::DordeRo.Converters.PdfToPowerPointConverter.SwigDelegatePdfToPowerPointConverter_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
@@ -726,10 +589,6 @@ internal static IntPtr DordeRo_Converters_PdfToPowerPointConverter_DoConversionS
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToPowerPointConverter");
 internal static int DordeRo_Converters_PdfToPowerPointConverter_EmbedFontsMode_get(HandleRef p0)=>S.G<int>(p0,"EmbedFontsMode");
 internal static void DordeRo_Converters_PdfToPowerPointConverter_EmbedFontsMode_set(HandleRef p0,int p1)=>S.Set(p0,"EmbedFontsMode",p1);
-internal static string DordeRo_Converters_PdfToPowerPointConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPowerPointConverter_GetOutputFileExtensionSwigExplicitPdfToPowerPointConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPowerPointConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToPowerPointConverter_GetSourceFileExtensionSwigExplicitPdfToPowerPointConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToPowerPointConverter_MarkupAnnotConversionType_get(HandleRef p0)=>S.G<int>(p0,"MarkupAnnotConversionType");
 internal static void DordeRo_Converters_PdfToPowerPointConverter_MarkupAnnotConversionType_set(HandleRef p0,int p1)=>S.Set(p0,"MarkupAnnotConversionType",p1);
 internal static bool DordeRo_Converters_PdfToPowerPointConverter_SplitTiledSlides_get(HandleRef p0)=>S.G<bool>(p0,"SplitTiledSlides");
@@ -766,20 +625,10 @@ internal static void DordeRo_Converters_PdfToPowerPointConverterBase_MarkupAnnot
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static bool DordeRo_Converters_PdfToPowerPointConverterBase_TextAnnotationsAsSpeakerNotes_get(HandleRef p0)=>S.G<bool>(p0,"TextAnnotationsAsSpeakerNotes");
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_TextAnnotationsAsSpeakerNotes_set(HandleRef p0,bool p1)=>S.Set(p0,"TextAnnotationsAsSpeakerNotes",p1);
-internal static void DordeRo_Converters_PdfToTextConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToTextConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToTextConverter_AddSourceFileSwigExplicitPdfToTextConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToTextConverter_AddSourceFileSwigExplicitPdfToTextConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToTextConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToTextConverter_CalcMemorySizeSwigExplicitPdfToTextConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToTextConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToTextConverter_CloseSwigExplicitPdfToTextConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToTextConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToTextConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToTextConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToTextConverter_ConvertSwigExplicitPdfToTextConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToTextConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToTextConverter_ConvertToSwigExplicitPdfToTextConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_PdfToTextConverter_DetectAndRemoveFootnotes_get(HandleRef p0)=>S.G<bool>(p0,"DetectAndRemoveFootnotes");
 internal static void DordeRo_Converters_PdfToTextConverter_DetectAndRemoveFootnotes_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectAndRemoveFootnotes",p1);
 internal static bool DordeRo_Converters_PdfToTextConverter_DetectAndRemoveHeadersAndFooters_get(HandleRef p0)=>S.G<bool>(p0,"DetectAndRemoveHeadersAndFooters");
@@ -789,10 +638,6 @@ internal static IntPtr DordeRo_Converters_PdfToTextConverter_DoConversion(Handle
 internal static IntPtr DordeRo_Converters_PdfToTextConverter_DoConversionSwigExplicitPdfToTextConverter(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToTextConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToTextConverter");
 internal static int DordeRo_Converters_PdfToTextConverter_GetEncoding(HandleRef p0)=>S.G<int>(p0,"Encoding");
-internal static string DordeRo_Converters_PdfToTextConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToTextConverter_GetOutputFileExtensionSwigExplicitPdfToTextConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToTextConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToTextConverter_GetSourceFileExtensionSwigExplicitPdfToTextConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static bool DordeRo_Converters_PdfToTextConverter_KeepLineBreaks_get(HandleRef p0)=>S.G<bool>(p0,"KeepLineBreaks");
 internal static void DordeRo_Converters_PdfToTextConverter_KeepLineBreaks_set(HandleRef p0,bool p1)=>S.Set(p0,"KeepLineBreaks",p1);
 internal static int DordeRo_Converters_PdfToTextConverter_LineLength_get(HandleRef p0)=>S.G<int>(p0,"LineLength");
@@ -838,22 +683,12 @@ internal static void DordeRo_Converters_PdfToTextConverterBase_SetEncoding(Handl
 internal static IntPtr DordeRo_Converters_PdfToTextConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static bool DordeRo_Converters_PdfToTextConverterBase_TextAnnotationsAsContent_get(HandleRef p0)=>S.G<bool>(p0,"TextAnnotationsAsContent");
 internal static void DordeRo_Converters_PdfToTextConverterBase_TextAnnotationsAsContent_set(HandleRef p0,bool p1)=>S.Set(p0,"TextAnnotationsAsContent",p1);
-internal static void DordeRo_Converters_PdfToWordConverter_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToWordConverter_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Converters_PdfToWordConverter_AddSourceFileSwigExplicitPdfToWordConverter__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToWordConverter_AddSourceFileSwigExplicitPdfToWordConverter__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToWordConverter_AverageCharacterScaling_get(HandleRef p0)=>S.G<bool>(p0,"AverageCharacterScaling");
 internal static void DordeRo_Converters_PdfToWordConverter_AverageCharacterScaling_set(HandleRef p0,bool p1)=>S.Set(p0,"AverageCharacterScaling",p1);
 internal static int DordeRo_Converters_PdfToWordConverter_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToWordConverter_CalcMemorySizeSwigExplicitPdfToWordConverter(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToWordConverter_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToWordConverter_CloseSwigExplicitPdfToWordConverter(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToWordConverter_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToWordConverter_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToWordConverter_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static void DordeRo_Converters_PdfToWordConverter_ConvertSwigExplicitPdfToWordConverter__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToWordConverter_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToWordConverter_ConvertToSwigExplicitPdfToWordConverter(HandleRef p0,string p1,bool p2)=>default(int);
 internal static bool DordeRo_Converters_PdfToWordConverter_DetectLanguage_get(HandleRef p0)=>S.G<bool>(p0,"DetectLanguage");
 internal static void DordeRo_Converters_PdfToWordConverter_DetectLanguage_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLanguage",p1);
 internal static bool DordeRo_Converters_PdfToWordConverter_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
@@ -876,10 +711,6 @@ internal static void DordeRo_Converters_PdfToWordConverter_DocxGraphicObjectWrit
 internal static IntPtr DordeRo_Converters_PdfToWordConverter_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToWordConverter");
 internal static int DordeRo_Converters_PdfToWordConverter_FootnotesMode_get(HandleRef p0)=>S.G<int>(p0,"FootnotesMode");
 internal static void DordeRo_Converters_PdfToWordConverter_FootnotesMode_set(HandleRef p0,int p1)=>S.Set(p0,"FootnotesMode",p1);
-internal static string DordeRo_Converters_PdfToWordConverter_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToWordConverter_GetOutputFileExtensionSwigExplicitPdfToWordConverter(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToWordConverter_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToWordConverter_GetSourceFileExtensionSwigExplicitPdfToWordConverter(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
 internal static int DordeRo_Converters_PdfToWordConverter_HeaderAndFooterMode_get(HandleRef p0)=>S.G<int>(p0,"HeaderAndFooterMode");
 internal static void DordeRo_Converters_PdfToWordConverter_HeaderAndFooterMode_set(HandleRef p0,int p1)=>S.Set(p0,"HeaderAndFooterMode",p1);
 internal static int DordeRo_Converters_PdfToWordConverter_ImageAnchoringMode_get(HandleRef p0)=>S.G<int>(p0,"ImageAnchoringMode");

@@ -20,7 +20,6 @@ internal static void delete_DordeRo_Interop_Size(HandleRef p0)=>S.Del(p0);
 internal static void delete_DordeRo_Interop_SizeF(HandleRef p0)=>S.Del(p0);
 internal static void delete_DordeRo_Interop_TimeSpan(HandleRef p0)=>S.Del(p0);
 internal static void delete_DordeRo_Interop_Uri(HandleRef p0)=>S.Del(p0);
-internal static int DordeRo_Interop_Bitmap_BitmapType(HandleRef p0)=>default(int);
 internal static IntPtr DordeRo_Interop_Bitmap_GetDIB(HandleRef p0)=>S.G<IntPtr>(p0,"DIB");
 internal static int DordeRo_Interop_Bitmap_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static IntPtr DordeRo_Interop_Bitmap_GetPalette(HandleRef p0)=>S.G<IntPtr>(p0,"Palette","ColorsCollection");
@@ -28,14 +27,12 @@ internal static int DordeRo_Interop_Bitmap_Height_get(HandleRef p0)=>S.G<int>(p0
 internal static bool DordeRo_Interop_Bitmap_Load(HandleRef p0,string p1)=>default(bool);
 internal static bool DordeRo_Interop_Bitmap_LoadFromHandle(HandleRef p0,IntPtr p1)=>default(bool);
 internal static void DordeRo_Interop_Bitmap_OnMemorySizeChanged(HandleRef p0){}
-internal static bool DordeRo_Interop_Bitmap_ReadBits(HandleRef p0,IntPtr p1,int p2)=>default(bool);
 internal static bool DordeRo_Interop_Bitmap_SaveAs__SWIG_0(HandleRef p0,string p1)=>default(bool);
 internal static bool DordeRo_Interop_Bitmap_SaveAs__SWIG_1(HandleRef p0,string p1,int p2)=>default(bool);
 internal static void DordeRo_Interop_Bitmap_SetPalette(HandleRef p0,HandleRef p1)=>S.Set(p0,"Palette",p1);
 internal static string DordeRo_Interop_Bitmap_ToDataURI__SWIG_0(HandleRef p0,int p1)=>default(string);
 internal static string DordeRo_Interop_Bitmap_ToDataURI__SWIG_1(HandleRef p0)=>default(string);
 internal static int DordeRo_Interop_Bitmap_Width_get(HandleRef p0)=>S.G<int>(p0,"Width");
-internal static bool DordeRo_Interop_Bitmap_WriteBits(HandleRef p0,IntPtr p1,int p2)=>default(bool);
 internal static int DordeRo_Interop_Bitmap_XDpi_get(HandleRef p0)=>S.G<int>(p0,"XDpi");
 internal static void DordeRo_Interop_Bitmap_XDpi_set(HandleRef p0,int p1)=>S.Set(p0,"XDpi",p1);
 internal static int DordeRo_Interop_Bitmap_YDpi_get(HandleRef p0)=>S.G<int>(p0,"YDpi");
@@ -163,18 +160,8 @@ internal static void DordeRo_Interop_Rectangle_setBottom(HandleRef p0,int p1){}
 internal static void DordeRo_Interop_Rectangle_setLeft(HandleRef p0,int p1){}
 internal static void DordeRo_Interop_Rectangle_setRight(HandleRef p0,int p1){}
 internal static void DordeRo_Interop_Rectangle_setTop(HandleRef p0,int p1){}
-internal static double DordeRo_Interop_RectangleF_getBottom(HandleRef p0)=>default(double);
-internal static double DordeRo_Interop_RectangleF_getHeight(HandleRef p0)=>default(double);
-internal static double DordeRo_Interop_RectangleF_getLeft(HandleRef p0)=>default(double);
 internal static int DordeRo_Interop_RectangleF_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
-internal static double DordeRo_Interop_RectangleF_getRight(HandleRef p0)=>default(double);
-internal static double DordeRo_Interop_RectangleF_getTop(HandleRef p0)=>default(double);
-internal static double DordeRo_Interop_RectangleF_getWidth(HandleRef p0)=>default(double);
 internal static void DordeRo_Interop_RectangleF_OnMemorySizeChanged(HandleRef p0){}
-internal static void DordeRo_Interop_RectangleF_setBottom(HandleRef p0,double p1){}
-internal static void DordeRo_Interop_RectangleF_setLeft(HandleRef p0,double p1){}
-internal static void DordeRo_Interop_RectangleF_setRight(HandleRef p0,double p1){}
-internal static void DordeRo_Interop_RectangleF_setTop(HandleRef p0,double p1){}
 internal static int DordeRo_Interop_Size_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Interop_Size_getX(HandleRef p0)=>default(int);
 internal static int DordeRo_Interop_Size_getY(HandleRef p0)=>default(int);
@@ -199,7 +186,6 @@ internal static string DordeRo_Interop_Uri_getUri(HandleRef p0)=>default(string)
 internal static void DordeRo_Interop_Uri_OnMemorySizeChanged(HandleRef p0){}
 internal static void DordeRo_Interop_Uri_setUri(HandleRef p0,string p1){}
 internal static IntPtr new_DordeRo_Interop_Bitmap__SWIG_0()=>S.New("Bitmap");
-internal static IntPtr new_DordeRo_Interop_Bitmap__SWIG_1(int p0,int p1,int p2)=>S.New("Bitmap");
 internal static IntPtr new_DordeRo_Interop_Color__SWIG_0()=>S.New("Color");
 internal static IntPtr new_DordeRo_Interop_Color__SWIG_1(byte p0,byte p1,byte p2,byte p3)=>S.New("Color");
 internal static IntPtr new_DordeRo_Interop_Color__SWIG_2(uint p0)=>S.New("Color");
@@ -222,7 +208,6 @@ internal static IntPtr new_DordeRo_Interop_PointFsCollection__SWIG_2(int p0)=>S.
 internal static IntPtr new_DordeRo_Interop_Rectangle__SWIG_0()=>S.New("Rectangle");
 internal static IntPtr new_DordeRo_Interop_Rectangle__SWIG_1(int p0,int p1,int p2,int p3)=>S.New("Rectangle");
 internal static IntPtr new_DordeRo_Interop_RectangleF__SWIG_0()=>S.New("RectangleF");
-internal static IntPtr new_DordeRo_Interop_RectangleF__SWIG_1(double p0,double p1,double p2,double p3)=>S.New("RectangleF");
 internal static IntPtr new_DordeRo_Interop_Size__SWIG_0()=>S.New("Size");
 internal static IntPtr new_DordeRo_Interop_Size__SWIG_1(HandleRef p0)=>S.New("Size");
 internal static IntPtr new_DordeRo_Interop_Size__SWIG_2(int p0,int p1)=>S.New("Size");

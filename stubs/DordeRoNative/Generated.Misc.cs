@@ -122,32 +122,18 @@ internal static string DordeRo_Platform_Path_GetFileNameWithoutExtension(string 
 internal static string DordeRo_Platform_Path_GetFullPath(string p0)=>default(string);
 internal static bool DordeRo_Platform_Path_IsRooted(string p0)=>default(bool);
 internal static string DordeRo_Platform_Path_RemoveBackslash(string p0)=>default(string);
-internal static string DordeRo_Platform_Platform_GetAppDataDirectory()=>default(string);
 internal static string DordeRo_Platform_Platform_GetBuild()=>default(string);
-internal static string DordeRo_Platform_Platform_GetCMapDirectory()=>default(string);
-internal static string DordeRo_Platform_Platform_GetColorProfileDirectory()=>default(string);
-internal static string DordeRo_Platform_Platform_GetFontDirectory()=>default(string);
-internal static string DordeRo_Platform_Platform_GetFontsDataBaseFile()=>default(string);
 internal static string DordeRo_Platform_Platform_GetFullVersion()=>default(string);
 internal static string DordeRo_Platform_Platform_GetLogFilename()=>default(string);
 internal static string DordeRo_Platform_Platform_GetSupportDirectory()=>default(string);
-internal static string DordeRo_Platform_Platform_GetTempDirectory()=>default(string);
 internal static string DordeRo_Platform_Platform_GetVersion()=>default(string);
 internal static int DordeRo_Platform_Platform_GetWarningLevel()=>default(int);
-internal static void DordeRo_Platform_Platform_SetAppDataDirectory(string p0){}
-internal static void DordeRo_Platform_Platform_SetCMapDirectory(string p0){}
-internal static void DordeRo_Platform_Platform_SetColorProfileDirectory(string p0){}
-internal static void DordeRo_Platform_Platform_SetConfigurationVariable(string p0,string p1){}
-internal static void DordeRo_Platform_Platform_SetFontDirectory(string p0){}
-internal static void DordeRo_Platform_Platform_SetFontsDataBaseFile(string p0){}
 internal static void DordeRo_Platform_Platform_SetLogFilename(string p0){}
 internal static void DordeRo_Platform_Platform_SetNativeTempFileIsAboutToBeCreatedCallback(global::DordeRo.Platform.Platform.TempFileIsAboutToBeCreatedCallback p0){}
 internal static bool DordeRo_Platform_Platform_SetWarningLevel(int p0)=>default(bool);
 internal static void DordeRo_Platform_Platform_SupportPlatformIndependentPaths(bool p0){}
 internal static void DordeRo_Platform_Platform_Terminate(){}
 internal static void DordeRo_Platform_Platform_WriteToLog(string p0){}
-internal static int DordeRo_Plumbing_Document_Close(HandleRef p0)=>default(int);
-internal static void DordeRo_Plumbing_Document_Create(HandleRef p0){}
 internal static bool DordeRo_Plumbing_Document_Dirty_get(HandleRef p0)=>S.G<bool>(p0,"Dirty");
 internal static void DordeRo_Plumbing_Document_Dirty_set(HandleRef p0,bool p1)=>S.Set(p0,"Dirty",p1);
 internal static IntPtr DordeRo_Plumbing_Document_GetCatalog(HandleRef p0)=>S.G<IntPtr>(p0,"Catalog","ICatalog");
@@ -160,22 +146,10 @@ internal static string DordeRo_Plumbing_Document_GetPath(HandleRef p0)=>S.G<stri
 internal static bool DordeRo_Plumbing_Document_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static bool DordeRo_Plumbing_Document_IsLoaded_get(HandleRef p0)=>S.G<bool>(p0,"IsLoaded");
 internal static void DordeRo_Plumbing_Document_OnMemorySizeChanged(HandleRef p0){}
-internal static void DordeRo_Plumbing_Document_Open__SWIG_0(HandleRef p0){}
-internal static void DordeRo_Plumbing_Document_Open__SWIG_1(HandleRef p0,string p1){}
 internal static int DordeRo_Plumbing_Document_OverwriteMode_get(HandleRef p0)=>S.G<int>(p0,"OverwriteMode");
 internal static void DordeRo_Plumbing_Document_OverwriteMode_set(HandleRef p0,int p1)=>S.Set(p0,"OverwriteMode",p1);
 internal static bool DordeRo_Plumbing_Document_RequiresOptimization_get(HandleRef p0)=>S.G<bool>(p0,"RequiresOptimization");
 internal static void DordeRo_Plumbing_Document_RequiresOptimization_set(HandleRef p0,bool p1)=>S.Set(p0,"RequiresOptimization",p1);
-internal static void DordeRo_Plumbing_Document_Save__SWIG_0(HandleRef p0){}
-internal static void DordeRo_Plumbing_Document_Save__SWIG_1(HandleRef p0,int p1){}
-internal static void DordeRo_Plumbing_Document_Save__SWIG_2(HandleRef p0,int p1,bool p2){}
-internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_1(HandleRef p0,string p1,int p2){}
-internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_2(HandleRef p0,string p1,int p2,bool p3){}
-internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_0(HandleRef p0){}
-internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_1(HandleRef p0,int p1){}
-internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_1(HandleRef p0,string p1,int p2){}
 internal static void DordeRo_Plumbing_Document_SetPath(HandleRef p0,string p1)=>S.Set(p0,"Path",p1);
 internal static void DordeRo_Plumbing_Document_SetTemporaryPath(HandleRef p0,string p1)=>S.Set(p0,"TemporaryPath",p1);
 internal static int DordeRo_Plumbing_ICatalog_GetCurrentPage(HandleRef p0)=>S.G<int>(p0,"CurrentPage");

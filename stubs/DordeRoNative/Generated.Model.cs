@@ -509,8 +509,6 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageSource_GetImagePages(Han
 internal static int DordeRo_Model_Pdf_Pages_ImagePageSource_RepairIssue_get(HandleRef p0)=>S.G<int>(p0,"RepairIssue");
 internal static void DordeRo_Model_Pdf_Pages_ImagePageSource_RepairIssue_set(HandleRef p0,int p1)=>S.Set(p0,"RepairIssue",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageSource_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_Clone(HandleRef p0)=>S.New("IPageHolder");
-internal static int DordeRo_Model_Pdf_Pages_IPageHolder_CurrentIndex_get(HandleRef p0)=>S.G<int>(p0,"CurrentIndex");
 internal static void DordeRo_Model_Pdf_Pages_IPageHolder_GenerateThumbnail(HandleRef p0){}
 internal static int DordeRo_Model_Pdf_Pages_IPageHolder_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_GetModel(HandleRef p0)=>S.G<IntPtr>(p0,"Model","PagesModelBase");
@@ -614,9 +612,6 @@ internal static void DordeRo_Model_Pdf_Pages_OfferPasswordEventArgs_SetPassword(
 internal static void DordeRo_Model_Pdf_Pages_OfferPasswordEventArgs_SetPasswordWasEntered(HandleRef p0,bool p1)=>S.Set(p0,"PasswordWasEntered",p1);
 internal static void DordeRo_Model_Pdf_Pages_OfferPasswordEventArgs_SetPath(HandleRef p0,string p1)=>S.Set(p0,"Path",p1);
 internal static void DordeRo_Model_Pdf_Pages_OfferPasswordEventArgs_SetPrompt(HandleRef p0,string p1)=>S.Set(p0,"Prompt",p1);
-internal static bool DordeRo_Model_Pdf_Pages_Operation_Execute__SWIG_0(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operation_Execute__SWIG_1(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operation_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operation_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operation_GetModel(HandleRef p0)=>S.G<IntPtr>(p0,"Model","PagesModelBase");
 internal static int DordeRo_Model_Pdf_Pages_Operation_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
@@ -626,8 +621,6 @@ internal static int DordeRo_Model_Pdf_Pages_Operation_GetObjectType(HandleRef p0
 internal static bool DordeRo_Model_Pdf_Pages_Operation_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Model_Pdf_Pages_Operation_OnMemorySizeChanged(HandleRef p0){}
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_AddComment_DynamicCast(HandleRef p0)=>S.Cast(p0,"AddComment");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_AddComment_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_AddComment_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_AddComment_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_AddComment_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_AddComment_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -640,21 +633,14 @@ internal static string DordeRo_Model_Pdf_Pages_Operations_AddCommentParameter_Ge
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_AddCommentParameter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Model_Pdf_Pages_Operations_AddCommentParameter_Type_get(HandleRef p0)=>S.G<int>(p0,"Type");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Copy_DynamicCast(HandleRef p0)=>S.Cast(p0,"Copy");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Copy_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Copy_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Copy_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Copy_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Copy_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Delete_DynamicCast(HandleRef p0)=>S.Cast(p0,"Delete");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Delete_Execute__SWIG_0(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Delete_Execute__SWIG_1(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Delete_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Delete_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Delete_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Delete_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_DeleteComment_DynamicCast(HandleRef p0)=>S.Cast(p0,"DeleteComment");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_DeleteComment_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_DeleteComment_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_DeleteComment_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_DeleteComment_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_DeleteComment_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -662,8 +648,6 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_DeleteCommentParameter
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_DeleteCommentParameter_GetDeletedComment(HandleRef p0)=>S.G<IntPtr>(p0,"DeletedComment","Comment");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_DeleteCommentParameter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Insert_DynamicCast(HandleRef p0)=>S.Cast(p0,"Insert");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Insert_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Insert_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Insert_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Insert_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Insert_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -672,8 +656,6 @@ internal static int DordeRo_Model_Pdf_Pages_Operations_InsertParameter_Position_
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_InsertParameter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_IntParameter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_ModifyComment_DynamicCast(HandleRef p0)=>S.Cast(p0,"ModifyComment");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_ModifyComment_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_ModifyComment_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_ModifyComment_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_ModifyComment_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_ModifyComment_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -685,31 +667,21 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter
 internal static string DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter_GetTitle(HandleRef p0)=>S.G<string>(p0,"Title");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Move_DynamicCast(HandleRef p0)=>S.Cast(p0,"Move");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Move_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Move_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Move_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Move_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Move_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Redo_DynamicCast(HandleRef p0)=>S.Cast(p0,"Redo");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Redo_Execute(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Redo_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Redo_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Redo_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Redo_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Model_Pdf_Pages_Operations_Redo_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Rotate_DynamicCast(HandleRef p0)=>S.Cast(p0,"Rotate");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Rotate_Execute(HandleRef p0,HandleRef p1)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Rotate_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Rotate_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Rotate_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Rotate_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Undo_DynamicCast(HandleRef p0)=>S.Cast(p0,"Undo");
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Undo_Execute(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_Operations_Undo_GetEnabled(HandleRef p0)=>S.G<bool>(p0,"Enabled");
 internal static int DordeRo_Model_Pdf_Pages_Operations_Undo_GetModelOperation(HandleRef p0)=>S.G<int>(p0,"ModelOperation");
 internal static string DordeRo_Model_Pdf_Pages_Operations_Undo_GetName(HandleRef p0)=>S.G<string>(p0,"Name");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Operations_Undo_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Model_Pdf_Pages_Operations_Undo_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesChangedEventArgs_GetCustomData(HandleRef p0)=>S.G<IntPtr>(p0,"CustomData");
 internal static int DordeRo_Model_Pdf_Pages_PagesChangedEventArgs_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesChangedEventArgs_GetOperation(HandleRef p0)=>S.G<IntPtr>(p0,"Operation","Operation");
@@ -728,19 +700,12 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_PageSelectionsCollection_getitem(
 internal static int DordeRo_Model_Pdf_Pages_PageSelectionsCollection_size(HandleRef p0)=>S.Count(p0);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_CalcMemorySizeSwigExplicitPagesModelBase(HandleRef p0)=>default(int);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_CanRedo(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_CanUndo(HandleRef p0)=>default(bool);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_ClaimedValidationMode_get(HandleRef p0)=>S.G<int>(p0,"ClaimedValidationMode");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ClaimedValidationMode_set(HandleRef p0,int p1)=>S.Set(p0,"ClaimedValidationMode",p1);
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Clear(HandleRef p0){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Close(HandleRef p0){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_CloseSwigExplicitPagesModelBase(HandleRef p0){}
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateImageDocument(HandleRef p0,HandleRef p1)=>S.New("PdfDocument");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateImageDocumentSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1)=>S.New("PdfDocument");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateOwnerSource(HandleRef p0,string p1,string p2)=>S.New("IPageSource");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateSource__SWIG_0(HandleRef p0,string p1)=>S.New("IPageSource");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateSource__SWIG_1(HandleRef p0,string p1,int p2,string p3)=>S.New("IPageSource");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateSource__SWIG_2(HandleRef p0,string p1,string p2,int p3,string p4)=>S.New("IPageSource");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_CurrentPage_get(HandleRef p0)=>S.G<int>(p0,"CurrentPage");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_CurrentPage_set(HandleRef p0,int p1)=>S.Set(p0,"CurrentPage",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_director_connect(HandleRef p0,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_0 p1,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_1 p2,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_2 p3,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_3 p4,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_4 p5,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_5 p6,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_6 p7,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_7 p8,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_8 p9,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_9 p10,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_10 p11,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_11 p12,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_12 p13,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_13 p14,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_14 p15,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_15 p16,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_16 p17,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_17 p18,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_18 p19,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_19 p20)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11,p12,p13,p14,p15,p16,p17,p18,p19,p20);
@@ -748,8 +713,6 @@ internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_ge
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_set(HandleRef p0,bool p1)=>S.Set(p0,"EmptyModelAllowed",p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EnterOwnerAuthenticationMode(HandleRef p0)=>default(bool);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_FindPageIndex(HandleRef p0,int p1)=>default(int);
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_FindVisiblePage(HandleRef p0,int p1)=>S.New("IPageHolder");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetAllPages(HandleRef p0)=>S.G<IntPtr>(p0,"AllPages","IPageHoldersCollection");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetDescription(HandleRef p0)=>S.G<IntPtr>(p0,"Description","Description");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetFonts(HandleRef p0)=>S.G<IntPtr>(p0,"Fonts","PdfFontsCollection");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetInitialView(HandleRef p0)=>S.G<IntPtr>(p0,"InitialView","InitialView");
@@ -757,16 +720,12 @@ internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetInstance()=>defaul
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetNamedDestinations(HandleRef p0)=>S.G<IntPtr>(p0,"NamedDestinations","PdfNamedDestinationsCollection");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
-internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetNextTargetID(HandleRef p0)=>S.G<int>(p0,"NextTargetID");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetOperation(HandleRef p0,int p1)=>S.New("Operation");
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetOriginalPath(HandleRef p0)=>S.G<string>(p0,"OriginalPath");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetPageHolder(HandleRef p0,int p1)=>S.New("IPageHolder");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetPageRectangle(HandleRef p0,int p1,int p2,double p3)=>S.New("RectangleF");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetPageSelections(HandleRef p0)=>S.G<IntPtr>(p0,"PageSelections","PageSelectionsCollection");
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetPopupTitle(HandleRef p0)=>S.G<string>(p0,"PopupTitle");
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetProducer(HandleRef p0)=>S.G<string>(p0,"Producer");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetReadOnlyInfo(HandleRef p0)=>S.G<IntPtr>(p0,"ReadOnlyInfo","ReadOnlyInfo");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetRedoStack(HandleRef p0)=>S.G<IntPtr>(p0,"RedoStack","TransactionCollection");
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetResourceString(HandleRef p0,string p1)=>default(string);
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetResourceStringSwigExplicitPagesModelBase(HandleRef p0,string p1)=>default(string);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSelectedPageRange(HandleRef p0)=>S.G<IntPtr>(p0,"SelectedPageRange","PageRange");
@@ -775,20 +734,11 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSinglePDFSource
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSources(HandleRef p0)=>S.G<IntPtr>(p0,"Sources","IPageSourcesCollection");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetThumbnailDpi(HandleRef p0)=>S.G<int>(p0,"ThumbnailDpi");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetThumbnailDpiSwigExplicitPagesModelBase(HandleRef p0)=>S.G<int>(p0,"ThumbnailDpi");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetUndoStack(HandleRef p0)=>S.G<IntPtr>(p0,"UndoStack","TransactionCollection");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetVisiblePages(HandleRef p0)=>S.G<IntPtr>(p0,"VisiblePages","IPageHoldersCollection");
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasSelectedScannedPages(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasVisibleNewScannedPages(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasVisibleScannedPages(HandleRef p0)=>default(bool);
-internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_IndexToTargetID(HandleRef p0,int p1)=>default(int);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Initialize(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InitializeSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InsertRange__SWIG_0(HandleRef p0,int p1,HandleRef p2){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InsertRange__SWIG_1(HandleRef p0,int p1,HandleRef p2){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InsertRange__SWIG_2(HandleRef p0,int p1,HandleRef p2,bool p3){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InsertRangeSwigExplicitPagesModelBase__SWIG_0(HandleRef p0,int p1,HandleRef p2){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InsertRangeSwigExplicitPagesModelBase__SWIG_1(HandleRef p0,int p1,HandleRef p2){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InsertRangeSwigExplicitPagesModelBase__SWIG_2(HandleRef p0,int p1,HandleRef p2,bool p3){}
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsSecurityEditable(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsSinglePDFSource_get(HandleRef p0)=>S.G<bool>(p0,"IsSinglePDFSource");
@@ -796,7 +746,6 @@ internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsUntitled_get(Handl
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_IsUntitled_set(HandleRef p0,bool p1)=>S.Set(p0,"IsUntitled",p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_Modified_get(HandleRef p0)=>S.G<bool>(p0,"Modified");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ModifySecurity(HandleRef p0,int p1,int p2,string p3,string p4,string p5){}
-internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_NormalizeRotation(int p0)=>default(int);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnMemorySizeChanged(HandleRef p0){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnModelChanged(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnModelChangedSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}
@@ -812,26 +761,14 @@ internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnSaveProgress(Handl
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnSaveProgressSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnThumbnailChanged(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnThumbnailChangedSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OpenPDF__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OpenPDF__SWIG_1(HandleRef p0,string p1,string p2){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OpenPDF__SWIG_2(HandleRef p0,string p1,int p2,int p3,string p4){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OpenPDFSwigExplicitPagesModelBase__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OpenPDFSwigExplicitPagesModelBase__SWIG_1(HandleRef p0,string p1,string p2){}
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OpenPDFSwigExplicitPagesModelBase__SWIG_2(HandleRef p0,string p1,int p2,int p3,string p4){}
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_OwnerHandle_get(HandleRef p0)=>S.G<IntPtr>(p0,"OwnerHandle");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OwnerHandle_set(HandleRef p0,IntPtr p1)=>S.Set(p0,"OwnerHandle",p1);
-internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_PageCount_get(HandleRef p0)=>S.G<int>(p0,"PageCount");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_ProgressFraction_get(HandleRef p0)=>S.G<int>(p0,"ProgressFraction");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ProgressFraction_set(HandleRef p0,int p1)=>S.Set(p0,"ProgressFraction",p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_ReadOnly_get(HandleRef p0)=>S.G<bool>(p0,"ReadOnly");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ReadOnly_set(HandleRef p0,bool p1)=>S.Set(p0,"ReadOnly",p1);
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Redo(HandleRef p0){}
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_RepairIssue_get(HandleRef p0)=>S.G<int>(p0,"RepairIssue");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_RepairIssue_set(HandleRef p0,int p1)=>S.Set(p0,"RepairIssue",p1);
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Save__SWIG_0(HandleRef p0,string p1){}
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_Save__SWIG_1(HandleRef p0,string p1,bool p2)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_Save__SWIG_2(HandleRef p0,string p1,bool p2,bool p3)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_Save__SWIG_3(HandleRef p0,string p1,bool p2,bool p3,bool p4)=>default(bool);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetCustomData(HandleRef p0,IntPtr p1)=>S.Set(p0,"CustomData",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetDescription(HandleRef p0,HandleRef p1)=>S.Set(p0,"Description",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetInitialView(HandleRef p0,HandleRef p1)=>S.Set(p0,"InitialView",p1);
@@ -840,11 +777,8 @@ internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetOriginalPath(Hand
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetPageSelections(HandleRef p0,HandleRef p1)=>S.Set(p0,"PageSelections",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetPopupTitle(HandleRef p0,string p1)=>S.Set(p0,"PopupTitle",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetProducer(HandleRef p0,string p1)=>S.Set(p0,"Producer",p1);
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetSelection(HandleRef p0,HandleRef p1)=>S.Set(p0,"Selection",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetThumbnailDpi(HandleRef p0,int p1)=>S.Set(p0,"ThumbnailDpi",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_SetThumbnailDpiSwigExplicitPagesModelBase(HandleRef p0,int p1)=>S.Set(p0,"ThumbnailDpi",p1);
-internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_TargetIDtoIndex(HandleRef p0,int p1)=>default(int);
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Undo(HandleRef p0){}
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_UndoDisabled_get(HandleRef p0)=>S.G<bool>(p0,"UndoDisabled");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_UndoDisabled_set(HandleRef p0,bool p1)=>S.Set(p0,"UndoDisabled",p1);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ValidateIndices(HandleRef p0,HandleRef p1){}
@@ -859,24 +793,14 @@ internal static string DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_GetPassw
 internal static bool DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_OnMemorySizeChanged(HandleRef p0){}
 internal static void DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_SetPassword(HandleRef p0,string p1)=>S.Set(p0,"Password",p1);
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddHighlightComment(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.New("Comment");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddStrikeOutComment(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.New("Comment");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddTextComment__SWIG_0(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.New("Comment");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddTextComment__SWIG_1(HandleRef p0,HandleRef p1,string p2,string p3)=>S.New("Comment");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddUnderlineComment(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.New("Comment");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_Clone(HandleRef p0)=>S.New("IPageHolder");
-internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_CommentCount_get(HandleRef p0)=>S.G<int>(p0,"CommentCount");
-internal static bool DordeRo_Model_Pdf_Pages_PdfPageHolder_DeleteComment(HandleRef p0,HandleRef p1)=>default(bool);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfPageHolder");
 internal static void DordeRo_Model_Pdf_Pages_PdfPageHolder_GenerateThumbnail(HandleRef p0){}
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetComment(HandleRef p0,int p1)=>S.New("Comment");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetLink(HandleRef p0,int p1)=>S.New("Link");
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_GetOriginalIndex(HandleRef p0)=>S.G<int>(p0,"OriginalIndex");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetPdfVisibleBox(HandleRef p0)=>S.G<IntPtr>(p0,"PdfVisibleBox","RectangleF");
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_GetRotation(HandleRef p0)=>S.G<int>(p0,"Rotation");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetSource(HandleRef p0)=>S.G<IntPtr>(p0,"Source","PdfPageSource");
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_LinkCount_get(HandleRef p0)=>S.G<int>(p0,"LinkCount");
-internal static bool DordeRo_Model_Pdf_Pages_PdfPageHolder_ModifyComment(HandleRef p0,HandleRef p1,HandleRef p2,HandleRef p3,string p4,string p5)=>default(bool);
 internal static void DordeRo_Model_Pdf_Pages_PdfPageHolder_SetRotation(HandleRef p0,int p1)=>S.Set(p0,"Rotation",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static void DordeRo_Model_Pdf_Pages_PdfPageHoldersCollection_Add(HandleRef p0,HandleRef p1)=>S.Add(p0,p1);
@@ -1804,16 +1728,6 @@ internal static IntPtr new_DordeRo_Model_Pdf_Pages_ModelChangedEventArgs__SWIG_1
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_ModelChangedEventArgs__SWIG_2(int p0,IntPtr p1)=>S.New("ModelChangedEventArgs");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_OfferPasswordEventArgs__SWIG_0()=>S.New("OfferPasswordEventArgs");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_OfferPasswordEventArgs__SWIG_1(IntPtr p0)=>S.New("OfferPasswordEventArgs");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_AddCommentParameter__SWIG_0(HandleRef p0,int p1,HandleRef p2,HandleRef p3,string p4,string p5)=>S.New("AddCommentParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_AddCommentParameter__SWIG_1(HandleRef p0,string p1,string p2)=>S.New("AddCommentParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_DeleteCommentParameter(HandleRef p0)=>S.New("DeleteCommentParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_InsertParameter__SWIG_0(int p0,HandleRef p1)=>S.New("InsertParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_InsertParameter__SWIG_1(int p0,HandleRef p1)=>S.New("InsertParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_IntParameter(int p0)=>S.New("IntParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter__SWIG_0(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.New("ModifyCommentParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter__SWIG_1(HandleRef p0,HandleRef p1)=>S.New("ModifyCommentParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter__SWIG_2(HandleRef p0,HandleRef p1)=>S.New("ModifyCommentParameter");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_ModifyCommentParameter__SWIG_3(HandleRef p0,string p1,string p2)=>S.New("ModifyCommentParameter");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PagesChangedEventArgs__SWIG_0()=>S.New("PagesChangedEventArgs");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PagesChangedEventArgs__SWIG_1(HandleRef p0,IntPtr p1)=>S.New("PagesChangedEventArgs");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PageSelection(HandleRef p0,HandleRef p1)=>S.New("PageSelection");

@@ -85,7 +85,6 @@ internal static void delete_DordeRo_Pdf_Transformers_TransformationResult(Handle
 internal static void delete_DordeRo_Pdf_ViewerPreferences(HandleRef p0)=>S.Del(p0);
 internal static IntPtr DordeRo_Pdf_Catalog_Create(HandleRef p0)=>S.New("ICatalog");
 internal static IntPtr DordeRo_Pdf_Catalog_DynamicCast(HandleRef p0)=>S.Cast(p0,"Catalog");
-internal static void DordeRo_Pdf_Catalog_Emit(HandleRef p0,IntPtr p1){}
 internal static int DordeRo_Pdf_Catalog_GetCurrentPage(HandleRef p0)=>S.G<int>(p0,"CurrentPage");
 internal static IntPtr DordeRo_Pdf_Catalog_GetDests(HandleRef p0)=>S.G<IntPtr>(p0,"Dests","PdfDictionary");
 internal static IntPtr DordeRo_Pdf_Catalog_GetNames(HandleRef p0)=>S.G<IntPtr>(p0,"Names","PdfDictionary");
@@ -96,7 +95,6 @@ internal static IntPtr DordeRo_Pdf_Catalog_GetPages(HandleRef p0)=>S.G<IntPtr>(p
 internal static string DordeRo_Pdf_Catalog_GetType(HandleRef p0)=>S.G<string>(p0,"Type");
 internal static string DordeRo_Pdf_Catalog_GetVersion(HandleRef p0)=>S.G<string>(p0,"Version");
 internal static IntPtr DordeRo_Pdf_Catalog_GetViewerPreferences__SWIG_0(HandleRef p0)=>S.G<IntPtr>(p0,"ViewerPreferences","ViewerPreferences");
-internal static IntPtr DordeRo_Pdf_Catalog_GetViewerPreferences__SWIG_1(HandleRef p0,bool p1)=>S.New("ViewerPreferences");
 internal static bool DordeRo_Pdf_Catalog_IsTagged_get(HandleRef p0)=>S.G<bool>(p0,"IsTagged");
 internal static int DordeRo_Pdf_Catalog_PageLayout_get(HandleRef p0)=>S.G<int>(p0,"PageLayout");
 internal static void DordeRo_Pdf_Catalog_PageLayout_set(HandleRef p0,int p1)=>S.Set(p0,"PageLayout",p1);
@@ -106,15 +104,11 @@ internal static void DordeRo_Pdf_Catalog_RemoveViewerPreferences(HandleRef p0){}
 internal static void DordeRo_Pdf_Catalog_SetCurrentPage(HandleRef p0,int p1)=>S.Set(p0,"CurrentPage",p1);
 internal static void DordeRo_Pdf_Catalog_SetOpenAction(HandleRef p0,HandleRef p1)=>S.Set(p0,"OpenAction",p1);
 internal static IntPtr DordeRo_Pdf_Catalog_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static IntPtr DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfDocument(HandleRef p0,HandleRef p1)=>S.New("PdfDocument");
-internal static string DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfFile__SWIG_0(HandleRef p0,HandleRef p1)=>default(string);
-internal static bool DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfFile__SWIG_1(HandleRef p0,HandleRef p1,string p2)=>default(bool);
 internal static int DordeRo_Pdf_Creators_PdfCreatorFromImages_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Pdf_Creators_PdfCreatorFromImages_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static bool DordeRo_Pdf_Creators_PdfCreatorFromImages_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Pdf_Creators_PdfCreatorFromImages_OnMemorySizeChanged(HandleRef p0){}
 internal static IntPtr DordeRo_Pdf_Info_Create(HandleRef p0)=>S.New("Info");
-internal static void DordeRo_Pdf_Info_Emit(HandleRef p0,IntPtr p1){}
 internal static string DordeRo_Pdf_Info_GetAuthor(HandleRef p0)=>S.G<string>(p0,"Author");
 internal static IntPtr DordeRo_Pdf_Info_GetCreationDate(HandleRef p0)=>S.G<IntPtr>(p0,"CreationDate","PdfDate");
 internal static string DordeRo_Pdf_Info_GetCreator(HandleRef p0)=>S.G<string>(p0,"Creator");
@@ -146,17 +140,10 @@ internal static bool DordeRo_Pdf_OptionalContentProperties_IsEqual(HandleRef p0,
 internal static void DordeRo_Pdf_OptionalContentProperties_OnMemorySizeChanged(HandleRef p0){}
 internal static IntPtr DordeRo_Pdf_PdfCertificateSecurityHandler_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfCertificateSecurityHandler");
 internal static IntPtr DordeRo_Pdf_PdfCertificateSecurityHandler_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static int DordeRo_Pdf_PdfDocument_AddTextWatermark(HandleRef p0,string p1,string p2,bool p3,float p4,bool p5,int p6,bool p7,float p8,int p9,int p10,int p11)=>default(int);
-internal static void DordeRo_Pdf_PdfDocument_Append(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Pdf_PdfDocument_AuthenticationMode_get(HandleRef p0)=>S.G<int>(p0,"AuthenticationMode");
-internal static bool DordeRo_Pdf_PdfDocument_CheckOwnerPassword(HandleRef p0,string p1)=>default(bool);
-internal static bool DordeRo_Pdf_PdfDocument_CheckUserPassword(HandleRef p0,string p1)=>default(bool);
-internal static int DordeRo_Pdf_PdfDocument_Close(HandleRef p0)=>default(int);
 internal static void DordeRo_Pdf_PdfDocument_DecodeAllStreams(HandleRef p0){}
 internal static IntPtr DordeRo_Pdf_PdfDocument_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfDocument");
-internal static void DordeRo_Pdf_PdfDocument_Emit(HandleRef p0,IntPtr p1){}
 internal static int DordeRo_Pdf_PdfDocument_EncryptionAlgorithm_get(HandleRef p0)=>S.G<int>(p0,"EncryptionAlgorithm");
-internal static int DordeRo_Pdf_PdfDocument_EnterOwnerAuthenticationMode(HandleRef p0,string p1)=>default(int);
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetCatalog(HandleRef p0)=>S.G<IntPtr>(p0,"Catalog","ICatalog");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetCatalogDictionary(HandleRef p0)=>S.G<IntPtr>(p0,"CatalogDictionary","PdfDictionary");
 internal static string DordeRo_Pdf_PdfDocument_GetExtension(HandleRef p0)=>S.G<string>(p0,"Extension");
@@ -166,26 +153,16 @@ internal static IntPtr DordeRo_Pdf_PdfDocument_GetIDArray(HandleRef p0)=>S.G<Int
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetInfo(HandleRef p0)=>S.G<IntPtr>(p0,"Info","Info");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetInfoDictionary(HandleRef p0)=>S.G<IntPtr>(p0,"InfoDictionary","PdfDictionary");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetPages__SWIG_0(HandleRef p0)=>S.G<IntPtr>(p0,"Pages","PdfPagesCollection");
-internal static IntPtr DordeRo_Pdf_PdfDocument_GetPages__SWIG_1(HandleRef p0,int p1,int p2)=>S.New("PdfPagesCollection");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetRoot(HandleRef p0)=>S.G<IntPtr>(p0,"Root","PdfDictionary");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetTrailer(HandleRef p0)=>S.G<IntPtr>(p0,"Trailer","PdfDictionary");
 internal static string DordeRo_Pdf_PdfDocument_GetVersion(HandleRef p0)=>S.G<string>(p0,"Version");
 internal static string DordeRo_Pdf_PdfDocument_InquireUserPasswordByOwnerPassword(HandleRef p0,string p1)=>default(string);
 internal static bool DordeRo_Pdf_PdfDocument_IsLinearized_get(HandleRef p0)=>S.G<bool>(p0,"IsLinearized");
 internal static bool DordeRo_Pdf_PdfDocument_IsModified_get(HandleRef p0)=>S.G<bool>(p0,"IsModified");
-internal static bool DordeRo_Pdf_PdfDocument_IsPdfLoaded(HandleRef p0)=>default(bool);
 internal static IntPtr DordeRo_Pdf_PdfDocument_NativeDataBase(HandleRef p0)=>default(IntPtr);
 internal static int DordeRo_Pdf_PdfDocument_PageCount_get(HandleRef p0)=>S.G<int>(p0,"PageCount");
 internal static int DordeRo_Pdf_PdfDocument_Permissions_get(HandleRef p0)=>S.G<int>(p0,"Permissions");
-internal static int DordeRo_Pdf_PdfDocument_RecognizeDocument(HandleRef p0,string p1,int p2,int p3,bool p4,int p5)=>default(int);
 internal static void DordeRo_Pdf_PdfDocument_RemoveStructTreeRoot(HandleRef p0){}
-internal static void DordeRo_Pdf_PdfDocument_Save(HandleRef p0,int p1,HandleRef p2){}
-internal static void DordeRo_Pdf_PdfDocument_SaveAsProtected__SWIG_0(HandleRef p0,string p1,HandleRef p2,int p3,bool p4){}
-internal static void DordeRo_Pdf_PdfDocument_SaveAsProtected__SWIG_1(HandleRef p0,string p1,HandleRef p2,int p3){}
-internal static void DordeRo_Pdf_PdfDocument_SaveAsProtected__SWIG_2(HandleRef p0,string p1,HandleRef p2){}
-internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_0(HandleRef p0,HandleRef p1,int p2,bool p3){}
-internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_1(HandleRef p0,HandleRef p1,int p2){}
-internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_2(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Pdf_PdfDocument_SetOutputID(HandleRef p0,HandleRef p1,HandleRef p2){}
 internal static IntPtr DordeRo_Pdf_PdfDocument_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static void DordeRo_Pdf_PdfDocumentsCollection_Add(HandleRef p0,HandleRef p1)=>S.Add(p0,p1);
@@ -229,7 +206,6 @@ internal static bool DordeRo_Pdf_PdfSecurityHandler_IsOwner_get(HandleRef p0)=>S
 internal static void DordeRo_Pdf_PdfSecurityHandler_OnMemorySizeChanged(HandleRef p0){}
 internal static int DordeRo_Pdf_PdfSecurityHandler_Permissions_get(HandleRef p0)=>S.G<int>(p0,"Permissions");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfAction");
-internal static void DordeRo_Pdf_Plumbing_PdfAction_Emit(HandleRef p0,IntPtr p1){}
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_GetD(HandleRef p0)=>S.G<IntPtr>(p0,"D","PdfItem");
 internal static string DordeRo_Pdf_Plumbing_PdfAction_GetS(HandleRef p0)=>S.G<string>(p0,"S");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -240,13 +216,7 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfAnnot_GetParentAnnotationObj(Hand
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAnnot_GetRect(HandleRef p0)=>S.G<IntPtr>(p0,"Rect","RectangleF");
 internal static string DordeRo_Pdf_Plumbing_PdfAnnot_GetSubtype(HandleRef p0)=>S.G<string>(p0,"Subtype");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static int DordeRo_Pdf_Plumbing_PdfArray_Add__SWIG_0(HandleRef p0,HandleRef p1)=>default(int);
-internal static void DordeRo_Pdf_Plumbing_PdfArray_Add__SWIG_1(HandleRef p0,HandleRef p1,int p2){}
-internal static void DordeRo_Pdf_Plumbing_PdfArray_Clear(HandleRef p0){}
-internal static int DordeRo_Pdf_Plumbing_PdfArray_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfArray_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfArray");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfArray_Get(HandleRef p0,int p1)=>S.New("PdfItem");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfArray_GetPdfArrayItemsCollection(HandleRef p0)=>S.G<IntPtr>(p0,"PdfArrayItemsCollection","PdfArrayItemsCollection");
 internal static bool DordeRo_Pdf_Plumbing_PdfArray_IsFixedSize(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Pdf_Plumbing_PdfArray_IsReadOnly(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Pdf_Plumbing_PdfArray_IsSynchronized(HandleRef p0)=>default(bool);
@@ -276,7 +246,6 @@ internal static void DordeRo_Pdf_Plumbing_PdfArrayItemsCollection_SetRange(Handl
 internal static uint DordeRo_Pdf_Plumbing_PdfArrayItemsCollection_size(HandleRef p0)=>(uint)S.Count(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfBoolean_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfBoolean");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfBoolean_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfBoolean_ToString(HandleRef p0)=>default(string);
 internal static bool DordeRo_Pdf_Plumbing_PdfBoolean_Value_get(HandleRef p0)=>S.G<bool>(p0,"Value");
 internal static void DordeRo_Pdf_Plumbing_PdfBoolean_Value_set(HandleRef p0,bool p1)=>S.Set(p0,"Value",p1);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfCaretAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfCaretAnnot");
@@ -303,14 +272,8 @@ internal static void DordeRo_Pdf_Plumbing_PdfDictionary_AddPdfType(HandleRef p0,
 internal static void DordeRo_Pdf_Plumbing_PdfDictionary_Clear(HandleRef p0)=>S.Clear(p0);
 internal static bool DordeRo_Pdf_Plumbing_PdfDictionary_ClearMetadata(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Pdf_Plumbing_PdfDictionary_ContainsKey(HandleRef p0,string p1)=>S.MHas(p0,p1);
-internal static int DordeRo_Pdf_Plumbing_PdfDictionary_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfDictionary");
-internal static string DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryKey(HandleRef p0,int p1)=>default(string);
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryValue(HandleRef p0,string p1)=>S.New("PdfItem");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryValueByIndex(HandleRef p0,int p1)=>S.New("PdfItem");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_GetPdfDictionaryItemsCollection(HandleRef p0)=>S.G<IntPtr>(p0,"PdfDictionaryItemsCollection","PdfDictionaryItemsCollection");
 internal static string DordeRo_Pdf_Plumbing_PdfDictionary_GetType(HandleRef p0)=>S.G<string>(p0,"Type");
-internal static void DordeRo_Pdf_Plumbing_PdfDictionary_SetDictionaryValue(HandleRef p0,string p1,HandleRef p2){}
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static string DordeRo_Pdf_Plumbing_PdfDictionary_ToString(HandleRef p0)=>default(string);
 internal static void DordeRo_Pdf_Plumbing_PdfDictionaryItemsCollection_Add(HandleRef p0,string p1,HandleRef p2)=>S.MAdd(p0,p1,p2);
@@ -367,7 +330,6 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfHighlightAnnot_DynamicCast(Handle
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfHighlightAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfInkAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfInkAnnot");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfInkAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Pdf_Plumbing_PdfItem_Emit(HandleRef p0,IntPtr p1){}
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetHandle(HandleRef p0)=>S.G<IntPtr>(p0,"Handle");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_0(HandleRef p0)=>S.G<IntPtr>(p0,"IndirectionItem","PdfItem");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_1(HandleRef p0,string p1)=>S.New("PdfItem");
@@ -398,7 +360,6 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfName_DynamicCast(HandleRef p0)=>S
 internal static string DordeRo_Pdf_Plumbing_PdfName_GetValue(HandleRef p0)=>S.G<string>(p0,"Value");
 internal static void DordeRo_Pdf_Plumbing_PdfName_SetValue(HandleRef p0,string p1)=>S.Set(p0,"Value",p1);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfName_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfName_ToString(HandleRef p0)=>default(string);
 internal static void DordeRo_Pdf_Plumbing_PdfNamedDestinationsCollection_Add(HandleRef p0,string p1,HandleRef p2)=>S.MAdd(p0,p1,p2);
 internal static void DordeRo_Pdf_Plumbing_PdfNamedDestinationsCollection_Clear(HandleRef p0)=>S.Clear(p0);
 internal static bool DordeRo_Pdf_Plumbing_PdfNamedDestinationsCollection_ContainsKey(HandleRef p0,string p1)=>S.MHas(p0,p1);
@@ -412,10 +373,8 @@ internal static void DordeRo_Pdf_Plumbing_PdfNamedDestinationsCollection_setitem
 internal static uint DordeRo_Pdf_Plumbing_PdfNamedDestinationsCollection_size(HandleRef p0)=>(uint)S.MCount(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfNull_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfNull");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfNull_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfNull_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfNumber_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfNumber");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfNumber_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfNumber_ToString(HandleRef p0)=>default(string);
 internal static double DordeRo_Pdf_Plumbing_PdfNumber_Value_get(HandleRef p0)=>S.G<double>(p0,"Value");
 internal static void DordeRo_Pdf_Plumbing_PdfNumber_Value_set(HandleRef p0,double p1)=>S.Set(p0,"Value",p1);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfObject_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfObject");
@@ -425,7 +384,6 @@ internal static int DordeRo_Pdf_Plumbing_PdfObject_ObjectId_get(HandleRef p0)=>S
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfObject_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static string DordeRo_Pdf_Plumbing_PdfObject_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfOutlineItem");
-internal static void DordeRo_Pdf_Plumbing_PdfOutlineItem_Emit(HandleRef p0,IntPtr p1){}
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_GetA(HandleRef p0)=>S.G<IntPtr>(p0,"A","PdfAction");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_GetDest(HandleRef p0)=>S.G<IntPtr>(p0,"Dest","PdfItem");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_GetFirst(HandleRef p0)=>S.G<IntPtr>(p0,"First","PdfOutlineItem");
@@ -441,22 +399,13 @@ internal static string DordeRo_Pdf_Plumbing_PdfOutlineItem_GetTitle(HandleRef p0
 internal static int DordeRo_Pdf_Plumbing_PdfOutlineItem_OpenItems_get(HandleRef p0)=>S.G<int>(p0,"OpenItems");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlines_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfOutlines");
-internal static void DordeRo_Pdf_Plumbing_PdfOutlines_Emit(HandleRef p0,IntPtr p1){}
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlines_GetFirst(HandleRef p0)=>S.G<IntPtr>(p0,"First","PdfOutlineItem");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlines_GetLast(HandleRef p0)=>S.G<IntPtr>(p0,"Last","PdfOutlineItem");
 internal static int DordeRo_Pdf_Plumbing_PdfOutlines_OpenItems_get(HandleRef p0)=>S.G<int>(p0,"OpenItems");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlines_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Pdf_Plumbing_PdfPage_AutoRotate(HandleRef p0)=>default(int);
-internal static int DordeRo_Pdf_Plumbing_PdfPage_BuildLayout(HandleRef p0)=>default(int);
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_CanSelectTextWithRect(HandleRef p0,HandleRef p1)=>default(bool);
 internal static double DordeRo_Pdf_Plumbing_PdfPage_Deskew(HandleRef p0)=>default(double);
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_DrawBitmap__SWIG_0(HandleRef p0,int p1)=>S.New("Bitmap");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_DrawBitmap__SWIG_1(HandleRef p0,int p1,int p2,int p3)=>S.New("Bitmap");
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_DrawToHDC__SWIG_0(HandleRef p0,IntPtr p1)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_DrawToHDC__SWIG_1(HandleRef p0,int p1,IntPtr p2,int p3)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_DrawToHDC__SWIG_2(HandleRef p0,int p1,IntPtr p2,double p3,double p4,double p5,double p6,double p7,double p8,HandleRef p9,int p10)=>default(bool);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfPage");
-internal static void DordeRo_Pdf_Plumbing_PdfPage_Emit(HandleRef p0,IntPtr p1){}
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetAnnots(HandleRef p0)=>S.G<IntPtr>(p0,"Annots","PdfArray");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetArtBox(HandleRef p0)=>S.G<IntPtr>(p0,"ArtBox","PdfRectangle");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetBleedBox(HandleRef p0)=>S.G<IntPtr>(p0,"BleedBox","PdfRectangle");
@@ -465,27 +414,18 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetCropBox(HandleRef p0)=>S.
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetLastModified(HandleRef p0)=>S.G<IntPtr>(p0,"LastModified","PdfDate");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetMediaBox(HandleRef p0)=>S.G<IntPtr>(p0,"MediaBox","PdfRectangle");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetOriginalReference(HandleRef p0)=>S.G<IntPtr>(p0,"OriginalReference","PdfReference");
-internal static int DordeRo_Pdf_Plumbing_PdfPage_GetPageStatistics(HandleRef p0)=>S.G<int>(p0,"PageStatistics");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetParent(HandleRef p0)=>S.G<IntPtr>(p0,"Parent","PdfPages");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetResources(HandleRef p0)=>S.G<IntPtr>(p0,"Resources","PdfDictionary");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetScannedImage(HandleRef p0)=>S.G<IntPtr>(p0,"ScannedImage","Image");
 internal static string DordeRo_Pdf_Plumbing_PdfPage_GetSelectedText(HandleRef p0)=>S.G<string>(p0,"SelectedText");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetTrimBox(HandleRef p0)=>S.G<IntPtr>(p0,"TrimBox","PdfRectangle");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_GetVisibleBox(HandleRef p0)=>S.G<IntPtr>(p0,"VisibleBox","RectangleF");
 internal static bool DordeRo_Pdf_Plumbing_PdfPage_HasInvisibleText_get(HandleRef p0)=>S.G<bool>(p0,"HasInvisibleText");
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_IsScanned_get(HandleRef p0)=>S.G<bool>(p0,"IsScanned");
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_IsVectorText_get(HandleRef p0)=>S.G<bool>(p0,"IsVectorText");
-internal static int DordeRo_Pdf_Plumbing_PdfPage_LoadPage(HandleRef p0)=>default(int);
 internal static int DordeRo_Pdf_Plumbing_PdfPage_ResetLayout(HandleRef p0)=>default(int);
 internal static int DordeRo_Pdf_Plumbing_PdfPage_Rotation_get(HandleRef p0)=>S.G<int>(p0,"Rotation");
 internal static void DordeRo_Pdf_Plumbing_PdfPage_Rotation_set(HandleRef p0,int p1)=>S.Set(p0,"Rotation",p1);
-internal static int DordeRo_Pdf_Plumbing_PdfPage_SearchText(HandleRef p0,string p1,bool p2,bool p3)=>default(int);
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_SelectText(HandleRef p0,HandleRef p1,bool p2)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfPage_SelectTextWithRect(HandleRef p0,HandleRef p1,bool p2)=>default(bool);
 internal static void DordeRo_Pdf_Plumbing_PdfPage_SetAnnots(HandleRef p0,HandleRef p1)=>S.Set(p0,"Annots",p1);
 internal static void DordeRo_Pdf_Plumbing_PdfPage_SetCropBox(HandleRef p0,HandleRef p1)=>S.Set(p0,"CropBox",p1);
 internal static void DordeRo_Pdf_Plumbing_PdfPage_SetMediaBox(HandleRef p0,HandleRef p1)=>S.Set(p0,"MediaBox",p1);
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_SetTextSelection(HandleRef p0,int p1)=>S.New("RectangleF");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfPage_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static double DordeRo_Pdf_Plumbing_PdfPage_UserUnit_get(HandleRef p0)=>S.G<double>(p0,"UserUnit");
 internal static void DordeRo_Pdf_Plumbing_PdfPage_UserUnit_set(HandleRef p0,double p1)=>S.Set(p0,"UserUnit",p1);
@@ -540,11 +480,9 @@ internal static double DordeRo_Pdf_Plumbing_PdfRectangle_Top_get(HandleRef p0)=>
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfReference_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfReference");
 internal static int DordeRo_Pdf_Plumbing_PdfReference_GenerationId_get(HandleRef p0)=>S.G<int>(p0,"GenerationId");
 internal static void DordeRo_Pdf_Plumbing_PdfReference_GenerationId_set(HandleRef p0,int p1)=>S.Set(p0,"GenerationId",p1);
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfReference_GetObject(HandleRef p0)=>S.G<IntPtr>(p0,"Object","PdfObject");
 internal static int DordeRo_Pdf_Plumbing_PdfReference_ObjectId_get(HandleRef p0)=>S.G<int>(p0,"ObjectId");
 internal static void DordeRo_Pdf_Plumbing_PdfReference_ObjectId_set(HandleRef p0,int p1)=>S.Set(p0,"ObjectId",p1);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfReference_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfReference_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfSoundAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfSoundAnnot");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfSoundAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfSquareAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfSquareAnnot");
@@ -568,7 +506,6 @@ internal static string DordeRo_Pdf_Plumbing_PdfString_GetValue(HandleRef p0)=>S.
 internal static void DordeRo_Pdf_Plumbing_PdfString_SetRawValue(HandleRef p0,HandleRef p1)=>S.Set(p0,"RawValue",p1);
 internal static void DordeRo_Pdf_Plumbing_PdfString_SetValue(HandleRef p0,string p1)=>S.Set(p0,"Value",p1);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfString_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfString_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfTextAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfTextAnnot");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfTextAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfUnderlineAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfUnderlineAnnot");
@@ -580,10 +517,7 @@ internal static IntPtr DordeRo_Pdf_Repair_RepairXRef_GetBytes(HandleRef p0)=>S.G
 internal static int DordeRo_Pdf_Repair_RepairXRef_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Pdf_Repair_RepairXRef_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static bool DordeRo_Pdf_Repair_RepairXRef_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
-internal static bool DordeRo_Pdf_Repair_RepairXRef_IsPDF(string p0)=>default(bool);
 internal static void DordeRo_Pdf_Repair_RepairXRef_OnMemorySizeChanged(HandleRef p0){}
-internal static int DordeRo_Pdf_Repair_RepairXRef_Rebuild__SWIG_0(string p0,string p1)=>default(int);
-internal static int DordeRo_Pdf_Repair_RepairXRef_Rebuild__SWIG_1(string p0,string p1,bool p2)=>default(int);
 internal static int DordeRo_Pdf_Repair_RepairXRef_Version_get(HandleRef p0)=>S.G<int>(p0,"Version");
 internal static void DordeRo_Pdf_Repair_RepairXRef_Version_set(HandleRef p0,int p1)=>S.Set(p0,"Version",p1);
 internal static string DordeRo_Pdf_Reports_PdfAProblem_GetClause(HandleRef p0)=>S.G<string>(p0,"Clause");
@@ -598,7 +532,6 @@ internal static bool DordeRo_Pdf_Reports_PdfAProblem_IsEqual(HandleRef p0,Handle
 internal static bool DordeRo_Pdf_Reports_PdfAProblem_Matched_get(HandleRef p0)=>S.G<bool>(p0,"Matched");
 internal static void DordeRo_Pdf_Reports_PdfAProblem_Matched_set(HandleRef p0,bool p1)=>S.Set(p0,"Matched",p1);
 internal static void DordeRo_Pdf_Reports_PdfAProblem_OnMemorySizeChanged(HandleRef p0){}
-internal static string DordeRo_Pdf_Reports_PdfAProblem_ToString(HandleRef p0)=>default(string);
 internal static string DordeRo_Pdf_Reports_PdfAProblemClass_Compare(HandleRef p0,HandleRef p1,bool p2)=>default(string);
 internal static int DordeRo_Pdf_Reports_PdfAProblemClass_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
 internal static int DordeRo_Pdf_Reports_PdfAProblemClass_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
@@ -650,7 +583,6 @@ internal static bool DordeRo_Pdf_Reports_PdfAReport_IsEqual(HandleRef p0,HandleR
 internal static bool DordeRo_Pdf_Reports_PdfAReport_MissingStructTreeRoot_get(HandleRef p0)=>S.G<bool>(p0,"MissingStructTreeRoot");
 internal static int DordeRo_Pdf_Reports_PdfAReport_Mode_get(HandleRef p0)=>S.G<int>(p0,"Mode");
 internal static void DordeRo_Pdf_Reports_PdfAReport_OnMemorySizeChanged(HandleRef p0){}
-internal static void DordeRo_Pdf_Reports_PdfAReport_Save(HandleRef p0,string p1){}
 internal static string DordeRo_Pdf_Reports_PdfAResult_Compare(HandleRef p0,HandleRef p1,bool p2)=>default(string);
 internal static int DordeRo_Pdf_Reports_PdfAResult_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
 internal static bool DordeRo_Pdf_Reports_PdfAResult_Encrypted_get(HandleRef p0)=>S.G<bool>(p0,"Encrypted");
@@ -694,7 +626,6 @@ internal static int DordeRo_Pdf_Transformers_IRecognize_OcrImageCompression_get(
 internal static void DordeRo_Pdf_Transformers_IRecognize_OcrImageCompression_set(HandleRef p0,int p1)=>S.Set(p0,"OcrImageCompression",p1);
 internal static int DordeRo_Pdf_Transformers_IRecognize_OcrType_get(HandleRef p0)=>S.G<int>(p0,"OcrType");
 internal static void DordeRo_Pdf_Transformers_IRecognize_OcrType_set(HandleRef p0,int p1)=>S.Set(p0,"OcrType",p1);
-internal static int DordeRo_Pdf_Transformers_IRecognize_Recognize(HandleRef p0)=>default(int);
 internal static void DordeRo_Pdf_Transformers_IRecognize_SetOcrLanguage(HandleRef p0,string p1)=>S.Set(p0,"OcrLanguage",p1);
 internal static IntPtr DordeRo_Pdf_Transformers_IRecognize_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Transformers_ITransformationResult_GetDocument(HandleRef p0)=>S.G<IntPtr>(p0,"Document","PdfDocument");
@@ -738,7 +669,6 @@ internal static int DordeRo_Pdf_Transformers_OCRTransformationResult_GetPageImag
 internal static int DordeRo_Pdf_Transformers_OCRTransformationResult_GetPageWordCount(HandleRef p0,int p1)=>default(int);
 internal static IntPtr DordeRo_Pdf_Transformers_OCRTransformationResult_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Transformers_OcrTransformer_DynamicCast(HandleRef p0)=>S.Cast(p0,"OcrTransformer");
-internal static int DordeRo_Pdf_Transformers_OcrTransformer_Recognize(HandleRef p0)=>default(int);
 internal static IntPtr DordeRo_Pdf_Transformers_OcrTransformer_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Transformers_PasswordSecurityTransformer_DynamicCast(HandleRef p0)=>S.Cast(p0,"PasswordSecurityTransformer");
 internal static int DordeRo_Pdf_Transformers_PasswordSecurityTransformer_EncryptionAlgorithm_get(HandleRef p0)=>S.G<int>(p0,"EncryptionAlgorithm");
@@ -750,27 +680,20 @@ internal static void DordeRo_Pdf_Transformers_PasswordSecurityTransformer_Permis
 internal static void DordeRo_Pdf_Transformers_PasswordSecurityTransformer_SetOwnerPassword(HandleRef p0,string p1)=>S.Set(p0,"OwnerPassword",p1);
 internal static void DordeRo_Pdf_Transformers_PasswordSecurityTransformer_SetUserPassword(HandleRef p0,string p1)=>S.Set(p0,"UserPassword",p1);
 internal static IntPtr DordeRo_Pdf_Transformers_PasswordSecurityTransformer_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Pdf_Transformers_PdfTransformer_AddDocument(HandleRef p0,HandleRef p1){}
-internal static void DordeRo_Pdf_Transformers_PdfTransformer_Clear(HandleRef p0){}
 internal static int DordeRo_Pdf_Transformers_PdfTransformer_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Pdf_Transformers_PdfTransformer_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static int DordeRo_Pdf_Transformers_PdfTransformer_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Pdf.Transformers.PdfTransformerType));
 internal static string DordeRo_Pdf_Transformers_PdfTransformer_GetOutputFolder(HandleRef p0)=>S.G<string>(p0,"OutputFolder");
 internal static IntPtr DordeRo_Pdf_Transformers_PdfTransformer_GetResults(HandleRef p0)=>S.G<IntPtr>(p0,"Results","ITransformationResultsCollection");
-internal static void DordeRo_Pdf_Transformers_PdfTransformer_ImportFromFile(HandleRef p0,string p1){}
-internal static void DordeRo_Pdf_Transformers_PdfTransformer_ImportFromFolder(HandleRef p0,string p1){}
 internal static bool DordeRo_Pdf_Transformers_PdfTransformer_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Pdf_Transformers_PdfTransformer_OnMemorySizeChanged(HandleRef p0){}
 internal static int DordeRo_Pdf_Transformers_PdfTransformer_OverwriteMode_get(HandleRef p0)=>S.G<int>(p0,"OverwriteMode");
 internal static void DordeRo_Pdf_Transformers_PdfTransformer_OverwriteMode_set(HandleRef p0,int p1)=>S.Set(p0,"OverwriteMode",p1);
 internal static void DordeRo_Pdf_Transformers_PdfTransformer_SetOutputFolder(HandleRef p0,string p1)=>S.Set(p0,"OutputFolder",p1);
-internal static void DordeRo_Pdf_Transformers_PdfTransformer_Transform__SWIG_0(HandleRef p0){}
-internal static IntPtr DordeRo_Pdf_Transformers_PdfTransformer_Transform__SWIG_1(HandleRef p0,HandleRef p1)=>S.New("ITransformationResult");
 internal static int DordeRo_Pdf_Transformers_PdfTransformerExtensions_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Pdf_Transformers_PdfTransformerExtensions_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static bool DordeRo_Pdf_Transformers_PdfTransformerExtensions_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Pdf_Transformers_PdfTransformerExtensions_OnMemorySizeChanged(HandleRef p0){}
-internal static IntPtr DordeRo_Pdf_Transformers_PdfTransformerExtensions_Transform(HandleRef p0,HandleRef p1)=>S.New("ITransformationResult");
 internal static IntPtr DordeRo_Pdf_Transformers_TextWatermarkTransformer_DynamicCast(HandleRef p0)=>S.Cast(p0,"TextWatermarkTransformer");
 internal static IntPtr DordeRo_Pdf_Transformers_TextWatermarkTransformer_GetTextWatermark(HandleRef p0)=>S.G<IntPtr>(p0,"TextWatermark","TextWatermark");
 internal static void DordeRo_Pdf_Transformers_TextWatermarkTransformer_SetTextWatermark(HandleRef p0,HandleRef p1)=>S.Set(p0,"TextWatermark",p1);
@@ -786,7 +709,6 @@ internal static bool DordeRo_Pdf_ViewerPreferences_DisplayDocumentTitle_get(Hand
 internal static void DordeRo_Pdf_ViewerPreferences_DisplayDocumentTitle_set(HandleRef p0,bool p1)=>S.Set(p0,"DisplayDocumentTitle",p1);
 internal static int DordeRo_Pdf_ViewerPreferences_Duplex_get(HandleRef p0)=>S.G<int>(p0,"Duplex");
 internal static void DordeRo_Pdf_ViewerPreferences_Duplex_set(HandleRef p0,int p1)=>S.Set(p0,"Duplex",p1);
-internal static void DordeRo_Pdf_ViewerPreferences_Emit(HandleRef p0,IntPtr p1){}
 internal static bool DordeRo_Pdf_ViewerPreferences_FitWindow_get(HandleRef p0)=>S.G<bool>(p0,"FitWindow");
 internal static void DordeRo_Pdf_ViewerPreferences_FitWindow_set(HandleRef p0,bool p1)=>S.Set(p0,"FitWindow",p1);
 internal static int DordeRo_Pdf_ViewerPreferences_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
@@ -821,8 +743,6 @@ internal static int DordeRo_Pdf_ViewerPreferences_ViewClip_get(HandleRef p0)=>S.
 internal static void DordeRo_Pdf_ViewerPreferences_ViewClip_set(HandleRef p0,int p1)=>S.Set(p0,"ViewClip",p1);
 internal static IntPtr new_DordeRo_Pdf_Creators_PdfCreatorFromImages()=>S.New("PdfCreatorFromImages");
 internal static IntPtr new_DordeRo_Pdf_PdfCertificateSecurityHandler()=>S.New("PdfCertificateSecurityHandler");
-internal static IntPtr new_DordeRo_Pdf_PdfDocument__SWIG_0()=>S.New("PdfDocument");
-internal static IntPtr new_DordeRo_Pdf_PdfDocument__SWIG_1(string p0)=>S.New("PdfDocument");
 internal static IntPtr new_DordeRo_Pdf_PdfDocumentsCollection__SWIG_0()=>S.New("PdfDocumentsCollection");
 internal static IntPtr new_DordeRo_Pdf_PdfDocumentsCollection__SWIG_1(HandleRef p0)=>S.Copy("PdfDocumentsCollection",p0);
 internal static IntPtr new_DordeRo_Pdf_PdfDocumentsCollection__SWIG_2(int p0)=>S.New("PdfDocumentsCollection");
@@ -872,7 +792,6 @@ internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfPolygonAnnot(HandleRef p0)=>S
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfPolyLineAnnot(HandleRef p0)=>S.New("PdfPolyLineAnnot");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfPopupAnnot(HandleRef p0)=>S.New("PdfPopupAnnot");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfRectangle__SWIG_0(HandleRef p0)=>S.New("PdfRectangle");
-internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfRectangle__SWIG_1(HandleRef p0,double p1,double p2,double p3,double p4)=>S.New("PdfRectangle");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfReference(HandleRef p0)=>S.New("PdfReference");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfSoundAnnot(HandleRef p0)=>S.New("PdfSoundAnnot");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfSquareAnnot(HandleRef p0)=>S.New("PdfSquareAnnot");
@@ -890,24 +809,17 @@ internal static IntPtr new_DordeRo_Pdf_Reports_PdfAProblemClassesCollection__SWI
 internal static IntPtr new_DordeRo_Pdf_Reports_PdfAProblemsCollection__SWIG_0()=>S.New("PdfAProblemsCollection");
 internal static IntPtr new_DordeRo_Pdf_Reports_PdfAProblemsCollection__SWIG_1(HandleRef p0)=>S.Copy("PdfAProblemsCollection",p0);
 internal static IntPtr new_DordeRo_Pdf_Reports_PdfAProblemsCollection__SWIG_2(int p0)=>S.New("PdfAProblemsCollection");
-internal static IntPtr new_DordeRo_Pdf_Reports_PdfAReport(string p0)=>S.New("PdfAReport");
 internal static IntPtr new_DordeRo_Pdf_Reports_PdfAResultsCollection__SWIG_0()=>S.New("PdfAResultsCollection");
 internal static IntPtr new_DordeRo_Pdf_Reports_PdfAResultsCollection__SWIG_1(HandleRef p0)=>S.New("PdfAResultsCollection");
 internal static IntPtr new_DordeRo_Pdf_Transformers_CertificateSecurityTransformer__SWIG_0()=>S.New("CertificateSecurityTransformer");
-internal static IntPtr new_DordeRo_Pdf_Transformers_CertificateSecurityTransformer__SWIG_1(int p0)=>S.New("CertificateSecurityTransformer");
-internal static IntPtr new_DordeRo_Pdf_Transformers_CertificateSecurityTransformer__SWIG_2(int p0,int p1)=>S.New("CertificateSecurityTransformer");
 internal static IntPtr new_DordeRo_Pdf_Transformers_ImageWatermarkTransformer__SWIG_0()=>S.New("ImageWatermarkTransformer");
-internal static IntPtr new_DordeRo_Pdf_Transformers_ImageWatermarkTransformer__SWIG_1(HandleRef p0)=>S.New("ImageWatermarkTransformer");
 internal static IntPtr new_DordeRo_Pdf_Transformers_ITransformationResult()=>S.New("ITransformationResult");
 internal static IntPtr new_DordeRo_Pdf_Transformers_ITransformationResultsCollection__SWIG_0()=>S.New("ITransformationResultsCollection");
 internal static IntPtr new_DordeRo_Pdf_Transformers_ITransformationResultsCollection__SWIG_1(HandleRef p0)=>S.Copy("ITransformationResultsCollection",p0);
 internal static IntPtr new_DordeRo_Pdf_Transformers_ITransformationResultsCollection__SWIG_2(int p0)=>S.New("ITransformationResultsCollection");
 internal static IntPtr new_DordeRo_Pdf_Transformers_OcrTransformer()=>S.New("OcrTransformer");
 internal static IntPtr new_DordeRo_Pdf_Transformers_PasswordSecurityTransformer__SWIG_0()=>S.New("PasswordSecurityTransformer");
-internal static IntPtr new_DordeRo_Pdf_Transformers_PasswordSecurityTransformer__SWIG_1(string p0,int p1)=>S.New("PasswordSecurityTransformer");
-internal static IntPtr new_DordeRo_Pdf_Transformers_PasswordSecurityTransformer__SWIG_2(string p0,string p1,int p2,int p3)=>S.New("PasswordSecurityTransformer");
 internal static IntPtr new_DordeRo_Pdf_Transformers_PdfTransformerExtensions()=>S.New("PdfTransformerExtensions");
 internal static IntPtr new_DordeRo_Pdf_Transformers_TextWatermarkTransformer__SWIG_0()=>S.New("TextWatermarkTransformer");
-internal static IntPtr new_DordeRo_Pdf_Transformers_TextWatermarkTransformer__SWIG_1(HandleRef p0)=>S.New("TextWatermarkTransformer");
 internal static IntPtr new_DordeRo_Pdf_Transformers_TransformationResult(HandleRef p0,int p1)=>S.New("TransformationResult");
 }

@@ -36,7 +36,6 @@ static readonly System.Collections.Generic.Dictionary<string,int> KindList = new
 {"SolidObjectType:HeaderFooter",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_Footer},
 {"SolidObjectType:Graphic",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_Graphic},
 {"SolidObjectType:Group",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_Group},
-{"SolidObjectType:HeaderFooter",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_Header},
 {"SolidObjectType:HeaderFooterBlockCollection",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_HeaderFooterBlock},
 {"SolidObjectType:Hyperlink",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_Hyperlink},
 {"SolidObjectType:HyperlinksCollection",(int)global::DordeRo.Model.Plumbing.SolidObjectType.SOT_HyperlinksCollection},

@@ -3025,7 +3025,8 @@ namespace DordeRo.Forms
             {
                 // LoadCursorFromFile only accepts a path, so the cursor bytes are written to a
                 // unique temporary .cur file first. The file is deleted once the handle has been
-                // created.
+                // created. Elsewhere (no user32) the Cursor reads the bytes itself.
+                if (!CynoLio.IsWindows) return new Cursor(new MemoryStream(source));
                 var tempFileName = Utilities.CreateUniqueTempFileName(".cur");
                 File.WriteAllBytes(tempFileName, source);
                 var cursor = LoadCustomCursor(tempFileName);

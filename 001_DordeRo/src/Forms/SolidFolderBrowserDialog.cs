@@ -267,7 +267,8 @@ namespace DordeRo.Forms {
         private void timer_Tick(object sender, EventArgs e) {
             timer.Stop();
             timer.Dispose();
-            FolderBrowserDialog_EnsureVisible(SolidFolderBrowserDialog.fbd, owner.Handle);
+            // The browse window is found through user32, which only Windows has.
+            if (CynoLio.IsWindows) FolderBrowserDialog_EnsureVisible(SolidFolderBrowserDialog.fbd, owner.Handle);
         }
 
     }

@@ -166,8 +166,8 @@ namespace DordeRo.Imaging
         /// <returns>DialogResult</returns>
         public DialogResult ShowOptions(string applicationTitle)
         {
-            if(SelectedScanner == null) { new InvalidOperationException("SelectedScanner must be set"); }
-            if(OwnerForm == null) { new InvalidOperationException("OwnerForm cannot be null"); }
+            if(SelectedScanner == null) { throw new InvalidOperationException("SelectedScanner must be set"); }
+            if(OwnerForm == null) { throw new InvalidOperationException("OwnerForm cannot be null"); }
             if(busyScanning)
             {
                 // While a scan is in progress, Retry is returned and no dialog is shown.
@@ -197,8 +197,8 @@ namespace DordeRo.Imaging
         public bool Start()
         {
             /** Required Properrties */
-            if (SelectedScanner == null) { new InvalidOperationException("SelectedScanner must be set"); }
-            if (ScanNotification == null) { new InvalidOperationException("No ScanNotification event handlers specified."); }
+            if (SelectedScanner == null) { throw new InvalidOperationException("SelectedScanner must be set"); }
+            if (ScanNotification == null) { throw new InvalidOperationException("No ScanNotification event handlers specified."); }
 
             if (busyScanning)
             {

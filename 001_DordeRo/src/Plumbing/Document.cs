@@ -355,8 +355,8 @@ public class Document : IEquatable<Document>, IDisposable {
   }
 
   public static bool operator ==(Document obj1, Document obj2) {
-    if (null == obj1) return null == obj2;
-    if (null == obj2) return false;
+    if ((object)obj1 == null) return (object)obj2 == null;
+    if ((object)obj2 == null) return false;
 
     // For distinct wrappers, the native IsEqual decides equality.
     return obj1.IsEqual(obj2);

@@ -150,8 +150,8 @@ public class ICatalog : IEquatable<ICatalog>, IDisposable {
   }
 
   public static bool operator ==(ICatalog obj1, ICatalog obj2) {
-    if (null == obj1) return null == obj2;
-    if (null == obj2) return false;
+    if ((object)obj1 == null) return (object)obj2 == null;
+    if ((object)obj2 == null) return false;
 
     return obj1.IsEqual(obj2);
   }

@@ -164,8 +164,8 @@ namespace DordeRo.Services
 			lock (statistics)
 			{
 				// Slot 0 always holds the processor-wide totals and the worker entries follow; a
-				// count of 1 or less means the worker entries have not been gathered yet.
-				if (statistics.Count <= 1)
+				// count of no more than the workers means they have not been gathered yet.
+				if (statistics.Count <= workerProcesses.Count)
 					ResetStatistics();
 				return statistics.AsReadOnly();
 			}
@@ -195,7 +195,7 @@ namespace DordeRo.Services
 		{
 			lock (statistics)
 			{
-				if (statistics.Count <= 1)
+				if (statistics.Count <= workerProcesses.Count)
 					ResetStatistics();
 				statistics[0].JobsProcessed++;
 			}
@@ -993,7 +993,7 @@ namespace DordeRo.Services
 						if (response == null)
 							break;
 
-						string[] lines = response.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+						string[] lines = response.Split(new char[] { '\t' });
 
 						if (lines.Length < 3)
 							continue;
@@ -1258,7 +1258,7 @@ namespace DordeRo.Services
 			this.FireJobCompletedEvent(workerProcess);
 
 			// Other checks.
-			if (this.WorkerJobsBeforeRecycle != 0 && workerProcess.JobsProcessed > this.WorkerJobsBeforeRecycle)
+			if (this.WorkerJobsBeforeRecycle != 0 && workerProcess.JobsProcessed >= this.WorkerJobsBeforeRecycle)
 			{
 				killForHealthReasons = true;
 			}

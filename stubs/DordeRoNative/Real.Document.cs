@@ -1,0 +1,344 @@
+// Stand-in for the native engine (libDordeRoNative): PDF documents, their pages and object tree, done
+// for real through PDFsharp (open, passwords, save, protect, append, info, rotation, sizes, watermark).
+// A document object keeps its current PDF as plain bytes ("#bytes"); the wrappers' getters read the
+// store, which Sync fills from the PDF, and Save writes what the setters stored back through PDFsharp.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using DordeRo.NativeStandIn;
+using PdfSharp.Pdf.IO;
+using X = PdfSharp.Pdf;
+using S = DordeRo.NativeStandIn.Store;
+using D = DordeRo.NativeStandIn.Doc;
+
+namespace DordeRo.NativeStandIn {
+  internal static class Doc {
+    public static object P(Obj o, string k) { object v = null; if (o != null) lock (o) o.Props.TryGetValue(k, out v); return v; }
+    public static Obj Sub(Obj o, string k, string cls) {
+      lock (o) { if (!(o.Props.TryGetValue(k, out var v) && v is Obj r)) o.Props[k] = r = new Obj(cls); return r; }
+    }
+    public static byte[] Bytes(X.PdfDocument p) { var ms = new MemoryStream(); p.Save(ms); return ms.ToArray(); }
+    public static X.PdfDocument Read(Obj d, PdfDocumentOpenMode m = PdfDocumentOpenMode.Modify) {
+      var b = P(d, "#bytes") as byte[];
+      if (b == null) { S.Fail(1, "DocumentMustBeOpen"); return null; }
+      return PdfReader.Open(new MemoryStream(b), m);
+    }
+    /// <summary>Opens the PDF, applies f, keeps the result as the document's bytes and refreshes the store.</summary>
+    public static bool Edit(Obj d, Action<X.PdfDocument> f) {
+      var p = Read(d);
+      if (p == null) return false;
+      f(p);
+      d.Props["#bytes"] = Bytes(p); d.Props.Remove("#pig"); d.Props["IsModified"] = true;
+      Sync(d);
+      return true;
+    }
+
+    public static void Open(HandleRef h, string pw) {
+      var d = S.O(h); var path = S.G<string>(h, "Path");
+      if (d == null) return;
+      if (path == null || !File.Exists(path)) { S.Fail(3, path ?? ""); return; }
+      var b = File.ReadAllBytes(path); int auth = 0;
+      try {
+        X.PdfDocument p, q;
+        try { q = p = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Modify); if (p.SecurityHandler.Elements.ContainsKey("/Filter")) auth = 2; }
+        catch (PdfReaderException) when (pw != null) {
+          // the user password reads but does not modify: the pages are copied into a plain document
+          var src = q = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
+          p = new X.PdfDocument(); foreach (var pg in src.Pages) p.AddPage(pg);
+          p.Info.Title = src.Info.Title; p.Info.Author = src.Info.Author; auth = 1;
+          d.Props["Permissions"] = (int)src.SecurityHandler.Elements.GetInteger("/P") & 0xF3C;
+        }
+        var e = q.SecurityHandler.Elements; int v = e.GetInteger("/V"), r = e.GetInteger("/R");
+        d.Props["EncryptionAlgorithm"] = v == 0 ? 0 : v == 1 ? 2 : v == 2 ? 3 : v == 4 ? 4 : r >= 6 ? 6 : 5;
+        if (auth != 1) d.Props["Permissions"] = 0xF3C;
+        d.Props["AuthenticationMode"] = auth;
+        d.Props["#bytes"] = Bytes(p);
+      } catch (PdfReaderException) { S.Fail(1, "NoUserAndNoOwner"); return; }
+      catch (Exception) { S.Fail(1, "BadDataOpeningFile"); return; }
+      d.Props.Remove("#pig"); d.Props["IsLoaded"] = true; d.Props["Extension"] = ".pdf"; d.Props["IsModified"] = false;
+      Sync(d);
+    }
+
+    /// <summary>Fills the store from the PDF: counts, info, catalog, pages, dictionaries. Existing objects are kept and updated.</summary>
+    public static void Sync(Obj d) {
+      var p = Read(d, PdfDocumentOpenMode.Import);
+      d.Props["PageCount"] = p.PageCount; d.Props["Version"] = p.Version / 10 + "." + p.Version % 10;
+      var info = Sub(d, "Info", "Info");
+      info.Props["Title"] = p.Info.Title; info.Props["Author"] = p.Info.Author; info.Props["Subject"] = p.Info.Subject;
+      info.Props["Keywords"] = p.Info.Keywords; info.Props["Creator"] = p.Info.Creator; info.Props["Producer"] = p.Info.Producer;
+      var cat = Sub(d, "Catalog", "Catalog"); cat.Props["Version"] = d.Props["Version"]; cat.Props["Type"] = "Catalog";
+      var pages = Sub(d, "Pages", "PdfPagesCollection"); cat.Props["Pages"] = pages;
+      var vp = Sub(cat, "ViewerPreferences", "ViewerPreferences");
+      var vd = p.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences");
+      foreach (var k in VpKeys) vp.Props[k.Key] = vd != null && vd.Elements.GetBoolean(k.Value);
+      while (pages.Items.Count > p.PageCount) pages.Items.RemoveAt(pages.Items.Count - 1);
+      for (int i = 0; i < p.PageCount; i++) {
+        if (i == pages.Items.Count) pages.Items.Add(new Obj("PdfPage"));
+        var o = (Obj)pages.Items[i]; var pg = p.Pages[i];
+        o.Props["#doc"] = d; o.Props["#i"] = i; o.Props["Rotation"] = pg.Rotate; o.Props["UserUnit"] = 1.0;
+        o.Props["MediaBox"] = Rect(pg.MediaBox); o.Props["CropBox"] = Rect(pg.CropBox);
+        o.Props["Resources"] = Conv(pg.Elements["/Resources"], true);
+        var an = new Obj("PdfArray"); o.Props["Annots"] = an;
+        if (pg.Elements.GetArray("/Annots") is X.PdfArray aa) foreach (var a in aa.Elements) an.Items.Add(Conv(a, true));
+      }
+      d.Props["Root"] = d.Props["CatalogDictionary"] = Conv(p.Internals.Catalog, true);
+      d.Props["InfoDictionary"] = Conv(p.Info, true);
+      var id = new Obj("PdfArray"); id.Items.Add(Str(p.Internals.FirstDocumentID)); id.Items.Add(Str(p.Internals.SecondDocumentID));
+      d.Props["ID"] = d.Props["IDArray"] = id;
+      var tr = new Obj("PdfDictionary"); tr.Map["Root"] = Conv(p.Internals.Catalog.Reference); tr.Map["Info"] = Conv(p.Info.Reference);
+      tr.Map["ID"] = id; tr.Map["Size"] = Num(p.Internals.AllObjects.Length + 1); d.Props["Trailer"] = tr;
+      var ol = Sub(cat, "Outlines", "PdfOutlines"); Outline(ol, p.Outlines, null);
+    }
+    static readonly Dictionary<string, string> VpKeys = new Dictionary<string, string> {
+      { "HideToolBar", "/HideToolbar" }, { "HideMenuBar", "/HideMenubar" }, { "HideWindowUI", "/HideWindowUI" },
+      { "FitWindow", "/FitWindow" }, { "CenterWindow", "/CenterWindow" }, { "DisplayDocumentTitle", "/DisplayDocTitle" } };
+
+    static void Outline(Obj o, X.PdfOutlineCollection c, Obj parent) {
+      Obj prev = null; o.Props.Remove("First"); o.Props.Remove("Last");
+      foreach (var it in c) {
+        var n = new Obj("PdfOutlineItem"); n.Props["Title"] = it.Title; n.Props["OpenItems"] = it.Outlines.Count;
+        if (parent != null) n.Props["Parent"] = parent;
+        if (prev == null) o.Props["First"] = n; else { prev.Props["Next"] = n; n.Props["Prev"] = prev; }
+        o.Props["Last"] = prev = n;
+        Outline(n, it.Outlines, n);
+      }
+      o.Props["OpenItems"] = c.Count;
+    }
+
+    public static Obj Rect(X.PdfRectangle r) {
+      var o = new Obj("PdfRectangle"); o.Props["Left"] = r.X1; o.Props["Bottom"] = r.Y1; o.Props["Right"] = r.X2; o.Props["Top"] = r.Y2; return o;
+    }
+    static X.PdfRectangle Rect(Obj o) => new X.PdfRectangle(new PdfSharp.Drawing.XPoint(S.Out<double>(P(o, "Left")), S.Out<double>(P(o, "Bottom"))),
+      new PdfSharp.Drawing.XPoint(S.Out<double>(P(o, "Right")), S.Out<double>(P(o, "Top"))));
+    static Obj Str(string s) { var o = new Obj("PdfString"); o.Props["Value"] = s; return o; }
+    static Obj Num(double v) { var o = new Obj("PdfNumber"); o.Props["Value"] = v; return o; }
+
+    /// <summary>A PDFsharp item as a store object; direct dictionaries and arrays are copied, references stay references (deref for annotations).</summary>
+    public static Obj Conv(X.PdfItem it, bool deref = false) {
+      if (deref && it is X.Advanced.PdfReference rf) it = rf.Value;
+      else if (!deref && it is X.PdfObject po && po.IsIndirect) it = po.Reference;
+      switch (it) {
+        case null: return null;
+        case X.Advanced.PdfReference r: {
+          var o = new Obj("PdfReference"); o.Props["ObjectId"] = r.ObjectNumber; o.Props["GenerationId"] = r.GenerationNumber; o.Props["#ref"] = r; return o; }
+        case X.PdfDictionary dict: {
+          var sub = dict.Elements.GetName("/Subtype").TrimStart('/'); var ty = dict.Elements.GetName("/Type").TrimStart('/');
+          string cls = ty == "Annot" || sub == "Link" ? "Pdf" + (sub == "Link" ? "Link" : sub + "Annot") : ty == "Page" ? "PdfDictionary" : dict.Stream != null ? "PdfStreamObject" : "PdfDictionary";
+          if (typeof(DordeRoNativePINVOKE).Assembly.GetType("DordeRo.Pdf.Plumbing." + cls) == null) cls = ty == "Annot" ? "PdfAnnot" : "PdfDictionary";
+          var o = new Obj(cls); o.Props["Type"] = ty; o.Props["Subtype"] = sub;
+          foreach (var k in dict.Elements.Keys) {
+            var v = Conv(dict.Elements[k]); o.Map[k.TrimStart('/')] = v;
+            if (v != null && (v.Cls == "PdfString" || v.Cls == "PdfName")) o.Props[k.TrimStart('/')] = v.Props["Value"];
+          }
+          if (dict.Elements.GetArray("/Rect") is X.PdfArray ra && ra.Elements.Count == 4) o.Props["Rect"] = RectF(ra.Elements.GetReal(0), ra.Elements.GetReal(3), ra.Elements.GetReal(2), ra.Elements.GetReal(1));
+          if (dict.Stream != null) { o.Props["Length"] = o.Props["DataLength"] = dict.Stream.Length; o.Props["DataAsString"] = dict.Stream.ToString(); }
+          return o; }
+        case X.PdfArray a: { var o = new Obj("PdfArray"); foreach (var e in a.Elements) o.Items.Add(Conv(e)); return o; }
+        case X.PdfName n: { var o = new Obj("PdfName"); o.Props["Value"] = n.Value.TrimStart('/'); return o; }
+        case X.PdfString s: return Str(s.Value);
+        case X.PdfBoolean b: { var o = new Obj("PdfBoolean"); o.Props["Value"] = b.Value; return o; }
+        case X.PdfInteger i: return Num(i.Value);
+        case X.PdfReal re: return Num(re.Value);
+        case X.PdfLongInteger li: return Num(li.Value);
+        case X.PdfNull _: return new Obj("PdfNull");
+        default: return new Obj("PdfItem");
+      }
+    }
+    public static Obj RectF(double l, double t, double r, double b) {
+      var o = new Obj("RectangleF"); o.Props["L"] = l; o.Props["T"] = t; o.Props["R"] = r; o.Props["B"] = b; return o;
+    }
+
+    /// <summary>What the setters stored (info, viewer preferences, page rotation and boxes) written into the PDF.</summary>
+    static void Apply(Obj d, X.PdfDocument p) {
+      if (P(d, "Info") is Obj info) {
+        p.Info.Title = S.Out<string>(P(info, "Title")) ?? ""; p.Info.Author = S.Out<string>(P(info, "Author")) ?? "";
+        p.Info.Subject = S.Out<string>(P(info, "Subject")) ?? ""; p.Info.Keywords = S.Out<string>(P(info, "Keywords")) ?? "";
+        p.Info.Creator = S.Out<string>(P(info, "Creator")) ?? "";
+      }
+      if (P(d, "Catalog") is Obj cat && P(cat, "ViewerPreferences") is Obj vp)
+        foreach (var k in VpKeys) if (S.Out<bool>(P(vp, k.Key))) p.ViewerPreferences.Elements.SetBoolean(k.Value, true); else p.ViewerPreferences.Elements.Remove(k.Value);
+      if (P(d, "Pages") is Obj pages)
+        for (int i = 0; i < pages.Items.Count && i < p.PageCount; i++) {
+          var o = (Obj)pages.Items[i];
+          p.Pages[i].Rotate = S.Out<int>(P(o, "Rotation"));
+          if (P(o, "MediaBox") is Obj m) p.Pages[i].MediaBox = Rect(m);
+          if (P(o, "CropBox") is Obj c) p.Pages[i].CropBox = Rect(c);
+        }
+    }
+
+    /// <summary>Save: mode 0 fails on an existing file; sec (a security handler object) protects the result.</summary>
+    public static void Save(HandleRef h, string path, int mode, HandleRef sec = default(HandleRef)) {
+      var d = S.O(h);
+      if (d == null) return;
+      path = path ?? S.G<string>(h, "Path");
+      if (string.IsNullOrEmpty(path)) { S.Fail(1, "PathMustBeSetForSave"); return; }
+      if (mode == 0 && File.Exists(path) && path != S.G<string>(h, "Path")) { S.Fail(1, "FileAlreadyExists"); return; }
+      var p = Read(d);
+      if (p == null) return;
+      Apply(d, p);
+      var s = S.O(sec) ?? P(d, "#protect") as Obj;
+      if (s != null) Protect(p, S.Out<string>(P(s, "OpenPassword")), S.Out<string>(P(s, "OwnerPassword")), P(s, "Permissions") == null ? 0xF3C : S.Out<int>(P(s, "Permissions")), S.Out<int>(P(s, "EncryptionAlgorithm")));
+      try { p.Save(path); } catch (IOException) { S.Fail(1, "FileSystemError"); return; }
+      d.Props["IsModified"] = false;
+    }
+
+    public static void Protect(X.PdfDocument p, string user, string owner, int perms, int alg) {
+      var s = p.SecuritySettings;
+      s.UserPassword = user ?? ""; s.OwnerPassword = string.IsNullOrEmpty(owner) ? (string.IsNullOrEmpty(user) ? Guid.NewGuid().ToString("N") : user) : owner;
+      s.PermitPrint = (perms & 4) != 0; s.PermitModifyDocument = (perms & 8) != 0; s.PermitExtractContent = (perms & 16) != 0;
+      s.PermitAnnotations = (perms & 32) != 0; s.PermitFormsFill = (perms & 256) != 0;
+      s.PermitAssembleDocument = (perms & 1024) != 0; s.PermitFullQualityPrint = (perms & 2048) != 0;
+      p.SecurityHandler.SetEncryption(alg == 2 ? X.Security.PdfDefaultEncryption.V2With40Bits : alg == 3 ? X.Security.PdfDefaultEncryption.V2With128Bits
+        : alg == 4 ? X.Security.PdfDefaultEncryption.V4UsingAES : alg >= 5 ? X.Security.PdfDefaultEncryption.V5 : X.Security.PdfDefaultEncryption.Default);
+    }
+
+    /// <summary>A text watermark on every page, drawn with a standard font in a content stream of its own.</summary>
+    public static void Watermark(X.PdfDocument p, string text, bool serif, double angle, bool fill, int color, bool stroke, double weight, bool behind) {
+      if (string.IsNullOrEmpty(text)) return;
+      var esc = new string(text.Select(c => c < 256 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+      double a = angle * Math.PI / 180, cs = Math.Cos(a), sn = Math.Sin(a);
+      var ci = System.Globalization.CultureInfo.InvariantCulture;
+      foreach (var pg in p.Pages) {
+        var res = pg.Resources; var fonts = res.Elements.GetDictionary("/Font");
+        if (fonts == null) res.Elements["/Font"] = fonts = new X.PdfDictionary(p);
+        var f = new X.PdfDictionary(p);
+        f.Elements["/Type"] = new X.PdfName("/Font"); f.Elements["/Subtype"] = new X.PdfName("/Type1");
+        f.Elements["/BaseFont"] = new X.PdfName(serif ? "/Times-Roman" : "/Helvetica"); f.Elements["/Encoding"] = new X.PdfName("/WinAnsiEncoding");
+        fonts.Elements["/FWm"] = f;
+        double w = pg.MediaBox.Width, h = pg.MediaBox.Height, size = Math.Min(72, Math.Max(8, Math.Sqrt(w * w + h * h) * 0.7 / (0.5 * text.Length)));
+        double tw = 0.5 * size * text.Length, x = pg.MediaBox.X1 + w / 2 - cs * tw / 2, y = pg.MediaBox.Y1 + h / 2 - sn * tw / 2;
+        string rgb = string.Format(ci, "{0:0.###} {1:0.###} {2:0.###}", (color & 255) / 255.0, (color >> 8 & 255) / 255.0, (color >> 16 & 255) / 255.0);
+        var ops = string.Format(ci, "q {0} rg {0} RG {1:0.##} w BT /FWm {2:0.##} Tf {3} Tr {4:0.####} {5:0.####} {6:0.####} {4:0.####} {7:0.##} {8:0.##} Tm ({9}) Tj ET Q\n",
+          rgb, weight, size, fill && stroke ? 2 : stroke ? 1 : 0, cs, sn, -sn, x, y, esc);
+        (behind ? pg.Contents.PrependContent() : pg.Contents.AppendContent()).CreateStream(System.Text.Encoding.GetEncoding(28591).GetBytes(ops));
+      }
+    }
+
+    /// <summary>Writes the object tree through the IWriter callbacks registered with libDordeRoNative.</summary>
+    [DllImport("DordeRoNative", EntryPoint = "DordeRoNative_Write", CallingConvention = CallingConvention.Cdecl)]
+    static extern void W(int op, IntPtr handle, IntPtr a, IntPtr b);
+    static void W(IntPtr w, int op, string a = null, string b = null) {
+      IntPtr pa = Marshal.StringToHGlobalUni(a), pb = Marshal.StringToHGlobalUni(b);
+      try { W(op, w, pa, pb); } finally { Marshal.FreeHGlobal(pa); Marshal.FreeHGlobal(pb); }
+    }
+    public static void Emit(HandleRef h, IntPtr w) { Emit(S.O(h), w, null, new HashSet<Obj>()); }
+    static void Emit(Obj o, IntPtr w, string key, HashSet<Obj> seen) {
+      if (o == null || !seen.Add(o)) return;
+      W(w, 0, o.Cls);
+      if (key != null) W(w, 1, "Key", key);
+      var kids = new List<KeyValuePair<string, Obj>>();
+      foreach (var kv in o.Props.ToList()) {
+        if (kv.Key.StartsWith("#")) continue;
+        if (kv.Value is Obj c) kids.Add(new KeyValuePair<string, Obj>(kv.Key, c));
+        else if (kv.Value != null) W(w, 1, kv.Key, Convert.ToString(kv.Value, System.Globalization.CultureInfo.InvariantCulture));
+      }
+      foreach (var kv in o.Map.ToList()) if (kv.Value is Obj c) kids.Add(new KeyValuePair<string, Obj>(kv.Key, c));
+      foreach (var kv in kids) Emit(kv.Value, w, kv.Key, seen);
+      foreach (var it in o.Items.ToList()) if (it is Obj c) Emit(c, w, null, seen); else W(w, 1, "Item", Convert.ToString(it));
+      W(w, 2);
+    }
+  }
+}
+
+partial class DordeRoNativePINVOKE {
+  // documents
+  internal static IntPtr new_DordeRo_Pdf_PdfDocument__SWIG_0() { var o = new Obj("PdfDocument"); o.Props["Extension"] = ".pdf"; return S.Ref(o); }
+  internal static IntPtr new_DordeRo_Pdf_PdfDocument__SWIG_1(string p0) { var o = new Obj("PdfDocument"); o.Props["Extension"] = ".pdf"; o.Props["Path"] = p0; return S.Ref(o); }
+  internal static void DordeRo_Plumbing_Document_Create(HandleRef p0) { var d = S.O(p0); if (d == null) return; d.Props["#bytes"] = D.Bytes(new X.PdfDocument()); d.Props["IsLoaded"] = true; D.Sync(d); }
+  internal static void DordeRo_Plumbing_Document_Open__SWIG_0(HandleRef p0) => D.Open(p0, null);
+  internal static void DordeRo_Plumbing_Document_Open__SWIG_1(HandleRef p0, string p1) => D.Open(p0, p1);
+  internal static int DordeRo_Plumbing_Document_Close(HandleRef p0) { var d = S.O(p0); d?.Props.Remove("#bytes"); d?.Props.Remove("#pig"); S.Set(p0, "IsLoaded", false); return 0; }
+  internal static int DordeRo_Pdf_PdfDocument_Close(HandleRef p0) => DordeRo_Plumbing_Document_Close(p0);
+  internal static bool DordeRo_Pdf_PdfDocument_IsPdfLoaded(HandleRef p0) => D.P(S.O(p0), "#bytes") != null;
+  internal static void DordeRo_Plumbing_Document_Save__SWIG_0(HandleRef p0) => D.Save(p0, null, 1);
+  internal static void DordeRo_Plumbing_Document_Save__SWIG_1(HandleRef p0, int p1) => D.Save(p0, null, p1);
+  internal static void DordeRo_Plumbing_Document_Save__SWIG_2(HandleRef p0, int p1, bool p2) => D.Save(p0, null, p1);
+  internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_0(HandleRef p0, string p1) => D.Save(p0, p1, S.G<int>(p0, "OverwriteMode"));
+  internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_1(HandleRef p0, string p1, int p2) => D.Save(p0, p1, p2);
+  internal static void DordeRo_Plumbing_Document_SaveAs__SWIG_2(HandleRef p0, string p1, int p2, bool p3) => D.Save(p0, p1, p2);
+  internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_0(HandleRef p0) => D.Save(p0, null, 1);
+  internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_1(HandleRef p0, int p1) => D.Save(p0, null, p1);
+  internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_0(HandleRef p0, string p1) => D.Save(p0, p1, S.G<int>(p0, "OverwriteMode"));
+  internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_1(HandleRef p0, string p1, int p2) => D.Save(p0, p1, p2);
+  internal static void DordeRo_Pdf_PdfDocument_Save(HandleRef p0, int p1, HandleRef p2) => D.Save(p0, null, p1);
+  internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_0(HandleRef p0, HandleRef p1, int p2, bool p3) => D.Save(p0, null, p2, p1);
+  internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_1(HandleRef p0, HandleRef p1, int p2) => D.Save(p0, null, p2, p1);
+  internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_2(HandleRef p0, HandleRef p1) => D.Save(p0, null, 1, p1);
+  internal static void DordeRo_Pdf_PdfDocument_SaveAsProtected__SWIG_0(HandleRef p0, string p1, HandleRef p2, int p3, bool p4) => D.Save(p0, p1, p3, p2);
+  internal static void DordeRo_Pdf_PdfDocument_SaveAsProtected__SWIG_1(HandleRef p0, string p1, HandleRef p2, int p3) => D.Save(p0, p1, p3, p2);
+  internal static void DordeRo_Pdf_PdfDocument_SaveAsProtected__SWIG_2(HandleRef p0, string p1, HandleRef p2) => D.Save(p0, p1, S.G<int>(p0, "OverwriteMode"), p2);
+  internal static void DordeRo_Pdf_PdfDocument_Append(HandleRef p0, HandleRef p1) {
+    var src = S.O(p1); var o = src == null ? null : D.Read(src, PdfDocumentOpenMode.Import);
+    if (o != null) D.Edit(S.O(p0), p => { foreach (var pg in o.Pages) p.AddPage(pg); });
+  }
+  internal static int DordeRo_Pdf_PdfDocument_AddTextWatermark(HandleRef p0, string p1, string p2, bool p3, float p4, bool p5, int p6, bool p7, float p8, int p9, int p10, int p11)
+    => D.Edit(S.O(p0), p => D.Watermark(p, p1, p3, p4, p5, p6, p7, p8, p9 < 0)) ? 0 : 1;
+  internal static IntPtr DordeRo_Pdf_PdfDocument_GetPages__SWIG_1(HandleRef p0, int p1, int p2) {
+    var all = D.P(S.O(p0), "Pages") as Obj; var r = new Obj("PdfPagesCollection");
+    if (all != null) for (int i = Math.Max(0, p1); i <= p2 && i < all.Items.Count; i++) r.Items.Add(all.Items[i]);
+    return S.Ref(r);
+  }
+  internal static bool DordeRo_Pdf_PdfDocument_CheckUserPassword(HandleRef p0, string p1) => S.G<int>(p0, "AuthenticationMode") == 0 || Check(p0, p1, PdfDocumentOpenMode.Import);
+  internal static bool DordeRo_Pdf_PdfDocument_CheckOwnerPassword(HandleRef p0, string p1) => S.G<int>(p0, "AuthenticationMode") == 0 || Check(p0, p1, PdfDocumentOpenMode.Modify);
+  static bool Check(HandleRef h, string pw, PdfDocumentOpenMode m) {
+    try { PdfReader.Open(S.G<string>(h, "Path"), pw, m); return true; } catch (Exception) { return false; }
+  }
+  internal static int DordeRo_Pdf_PdfDocument_EnterOwnerAuthenticationMode(HandleRef p0, string p1) {
+    if (!Check(p0, p1, PdfDocumentOpenMode.Modify)) return 1;
+    S.Set(p0, "AuthenticationMode", 2); S.Set(p0, "Permissions", 0xF3C); return 0;
+  }
+  internal static void DordeRo_Pdf_PdfDocument_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Catalog_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Info_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_ViewerPreferences_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Plumbing_PdfItem_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Plumbing_PdfPage_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Plumbing_PdfOutlines_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Plumbing_PdfOutlineItem_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+  internal static void DordeRo_Pdf_Plumbing_PdfAction_Emit(HandleRef p0, IntPtr p1) => D.Emit(p0, p1);
+
+  // the object tree: dictionaries, arrays, rectangles, references
+  internal static int DordeRo_Pdf_Plumbing_PdfDictionary_Count_get(HandleRef p0) => S.MCount(p0);
+  internal static string DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryKey(HandleRef p0, int p1) { var m = S.O(p0)?.Map; return m != null && p1 >= 0 && p1 < m.Count ? m.Keys.ElementAt(p1) : null; }
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryValue(HandleRef p0, string p1) => S.MHas(p0, p1) ? S.MGet<IntPtr>(p0, p1) : IntPtr.Zero;
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryValueByIndex(HandleRef p0, int p1) => DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryValue(p0, DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryKey(p0, p1));
+  internal static void DordeRo_Pdf_Plumbing_PdfDictionary_SetDictionaryValue(HandleRef p0, string p1, HandleRef p2) => S.MSet(p0, p1, p2);
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_GetPdfDictionaryItemsCollection(HandleRef p0) => S.Copy("PdfDictionaryItemsCollection", p0);
+  internal static int DordeRo_Pdf_Plumbing_PdfArray_Count_get(HandleRef p0) => S.Count(p0);
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfArray_Get(HandleRef p0, int p1) => S.Item<IntPtr>(p0, p1);
+  internal static int DordeRo_Pdf_Plumbing_PdfArray_Add__SWIG_0(HandleRef p0, HandleRef p1) { S.Add(p0, p1); return S.Count(p0) - 1; }
+  internal static void DordeRo_Pdf_Plumbing_PdfArray_Add__SWIG_1(HandleRef p0, HandleRef p1, int p2) => S.Insert(p0, p2, p1);
+  internal static void DordeRo_Pdf_Plumbing_PdfArray_Clear(HandleRef p0) => S.Clear(p0);
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfArray_GetPdfArrayItemsCollection(HandleRef p0) => S.Copy("PdfArrayItemsCollection", p0);
+  /// <summary>x, y, width, height</summary>
+  internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfRectangle__SWIG_1(HandleRef p0, double p1, double p2, double p3, double p4) {
+    var o = new Obj("PdfRectangle"); o.Props["Left"] = p1; o.Props["Bottom"] = p2; o.Props["Right"] = p1 + p3; o.Props["Top"] = p2 + p4; return S.Ref(o);
+  }
+  internal static IntPtr DordeRo_Pdf_Catalog_GetViewerPreferences__SWIG_1(HandleRef p0, bool p1) => S.G<IntPtr>(p0, "ViewerPreferences", "ViewerPreferences");
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfReference_GetObject(HandleRef p0) {
+    var o = S.O(p0); if (o == null) return IntPtr.Zero;
+    if (!(D.P(o, "Object") is Obj r) && D.P(o, "#ref") is X.Advanced.PdfReference x) {
+      o.Props["Object"] = r = new Obj("PdfObject"); r.Props["ObjectId"] = x.ObjectNumber; r.Props["GenerationId"] = x.GenerationNumber; r.Props["Item"] = D.Conv(x.Value, true);
+    }
+    return S.G<IntPtr>(p0, "Object", "PdfObject");
+  }
+  internal static string DordeRo_Pdf_Plumbing_PdfName_ToString(HandleRef p0) => "/" + S.G<string>(p0, "Value");
+  internal static string DordeRo_Pdf_Plumbing_PdfString_ToString(HandleRef p0) => S.G<string>(p0, "Value");
+  internal static string DordeRo_Pdf_Plumbing_PdfNumber_ToString(HandleRef p0) => S.G<double>(p0, "Value").ToString(System.Globalization.CultureInfo.InvariantCulture);
+  internal static string DordeRo_Pdf_Plumbing_PdfBoolean_ToString(HandleRef p0) => S.G<bool>(p0, "Value") ? "true" : "false";
+  internal static string DordeRo_Pdf_Plumbing_PdfNull_ToString(HandleRef p0) => "null";
+  internal static string DordeRo_Pdf_Plumbing_PdfReference_ToString(HandleRef p0) => S.G<int>(p0, "ObjectId") + " " + S.G<int>(p0, "GenerationId") + " R";
+  internal static IntPtr new_DordeRo_Interop_RectangleF__SWIG_1(double p0, double p1, double p2, double p3) => S.Ref(D.RectF(p0, p1, p2, p3));
+  internal static double DordeRo_Interop_RectangleF_getLeft(HandleRef p0) => S.G<double>(p0, "L");
+  internal static double DordeRo_Interop_RectangleF_getTop(HandleRef p0) => S.G<double>(p0, "T");
+  internal static double DordeRo_Interop_RectangleF_getRight(HandleRef p0) => S.G<double>(p0, "R");
+  internal static double DordeRo_Interop_RectangleF_getBottom(HandleRef p0) => S.G<double>(p0, "B");
+  internal static double DordeRo_Interop_RectangleF_getWidth(HandleRef p0) => Math.Abs(S.G<double>(p0, "R") - S.G<double>(p0, "L"));
+  internal static double DordeRo_Interop_RectangleF_getHeight(HandleRef p0) => Math.Abs(S.G<double>(p0, "B") - S.G<double>(p0, "T"));
+  internal static void DordeRo_Interop_RectangleF_setLeft(HandleRef p0, double p1) => S.Set(p0, "L", p1);
+  internal static void DordeRo_Interop_RectangleF_setTop(HandleRef p0, double p1) => S.Set(p0, "T", p1);
+  internal static void DordeRo_Interop_RectangleF_setRight(HandleRef p0, double p1) => S.Set(p0, "R", p1);
+  internal static void DordeRo_Interop_RectangleF_setBottom(HandleRef p0, double p1) => S.Set(p0, "B", p1);
+}

@@ -1,0 +1,171 @@
+// Stand-in for the native engine (libDordeRoNative): xref repair, the transformers (watermarks,
+// password and certificate security, OCR), the image-to-PDF creator and the platform settings, done
+// through PDFsharp and PdfPig. OCR is an engine that is not rebuilt: it recognises nothing.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using DordeRo.NativeStandIn;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf.IO;
+using X = PdfSharp.Pdf;
+using S = DordeRo.NativeStandIn.Store;
+using D = DordeRo.NativeStandIn.Doc;
+
+namespace DordeRo.NativeStandIn {
+  internal static class Tools {
+    public static bool IsPdf(string path) {
+      if (path == null || !File.Exists(path)) return false;
+      var b = new byte[1024]; int n;
+      using (var f = File.OpenRead(path)) n = f.Read(b, 0, b.Length);
+      return System.Text.Encoding.ASCII.GetString(b, 0, n).Contains("%PDF-");
+    }
+
+    /// <summary>RepairResult: Repaired after rewriting the file read by PDFsharp (or, failing that, by PdfPig leniently); NotPDF, NoPages.</summary>
+    public static int Rebuild(string src, string dst, bool overwrite) {
+      if (src == null || !File.Exists(src)) { S.Fail(3, src ?? ""); return 0; }
+      if (!IsPdf(src)) return 4;
+      if (File.Exists(dst) && !overwrite) { S.Fail(1, "FileAlreadyExists"); return 0; }
+      try {
+        var p = PdfReader.Open(src, PdfDocumentOpenMode.Modify);
+        if (p.PageCount == 0) return 2;
+        p.Save(dst);
+        return 1;
+      } catch (Exception) { }
+      try {
+        using (var pig = UglyToad.PdfPig.PdfDocument.Open(src, new UglyToad.PdfPig.ParsingOptions { UseLenientParsing = true })) {
+          if (pig.NumberOfPages == 0) return 2;
+          var w = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+          for (int i = 1; i <= pig.NumberOfPages; i++) w.AddPage(pig, i);
+          File.WriteAllBytes(dst, w.Build());
+          return 1;
+        }
+      } catch (Exception) { return 3; }
+    }
+
+    /// <summary>One page per image, each the image's size, drawn through PDFsharp.</summary>
+    public static X.PdfDocument FromImages(HandleRef paths) {
+      var p = new X.PdfDocument();
+      for (int i = 0; i < S.Count(paths); i++) {
+        var path = S.Item<string>(paths, i);
+        if (!File.Exists(path)) { S.Fail(3, path ?? ""); return null; }
+        using (var img = XImage.FromFile(path)) {
+          var pg = p.AddPage(); pg.Width = XUnit.FromPoint(img.PointWidth); pg.Height = XUnit.FromPoint(img.PointHeight);
+          using (var g = XGraphics.FromPdfPage(pg)) g.DrawImage(img, 0, 0, img.PointWidth, img.PointHeight);
+        }
+      }
+      return p;
+    }
+    public static Obj NewDoc(byte[] b, string path) {
+      var d = new Obj("PdfDocument"); d.Props["#bytes"] = b; d.Props["Path"] = path; d.Props["Extension"] = ".pdf"; d.Props["IsLoaded"] = true;
+      d.Props["Permissions"] = 0xF3C; D.Sync(d); return d;
+    }
+
+    /// <summary>Applies a transformer to a document and gives its result (OCR finds no words).</summary>
+    public static Obj Transform(Obj d, Obj t) {
+      var r = new Obj(t.Cls == "OcrTransformer" ? "OCRTransformationResult" : "TransformationResult"); r.Props["Document"] = d; r.Props["Status"] = 0;
+      if (d == null || D.P(d, "#bytes") == null) { r.Props["Status"] = 1; return r; }
+      var w = D.P(t, t.Cls == "TextWatermarkTransformer" ? "TextWatermark" : "ImageWatermark") as Obj;
+      switch (t.Cls) {
+        case "TextWatermarkTransformer":
+          if (w != null) D.Edit(d, p => D.Watermark(p, S.Out<string>(D.P(w, "Text")), S.Out<bool>(D.P(w, "SerifFont")), S.Out<int>(D.P(w, "Angle")),
+            D.P(w, "Fill") == null || S.Out<bool>(D.P(w, "Fill")), 0x808080, S.Out<bool>(D.P(w, "Stroke")), S.Out<float>(D.P(w, "LineWeight")), S.Out<bool>(D.P(w, "Background"))));
+          break;
+        case "ImageWatermarkTransformer":
+          var path = w == null ? null : S.Out<string>(D.P(w, "Path"));
+          if (path == null || !File.Exists(path)) { S.Fail(3, path ?? ""); break; }
+          D.Edit(d, p => { using (var img = XImage.FromFile(path)) foreach (var pg in p.Pages) using (var g = XGraphics.FromPdfPage(pg))
+            g.DrawImage(img, (pg.Width.Point - img.PointWidth) / 2, (pg.Height.Point - img.PointHeight) / 2, img.PointWidth, img.PointHeight); });
+          break;
+        case "PasswordSecurityTransformer":
+        case "CertificateSecurityTransformer":
+          var s = new Obj("PdfPasswordSecurityHandler"); d.Props["#protect"] = s;
+          s.Props["OpenPassword"] = D.P(t, "UserPassword"); s.Props["OwnerPassword"] = D.P(t, "OwnerPassword");
+          s.Props["Permissions"] = D.P(t, "Permission") ?? 0xF3C; s.Props["EncryptionAlgorithm"] = D.P(t, "EncryptionAlgorithm");
+          break;
+        default: r.Props["DocumentWordCount"] = 0; r.Props["OCRPageDetailsPageCount"] = S.Out<int>(D.P(d, "PageCount")); break;
+      }
+      var dir = S.Out<string>(D.P(t, "OutputFolder")); var src = S.Out<string>(D.P(d, "Path"));
+      if (!string.IsNullOrEmpty(dir) && src != null) {
+        var h = new HandleRef(null, S.Ref(d));
+        D.Save(h, Path.Combine(dir, Path.GetFileName(src)), S.Out<int>(D.P(t, "OverwriteMode")));
+      }
+      return r;
+    }
+
+    public static readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+    public static string Get(string k, string dflt) { lock (Settings) return Settings.TryGetValue(k, out var v) ? v : dflt; }
+    public static void Set(string k, string v) { lock (Settings) Settings[k] = v; }
+  }
+}
+
+partial class DordeRoNativePINVOKE {
+  internal static bool DordeRo_Pdf_Repair_RepairXRef_IsPDF(string p0) => Tools.IsPdf(p0);
+  internal static int DordeRo_Pdf_Repair_RepairXRef_Rebuild__SWIG_0(string p0, string p1) => Tools.Rebuild(p0, p1, false);
+  internal static int DordeRo_Pdf_Repair_RepairXRef_Rebuild__SWIG_1(string p0, string p1, bool p2) => Tools.Rebuild(p0, p1, p2);
+
+  internal static IntPtr DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfDocument(HandleRef p0, HandleRef p1) {
+    var p = Tools.FromImages(p1); return p == null ? IntPtr.Zero : S.Ref(Tools.NewDoc(D.Bytes(p), null));
+  }
+  internal static string DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfFile__SWIG_0(HandleRef p0, HandleRef p1) {
+    var path = Path.Combine(Tools.Get("TempDirectory", Path.GetTempPath()), Guid.NewGuid().ToString("N") + ".pdf");
+    return DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfFile__SWIG_1(p0, p1, path) ? path : null;
+  }
+  internal static bool DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfFile__SWIG_1(HandleRef p0, HandleRef p1, string p2) {
+    var p = Tools.FromImages(p1); if (p == null) return false;
+    p.Save(p2); return true;
+  }
+
+  // transformers
+  internal static void DordeRo_Pdf_Transformers_PdfTransformer_AddDocument(HandleRef p0, HandleRef p1) => S.Add(p0, p1);
+  internal static void DordeRo_Pdf_Transformers_PdfTransformer_Clear(HandleRef p0) => S.Clear(p0);
+  internal static void DordeRo_Pdf_Transformers_PdfTransformer_ImportFromFile(HandleRef p0, string p1) {
+    if (p1 == null || !File.Exists(p1)) { S.Fail(3, p1 ?? ""); return; }
+    var d = new Obj("PdfDocument"); d.Props["Path"] = p1; var h = new HandleRef(null, S.Ref(d));
+    D.Open(h, null);
+    if (!SWIGPendingException.Pending) S.Add(p0, h);
+  }
+  internal static void DordeRo_Pdf_Transformers_PdfTransformer_ImportFromFolder(HandleRef p0, string p1) {
+    if (p1 == null || !Directory.Exists(p1)) { S.Fail(1, "SourceDirectoryNotFound"); return; }
+    foreach (var f in Directory.GetFiles(p1, "*.pdf")) DordeRo_Pdf_Transformers_PdfTransformer_ImportFromFile(p0, f);
+  }
+  internal static void DordeRo_Pdf_Transformers_PdfTransformer_Transform__SWIG_0(HandleRef p0) {
+    var t = S.O(p0); if (t == null) return;
+    var res = D.Sub(t, "Results", "ITransformationResultsCollection");
+    foreach (var d in t.Items.OfType<Obj>().ToList()) res.Items.Add(Tools.Transform(d, t));
+  }
+  internal static IntPtr DordeRo_Pdf_Transformers_PdfTransformer_Transform__SWIG_1(HandleRef p0, HandleRef p1) {
+    var t = S.O(p1); return t == null ? IntPtr.Zero : S.Ref(Tools.Transform(S.O(p0), t));
+  }
+  internal static IntPtr DordeRo_Pdf_Transformers_PdfTransformerExtensions_Transform(HandleRef p0, HandleRef p1) => DordeRo_Pdf_Transformers_PdfTransformer_Transform__SWIG_1(p0, p1);
+  internal static IntPtr new_DordeRo_Pdf_Transformers_PasswordSecurityTransformer__SWIG_1(string p0, int p1) {
+    var o = new Obj("PasswordSecurityTransformer"); o.Props["OwnerPassword"] = p0; o.Props["EncryptionAlgorithm"] = p1; return S.Ref(o);
+  }
+  internal static IntPtr new_DordeRo_Pdf_Transformers_PasswordSecurityTransformer__SWIG_2(string p0, string p1, int p2, int p3) {
+    var o = new Obj("PasswordSecurityTransformer"); o.Props["OwnerPassword"] = p0; o.Props["UserPassword"] = p1; o.Props["EncryptionAlgorithm"] = p2; o.Props["Permission"] = p3; return S.Ref(o);
+  }
+  internal static IntPtr new_DordeRo_Pdf_Transformers_CertificateSecurityTransformer__SWIG_1(int p0) { var o = new Obj("CertificateSecurityTransformer"); o.Props["EncryptionAlgorithm"] = p0; return S.Ref(o); }
+  internal static IntPtr new_DordeRo_Pdf_Transformers_CertificateSecurityTransformer__SWIG_2(int p0, int p1) {
+    var o = new Obj("CertificateSecurityTransformer"); o.Props["EncryptionAlgorithm"] = p0; o.Props["Permission"] = p1; return S.Ref(o);
+  }
+  internal static IntPtr new_DordeRo_Pdf_Transformers_TextWatermarkTransformer__SWIG_1(HandleRef p0) { var o = new Obj("TextWatermarkTransformer"); o.Props["TextWatermark"] = S.O(p0); return S.Ref(o); }
+  internal static IntPtr new_DordeRo_Pdf_Transformers_ImageWatermarkTransformer__SWIG_1(HandleRef p0) { var o = new Obj("ImageWatermarkTransformer"); o.Props["ImageWatermark"] = S.O(p0); return S.Ref(o); }
+  internal static int DordeRo_Pdf_Transformers_OcrTransformer_Recognize(HandleRef p0) => 0;
+  internal static int DordeRo_Pdf_Transformers_IRecognize_Recognize(HandleRef p0) => 0;
+  internal static int DordeRo_Pdf_PdfDocument_RecognizeDocument(HandleRef p0, string p1, int p2, int p3, bool p4, int p5) => 0;
+
+  // platform settings
+  internal static string DordeRo_Platform_Platform_GetTempDirectory() => Tools.Get("TempDirectory", Path.GetTempPath());
+  internal static void DordeRo_Platform_Platform_SetConfigurationVariable(string p0, string p1) => Tools.Set(p0, p1);
+  internal static string DordeRo_Platform_Platform_GetFontDirectory() => Tools.Get("FontDirectory", "/usr/share/fonts");
+  internal static void DordeRo_Platform_Platform_SetFontDirectory(string p0) => Tools.Set("FontDirectory", p0);
+  internal static string DordeRo_Platform_Platform_GetFontsDataBaseFile() => Tools.Get("FontsDataBaseFile", null);
+  internal static void DordeRo_Platform_Platform_SetFontsDataBaseFile(string p0) => Tools.Set("FontsDataBaseFile", p0);
+  internal static string DordeRo_Platform_Platform_GetAppDataDirectory() => Tools.Get("AppDataDirectory", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
+  internal static void DordeRo_Platform_Platform_SetAppDataDirectory(string p0) => Tools.Set("AppDataDirectory", p0);
+  internal static string DordeRo_Platform_Platform_GetCMapDirectory() => Tools.Get("CMapDirectory", null);
+  internal static void DordeRo_Platform_Platform_SetCMapDirectory(string p0) => Tools.Set("CMapDirectory", p0);
+  internal static string DordeRo_Platform_Platform_GetColorProfileDirectory() => Tools.Get("ColorProfileDirectory", null);
+  internal static void DordeRo_Platform_Platform_SetColorProfileDirectory(string p0) => Tools.Set("ColorProfileDirectory", p0);
+}

@@ -1,0 +1,319 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DordeRo.Forms;
+using DordeRo.Imaging;
+using DordeRo.Model.Pdf.Pages;
+using DordeRo.Model.Pdf.Pages.Plumbing;
+using PageLayout = DordeRo.Model.Pdf.Pages.Plumbing.PageLayout;
+using DordeRo.Pdf;
+using DordeRo.Pdf.Reports;
+using DordeRo.Services;
+using Xunit;
+
+namespace DordeRo.Tests
+{
+    /// <summary>Each screen under the WinForms message loop (Mono, Xvfb).</summary>
+    public class FormsTests : IDisposable
+    {
+        static readonly ResourceManager Res = new ResourceManager("DordeRo.Properties.Resources", typeof(PdfViewer).Assembly);
+        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FormsTests" + Guid.NewGuid().ToString("N"))).FullName;
+        readonly Form host = new Form { Size = new Size(900, 650) };
+
+        public FormsTests() { host.Show(); }
+        public void Dispose() { host.Dispose(); Directory.Delete(dir, true); }
+
+        /// <summary>Runs show; every form it opens is handed once to act, from a timer in the modal loop; anything left open after 10 s is closed.</summary>
+        static T Modal<T>(Func<T> show, Action<Form> act)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var start = DateTime.Now;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                        if (seen.Add(f)) act(f);
+                        else if (DateTime.Now - start > TimeSpan.FromSeconds(10)) f.Close();
+                };
+                timer.Start();
+                return show();
+            }
+        }
+
+        static Control Find(Control root, string name) => root.Controls.Find(name, true).Single();
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        static void Pump() { for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
+        static Form Shown(Form f) { f.Show(); Pump(); return f; }
+
+        string Pdf(string name = "a.pdf")
+        {
+            var path = Path.Combine(dir, name);
+            File.WriteAllText(path, "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 612 792]>>endobj\n4 0 obj<</Title(Forms)>>endobj\ntrailer<</Root 1 0 R/Info 4 0 R>>\n%%EOF\n");
+            return path;
+        }
+
+        /// <summary>A PagesModel from the first call after its constructor's licence check (which refuses here): its engine object only.</summary>
+        static PagesModel ModelAfterCheck()
+        {
+            var m = (PagesModel)FormatterServices.GetUninitializedObject(typeof(PagesModel));
+            typeof(PagesModelBase).GetConstructor(Type.EmptyTypes).Invoke(m, null);
+            return m;
+        }
+
+        static bool Key(Control c, Keys keys)
+        {
+            var msg = Message.Create(c.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
+            return (bool)typeof(PdfViewer).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { msg, keys });
+        }
+
+        [Fact]
+        public void PdfViewer_TabsZoomSearch_OpenRefusedByLicence_NonPdfWarned()
+        {
+            var v = new PdfViewer { Dock = DockStyle.Fill };
+            host.Controls.Add(v);
+            v.Visible = true;
+            Pump();
+            Assert.True(v.ZoomScaleComboBox.Items.Count > 5);
+            v.ZoomScaleComboBox.SelectedIndex = 2;
+            Assert.Equal(PageMagnification.Scaled, v.PageMagnification);
+            ((ToolStripButton)v.PageViewToolBar.Items["ButtonSideBySide"]).Checked = true;
+            Assert.Equal(PageLayout.TwoUpFacingContinuous, v.PageLayout);
+            v.ThumbnailsPanelShow(true);
+            Assert.True(v.Thumbnails.Visible && v.PanelVisible);
+            v.BookmarksPanelShow(true); v.PdfAPanelShow(true); v.SecurityPanelShow(true);
+            var explorer = ((ToolStrip)Find(v, "ToolStripTab")).Items["ButtonExplorer"];
+            Assert.True(Key(v, Keys.Control | Keys.Alt | Keys.E));
+            Assert.True(explorer.Visible);
+            Assert.True(Key(v, Keys.Control | Keys.F));
+            Assert.True(v.PageViewToolBar.Items["TextBoxSearch"].Visible);
+
+            var txt = Path.Combine(dir, "b.txt");
+            File.WriteAllText(txt, "not a pdf");
+            string said = null;
+            Modal(() => { v.OpenPDFFile(txt); return 0; }, f => { said = ((SolidMessageBox)f).Content; f.Close(); });
+            Assert.Equal(string.Format(Res.GetString("RepairNotPDF"), "b.txt"), said);
+
+            var refused = Assert.Throws<InvalidOperationException>(() => v.OpenPDFFile(Pdf()));
+            Assert.Equal(Res.GetString("LicenseViolation"), refused.Message);
+            Assert.Null(v.Model);
+            v.Close();
+        }
+
+        [Fact]
+        public void PageView_ZoomEnteredAndClamped()
+        {
+            var pv = new PageView { Dock = DockStyle.Fill };
+            host.Controls.Add(pv);
+            Pump();
+            pv.SetZoom(150);
+            Assert.Equal(150, pv.GetCurrentZoom(), 1);
+            pv.SetZoom(100000);
+            Assert.Equal(6400, pv.GetCurrentZoom(), 1);
+            pv.DraggerState = DraggerState.Pan;
+            Assert.Equal(DraggerState.Pan, pv.DraggerState);
+        }
+
+        [Fact]
+        public void Thumbnails_SizeEntered_NothingToPasteOrCopy()
+        {
+            var t = new Thumbnails { Dock = DockStyle.Fill };
+            host.Controls.Add(t);
+            Pump();
+            t.ThumbnailSize = Thumbnails.ThumbnailSizeSmall;
+            Assert.Equal(Thumbnails.ThumbnailSizeSmall, t.ThumbnailSize);
+            Assert.False(t.CanCopy());
+            Assert.False(t.CanPaste());
+        }
+
+        [Fact]
+        public void ExplorerTree_BrowsesTrailerAndInfo()
+        {
+            var panel = new ExplorerPanel { Dock = DockStyle.Right };
+            var tree = new ExplorerTree { Dock = DockStyle.Fill };
+            host.Controls.Add(tree); host.Controls.Add(panel);
+            tree.SetupPanel(panel);
+            using (var doc = new PdfDocument(Pdf()))
+            {
+                tree.SetDocument(doc, "a.pdf");
+                Pump();
+                var root = tree.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("a.pdf", root.Text);
+                Assert.Equal(new[] { "Catalog", "Info" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Contains("Root", root.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                tree.SelectedNode = root.Nodes[1];
+                Pump();
+                Assert.NotEmpty(((ListView)Find(panel, "listView")).Items);
+            }
+        }
+
+        [Fact]
+        public void DocumentPropertiesForm_TitleSaved_NoModelRefused()
+        {
+            using (var none = new DocumentPropertiesForm())
+                Assert.Throws<ArgumentNullException>(() => Modal(() => none.ShowDialog(host), f => f.Close()));
+            var model = ModelAfterCheck();
+            using (var form = new DocumentPropertiesForm { Model = model })
+            {
+                Shown(form);
+                Find(form, "TextBoxTitle").Text = "Entered";
+                ((Button)Find(form, "ButtonOk")).PerformClick();
+                using (var d = model.Description) Assert.Equal("Entered", d.Title);
+            }
+        }
+
+        [Fact]
+        public void PageRangeForm_RangeEntered_BadRangeDisablesOk()
+        {
+            var model = ModelAfterCheck();
+            using (var form = new PageRangeForm { Model = model })
+            {
+                Shown(form);
+                var text = Find(form, "TextBoxPageRange");
+                var ok = (Button)Find(form, "ButtonOk");
+                ((RadioButton)Find(form, "RadioButtonPageRange")).Checked = true;
+                text.Text = "1-";
+                Assert.False(ok.Enabled);
+                Assert.Null(form.PageRange);
+            }
+        }
+
+        [Fact]
+        public void PasswordForm_PasswordAndPrompt_EmptyKeepsOkOff()
+        {
+            using (var form = new PasswordForm("a.pdf"))
+            {
+                Shown(form);
+                var ok = (Button)Find(form, "ButtonOk");
+                Assert.Contains("a.pdf", Find(form, "LabelPasswordDesc").Text);
+                form.Prompt = "NeedOwnerPasswordPrompt";
+                Assert.Equal(Res.GetString("NeedOwnerPasswordPrompt"), form.Prompt);
+                Find(form, "TextBoxPassword").Text = "secret";
+                Assert.Equal("secret", form.Password);
+                Assert.True(ok.Enabled);
+                Find(form, "TextBoxPassword").Text = "";
+                Assert.False(ok.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ProgressForm_WithJobProcessor_CancelKills_UnknownStatusRejected()
+        {
+            using (var jobs = new JobProcessor())
+            using (var form = new ProgressForm { Owner = host })
+            {
+                jobs.TotalJobs = 3;
+                form.SetProgressByMultipleJobs(jobs);
+                Shown(form);
+                Assert.Equal(3, form.ProgressBar.Maximum);
+                Assert.True(jobs.Running);
+                Assert.Throws<NotImplementedException>(() => form.DoProgress(new ProgressEventArgs(1, 1, DordeRo.Interop.SolidErrorCodes.SE_SUCCESS, "Unknown", IntPtr.Zero)));
+                ((Button)Find(form, "ButtonCancel")).PerformClick();
+                Assert.True(form.Cancelled);
+                Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void SecurityEditor_UneditableModelRefused()
+        {
+            Assert.Throws<InvalidOperationException>(() => new SecurityEditor(ModelAfterCheck()));
+        }
+
+        [Fact]
+        public void ScannerOptions_AfterWaitDialog_DpiEntered_NoOwnerRefused()
+        {
+            var scanners = Scanners.Instance;
+            scanners.SelectedScanner = scanners[0];
+            Assert.Throws<InvalidOperationException>(() => scanners.ShowOptions("Forms"));
+            scanners.OwnerForm = host;
+            var opened = new List<string>();
+            var result = Modal(() => scanners.ShowOptions("Forms"), f =>
+            {
+                opened.Add(f.GetType().Name);
+                if (f.GetType().Name != "ScannerOptions") return;
+                var dpi = (ComboBox)Find(f, "comboBoxDPI");
+                dpi.SelectedIndex = dpi.Items.IndexOf("150");
+                ((Button)Find(f, "ButtonOk")).PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(150, scanners.SelectedScanner.SelectedDPI);
+            Assert.Equal(new[] { "ScannerWaitCapabilitiesDialog", "ScannerOptions" }, opened);
+        }
+
+        [Fact]
+        public void ValidatorReport_And_AnalyzeResults_ShowReport()
+        {
+            var pdf = Pdf();
+            using (var report = new PdfAReport(pdf))
+            {
+                var view = new ValidatorReport { Dock = DockStyle.Fill };
+                host.Controls.Add(view);
+                view.UpdateValidationReport(report, true);
+                var tree = (TreeView)Find(view, "treeView");
+                Assert.Equal(Res.GetString("RootValidateName"), tree.Nodes[0].Text);
+                view.UpdateValidationReport(null, true);
+                Assert.Empty(tree.Nodes);
+                var xml = Path.Combine(dir, "a.xml");
+                using (var form = new AnalyzeResults(report, xml))
+                {
+                    Shown(form);
+                    form.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Button>().Single(b => b.Text == "Save").PerformClick();
+                    Assert.True(File.Exists(xml));
+                }
+            }
+        }
+
+        [Fact]
+        public void SolidMessageBox_DoForAllChecked_NoOwnerRefused()
+        {
+            Assert.Throws<InvalidOperationException>(() => SolidMessageBox.Show(null, "text", "caption", MessageBoxButtons.OK, MessageBoxIcon.Information));
+            var box = new SolidMessageBox(host) { Content = "Skip?", CheckBoxText = "Do for all", Buttons = MessageBoxButtons.YesNo, MessageIcon = MessageBoxIcon.Question };
+            var result = Modal(() => box.Execute(), f =>
+            {
+                Assert.Equal("Skip?", Find(f, "LabelMessage").Text);
+                ((CheckBox)Find(f, "CheckBoxAllFiles")).Checked = true;
+                f.Controls.Find("ButtonYes", true).Cast<Button>().Single().PerformClick();
+            });
+            Assert.Equal(DialogResult.Yes, result);
+            Assert.True(box.CheckBoxChecked);
+        }
+
+        [Fact]
+        public void FileDialogs_CenteredOverOwner_ReturnChoice()
+        {
+            Assert.Throws<InvalidOperationException>(() => new SolidOpenFileDialog(null));
+            var pdf = Pdf();
+            var open = new SolidOpenFileDialog(host) { Filter = "PDF|*.pdf||", InitialDirectory = dir };
+            Assert.Equal("PDF|*.pdf", open.Filter);
+            Point? at = null;
+            Assert.Equal(DialogResult.Cancel, Modal(() => open.ShowDialog(), f => { Pump(); at = f.Location; f.Close(); }));
+            Assert.NotNull(at);
+
+            var save = new SolidSaveFileDialog(host) { FileName = pdf, OverwritePrompt = true };
+            string asked = null;
+            Modal(() => save.ShowDialog(), f =>
+            {
+                if (f is SolidMessageBox mb) { asked = mb.Content; mb.DialogResult = DialogResult.Cancel; }
+                else f.DialogResult = DialogResult.OK;
+            });
+            Assert.Contains("a.pdf", asked);
+
+            var folder = new SolidFolderBrowserDialog(host) { SelectedPath = Path.Combine(dir, "missing") };
+            string refused = null;
+            var r = Modal(() => folder.ShowDialog(), f =>
+            {
+                if (f is SolidMessageBox mb) { refused = mb.Content; mb.DialogResult = DialogResult.Cancel; }
+                else f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(DialogResult.Cancel, r);
+            Assert.NotNull(refused);
+        }
+    }
+}

@@ -1,0 +1,249 @@
+// Issue 8: page ranges (job 14), the repair object parser (job 8, managed half), DuplicateDictionary,
+// the engine-error mapping, the licence API (job 15), platform start-up and logging (job 16).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using DordeRo.Configuration;
+using DordeRo.Pdf;
+using DordeRo.Pdf.Repair;
+using DordeRo.Plumbing;
+using DordeRo.Services;
+using DordeRo.Services.Plumbing;
+using Xunit;
+
+namespace DordeRo.Tests
+{
+    public class RulesTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "rules_" + Guid.NewGuid().ToString("N"));
+        public RulesTests() { Directory.CreateDirectory(dir); }
+        public void Dispose() { try { Directory.Delete(dir, true); } catch (IOException) { } }
+
+        // The parser, DuplicateDictionary and the engine's objects are internal: reached by reflection.
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static readonly Assembly Lib = typeof(PageRange).Assembly;
+        static object Call(object o, string name, params object[] a) =>
+            (o as Type ?? o.GetType()).InvokeMember(name, Any | BindingFlags.InvokeMethod, null, o is Type ? null : o, a);
+        static object Make(string type, params object[] a) => Activator.CreateInstance(Lib.GetType(type, true), Any, null, a, null);
+        static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+
+        // ---- job 14: page ranges ----
+        [Theory]
+        [InlineData("1-3,5", 10, "1,2,3,5")]
+        [InlineData("4", 10, "4")]
+        [InlineData("2-9", 4, "2,3,4")]
+        public void PageRange_ParsesToPageNumbers(string text, int max, string pages)
+        {
+            using (var r = PageRange.Parse(text))
+            using (var a = r.ToArray(max))
+                Assert.Equal(pages, string.Join(",", a));
+            Assert.True(PageRange.TryParse(text, out var t));
+            using (t) using (var a = t.ToArray(max)) Assert.Equal(pages, string.Join(",", a));
+        }
+
+        [Theory]
+        [InlineData("abc")]
+        [InlineData("1-a")]
+        public void PageRange_RefusesBadInput(string text)
+        {
+            Assert.Throws<FormatException>(() => PageRange.Parse(text));
+            Assert.False(PageRange.TryParse(text, out var r));
+            Assert.Null(r);
+        }
+
+        // ---- job 8: the repair object parser, reading bytes the engine's RepairXRef holds ----
+        static PdfObjectBits Parse(string pdf, out IList refs)
+        {
+            var h = (IntPtr)Call(Lib.GetType("DordeRo.NativeStandIn.Store", true), "New", "RepairXRef");
+            var held = (IntPtr)Call(Lib.GetType("DordeRoNativePINVOKE", true), "DordeRo_Pdf_Repair_RepairXRef_GetBytes", new HandleRef(null, h));
+            using (var b = (BytesArray)Make("DordeRo.BytesArray", held, false))
+                foreach (var c in Latin1.GetBytes(pdf)) b.Add(c);
+            // Length is the offset of the object's last byte, as DetectStream and Parse read it.
+            var bits = new PdfObjectBits((RepairXRef)Make("DordeRo.Pdf.Repair.RepairXRef", h, true, false)) { Length = pdf.Length - 1 };
+            refs = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(Lib.GetType("DordeRo.Pdf.Repair.RepairReference", true)));
+            Call(bits, "Parse", refs);
+            return bits;
+        }
+
+        static object Parsed(PdfObjectBits bits) => typeof(PdfObjectBits).GetProperty("ParsedObject", Any).GetValue(bits);
+
+        static string Write(object o)
+        {
+            var ms = new MemoryStream();
+            var w = new BinaryWriter(ms);
+            Call(o, "Write", w, true);
+            w.Flush();
+            return Latin1.GetString(ms.ToArray());
+        }
+
+        [Theory]
+        [InlineData("[1 -2 .5 2.50 /Na#20me true false null]\n", "[+1 -2 .5 2.5/Na#20me true false null]")]
+        [InlineData("% note\n<</Type /Page /Kids [3 0 R] /Count 1 /Count 2>>\n", "<</Type/Page/Kids[3\t0\tR]/Count +2>>")]
+        [InlineData("(a\\(b\\)\\101\\n\\\ncd)\n", "(a\\(b\\)A\\ncd)")]
+        [InlineData("(\u00FE\u00FF\u0000A\u0000B)\n", "(AB)")]
+        [InlineData("(\u0080)\n", "(\u0080)")]
+        [InlineData("<48 65 6C6c 6F>\n", "(Hello)")]
+        public void RepairParser_ReadsAndWritesObjects(string pdf, string written)
+        {
+            var bits = Parse(pdf, out _);
+            Assert.True(bits.ParseSuccess);
+            Assert.Equal(written, Write(Parsed(bits)));
+            Assert.Equal(written, Write(Parsed(Parse(written + "\n", out _)))); // what it writes reads back the same
+        }
+
+        [Fact]
+        public void RepairParser_CollectsReferencesAndFindsTheStream()
+        {
+            Parse("<</A 7 0 R /B [8 1 R 9]>>\n", out var refs);
+            Assert.Equal("7 0,8 1", string.Join(",", refs.Cast<object>().Select(r => Call(r, "get_ObjectID") + " " + Call(r, "get_Generation"))));
+
+            var s = "<</Length 5>>\nstream\r\nHello\nendstream\n";
+            var bits = Parse(s, out _);
+            Call(bits, "DetectStream");
+            Assert.Equal("Hello", s.Substring(bits.StreamStart, bits.StreamLength));
+        }
+
+        [Theory]
+        [InlineData("<<1 2>>\n")]
+        [InlineData("[1 2\n")]
+        [InlineData("(abc\n")]
+        [InlineData("<4G>\n")]
+        public void RepairParser_FailsOnBrokenObjects(string pdf)
+        {
+            Assert.False(Parse(pdf, out _).ParseSuccess);
+        }
+
+        // ---- DuplicateDictionary: the job processor's memory of recent job hashes ----
+        [Fact]
+        public void DuplicateDictionary_KeepsTheLatestHashesUpToItsSize()
+        {
+            var d = Make("DordeRo.Services.DuplicateDictionary", 2);
+            Call(d, "Add", "a", 1);
+            Call(d, "Add", "b", 2);
+            Call(d, "Add", "a", 1); // seen again: a becomes the newest
+            Call(d, "Add", "c", 3); // over the size: the oldest, b, goes
+            Assert.Equal(new object[] { 1, -1, 3, -1 }, new[] { "a", "b", "c", null }.Select(k => Call(d, "GetId", k)).ToArray());
+            Call(d, "RemoveId", 1);
+            Assert.Equal(-1, Call(d, "GetId", "a"));
+            Assert.Equal(3, Call(d, "GetId", "c"));
+        }
+
+        // ---- engine errors reach the caller as the mapped exception types ----
+        [Theory]
+        [InlineData("licence", typeof(InvalidLicenseException), "InvalidLicense")]
+        [InlineData("missing file", typeof(FileNotFoundException), null)]
+        [InlineData("not a pdf", typeof(BadDataException), "BadDataOpeningFile")]
+        [InlineData("target exists", typeof(FileAlreadyExistsException), "FileAlreadyExists")]
+        [InlineData("bad index", typeof(ArgumentException), null)]
+        public void EngineErrors_MapToTheirExceptionTypes(string kind, Type expected, string code)
+        {
+            string pdf = Path.Combine(dir, "a.pdf"), missing = Path.Combine(dir, "none.pdf");
+            File.WriteAllText(pdf, "%PDF-1.4\nbroken\n");
+            var acts = new Dictionary<string, Action> {
+                ["licence"] = () => License.Import("<License/>"),
+                ["missing file"] = () => new PdfDocument(missing).Open(),
+                ["not a pdf"] = () => new PdfDocument(pdf).Open(),
+                ["target exists"] = () => RepairXRef.Rebuild(pdf, pdf, false),
+                ["bad index"] = () => { var x = new PagesArray()[3]; },
+            };
+            for (int i = 0; i < 2; i++) // the second call proves the first left nothing pending
+            {
+                var e = Record.Exception(acts[kind]);
+                Assert.IsType(expected, e);
+                if (e is FrameworkException f) Assert.Equal(code, f.RawMessage);
+                if (e is FileNotFoundException) Assert.Contains(missing, e.Message);
+            }
+        }
+
+        // ---- job 15: the licence API refuses every licence ----
+        [Fact]
+        public void Licence_RefusesEveryLicenceAndAnswersUnlicensed()
+        {
+            Assert.Throws<InvalidLicenseException>(() => License.Import("n", "e", "o", "code"));
+            Assert.Throws<InvalidLicenseException>(() => License.Import("n", "e", "o", "code", "app"));
+            Assert.Throws<InvalidLicenseException>(() => License.Import(new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes("<License/>")))));
+            Assert.Throws<InvalidLicenseException>(() => License.WebValidate("<License/>"));
+            Assert.Throws<InvalidLicenseException>(() => License.CloudImport("<License/>"));
+            Assert.Throws<InvalidLicenseException>(() => License.CloudImport("n", "e", "o", "code"));
+            string newXml = "unchanged";
+            Assert.Equal(LicenseState.Invalid, License.Validate("<License/>", ref newXml));
+            Assert.Equal("unchanged", newXml);
+            Assert.Equal(LicenseType.Invalid, License.Type);
+            Assert.Equal(LicensePermissions.None, License.Permissions);
+            Assert.False(License.ToolsOk() || License.FreeOk() || License.Allows(LicensePermissions.PdfTools));
+        }
+
+        // ---- job 16: start-up, the worker's log and font-database options, log rotation ----
+        [Fact]
+        public void Installer_LoadsTheNativePlatformBesideTheLibrary()
+        {
+            Installer.InitializeNativePlatform();
+            Installer.Initialize();
+            Assert.True(Installer.Initialized);
+            Assert.Equal(Path.GetDirectoryName(Lib.Location), Installer.NativePlatformDirectory);
+            Assert.True(File.Exists(Path.Combine(Installer.NativePlatformDirectory, "libDordeRoNative.so")));
+            Assert.False(Installer.FrameworkNeedsUnpacking());
+            Assert.Contains(Installer.NativePlatform, new[] { NativePlatform.Linux64, NativePlatform.LinuxARM });
+        }
+
+        class Handler : JobHandler
+        {
+            public void Apply(params string[] kv) =>
+                ProcessAdditionalJobOptions(Enumerable.Range(0, kv.Length / 2).Select(i => new JobEnvelope.JobEnvelopeData(kv[2 * i], kv[2 * i + 1])), null);
+        }
+
+        [Fact]
+        public void JobHandler_TakesTheProcessorsLogAndFontDatabase()
+        {
+            string log = Path.Combine(dir, "jh.log"), fonts = Path.Combine(dir, "fonts.db"), other = Path.Combine(dir, "other.db");
+            var h = new Handler();
+            var l = Logging.Instance;
+            try
+            {
+                h.Apply("LoggingRotSize", "1000", "Logging", log, "FontsDataBaseFile", fonts);
+                Assert.Equal(log, l.Path);
+                Assert.Equal(1 << 18, l.LogRotationSize); // a new log path starts from the default size
+                Assert.Equal(fonts, DordeRo.Platform.Platform.GetFontsDataBaseFile());
+                h.Apply("Logging", log, "LoggingRotSize", "1000");
+                Assert.Equal(1000, l.LogRotationSize);
+                DordeRo.Platform.Platform.SetFontsDataBaseFile(other);
+                h.Apply("Logging", log, "FontsDataBaseFile", fonts); // unchanged values are not applied again
+                Assert.Equal(1000, l.LogRotationSize);
+                Assert.Equal(other, DordeRo.Platform.Platform.GetFontsDataBaseFile());
+                h.Apply("Logging", "");
+                Assert.False(l.IsLogging);
+            }
+            finally { l.Path = null; l.LogRotationSize = 256000; }
+        }
+
+        [Fact]
+        public void Logging_RotatesTheLogOncePastItsSize()
+        {
+            string log = Path.Combine(dir, "app.log"), log1 = Path.Combine(dir, "app_1.log"), log2 = Path.Combine(dir, "app_2.log");
+            var l = Logging.Instance;
+            try
+            {
+                l.Path = log;
+                l.LogRotationSize = 10;
+                Assert.True(l.IsLogging);
+                File.WriteAllText(log, "first, over ten");
+                l.WriteLine("x");
+                Assert.Equal("first, over ten", File.ReadAllText(log1));
+                File.WriteAllText(log, "second, over ten");
+                l.WriteLine("y");
+                Assert.Equal("first, over ten", File.ReadAllText(log2));
+                Assert.Equal("second, over ten", File.ReadAllText(log1));
+                File.WriteAllText(log, "ten bytes!");
+                l.WriteLine("z"); // at the limit: kept
+                Assert.Equal("second, over ten", File.ReadAllText(log1));
+            }
+            finally { l.Path = null; l.LogRotationSize = 256000; }
+            Assert.False(l.IsLogging);
+        }
+    }
+}
