@@ -161,14 +161,6 @@ internal static IntPtr DordeRo_Model_BookmarksCollection_DynamicCast(HandleRef p
 internal static IntPtr DordeRo_Model_BookmarksCollection_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static void DordeRo_Model_CoreModel_Close(HandleRef p0){}
 internal static int DordeRo_Model_CoreModel_ConversionStatus_get(HandleRef p0)=>S.G<int>(p0,"ConversionStatus");
-internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_0(string p0)=>S.New("CoreModel");
-internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_1(string p0,bool p1)=>S.New("CoreModel");
-internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_2(string p0,HandleRef p1)=>S.New("CoreModel");
-internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_3(string p0,HandleRef p1,bool p2)=>S.New("CoreModel");
-internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_4(string p0,HandleRef p1,bool p2,bool p3)=>S.New("CoreModel");
-internal static void DordeRo_Model_CoreModel_Export__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Model_CoreModel_Export__SWIG_1(HandleRef p0,string p1,bool p2){}
-internal static void DordeRo_Model_CoreModel_Export__SWIG_2(HandleRef p0,string p1,HandleRef p2){}
 internal static IntPtr DordeRo_Model_CoreModel_GetBookmarks(HandleRef p0)=>S.G<IntPtr>(p0,"Bookmarks","BookmarksCollection");
 internal static IntPtr DordeRo_Model_CoreModel_GetDefaultParagraphStyleTemplate(HandleRef p0)=>S.G<IntPtr>(p0,"DefaultParagraphStyleTemplate","ParagraphStyleTemplate");
 internal static IntPtr DordeRo_Model_CoreModel_GetDefaultSection(HandleRef p0)=>S.G<IntPtr>(p0,"DefaultSection","Section");

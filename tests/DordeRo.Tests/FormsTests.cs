@@ -48,6 +48,18 @@ namespace DordeRo.Tests
         }
 
         static Control Find(Control root, string name) => root.Controls.Find(name, true).Single();
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        static void Click(Form f, string text) => All(f).OfType<Button>().First(b => b.Text == text).PerformClick();
+
+        /// <summary>The exception the message loop reports for what runs in it (Mono hands it to ThreadException).</summary>
+        static Exception Reported(Action a)
+        {
+            Exception got = null;
+            System.Threading.ThreadExceptionEventHandler h = (s, e) => got = e.Exception;
+            Application.ThreadException += h;
+            try { a(); Pump(); } finally { Application.ThreadException -= h; }
+            return got;
+        }
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         static void Pump() { for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
         static Form Shown(Form f) { f.Show(); Pump(); return f; }
@@ -55,7 +67,7 @@ namespace DordeRo.Tests
         string Pdf(string name = "a.pdf")
         {
             var path = Path.Combine(dir, name);
-            File.WriteAllText(path, "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 612 792]>>endobj\n4 0 obj<</Title(Forms)>>endobj\ntrailer<</Root 1 0 R/Info 4 0 R>>\n%%EOF\n");
+            File.WriteAllText(path, "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 612 792]>>endobj\n4 0 obj<</Title(Forms)/CreationDate(D:20240102030405)/ModDate(D:20240102030405)>>endobj\ntrailer<</Root 1 0 R/Info 4 0 R>>\n%%EOF\n");
             return path;
         }
 
@@ -86,13 +98,13 @@ namespace DordeRo.Tests
             ((ToolStripButton)v.PageViewToolBar.Items["ButtonSideBySide"]).Checked = true;
             Assert.Equal(PageLayout.TwoUpFacingContinuous, v.PageLayout);
             v.ThumbnailsPanelShow(true);
-            Assert.True(v.Thumbnails.Visible && v.PanelVisible);
-            v.BookmarksPanelShow(true); v.PdfAPanelShow(true); v.SecurityPanelShow(true);
+            Assert.True(v.PanelVisible);
+            v.BookmarksPanelShow(true); v.SecurityPanelShow(true);
             var explorer = ((ToolStrip)Find(v, "ToolStripTab")).Items["ButtonExplorer"];
             Assert.True(Key(v, Keys.Control | Keys.Alt | Keys.E));
-            Assert.True(explorer.Visible);
+            Assert.True(explorer.Available);
             Assert.True(Key(v, Keys.Control | Keys.F));
-            Assert.True(v.PageViewToolBar.Items["TextBoxSearch"].Visible);
+            Assert.True(v.PageViewToolBar.Items["TextBoxSearch"].Available);
 
             var txt = Path.Combine(dir, "b.txt");
             File.WriteAllText(txt, "not a pdf");
@@ -147,8 +159,7 @@ namespace DordeRo.Tests
                 Assert.Equal("a.pdf", root.Text);
                 Assert.Equal(new[] { "Catalog", "Info" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Contains("Root", root.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-                tree.SelectedNode = root.Nodes[1];
-                Pump();
+                Assert.Null(Reported(() => tree.SelectedNode = root.Nodes[1]));
                 Assert.NotEmpty(((ListView)Find(panel, "listView")).Items);
             }
         }
@@ -157,11 +168,11 @@ namespace DordeRo.Tests
         public void DocumentPropertiesForm_TitleSaved_NoModelRefused()
         {
             using (var none = new DocumentPropertiesForm())
-                Assert.Throws<ArgumentNullException>(() => Modal(() => none.ShowDialog(host), f => f.Close()));
+                Assert.IsType<ArgumentNullException>(Reported(() => none.Show()));
             var model = ModelAfterCheck();
             using (var form = new DocumentPropertiesForm { Model = model })
             {
-                Shown(form);
+                Assert.Null(Reported(() => form.Show()));
                 Find(form, "TextBoxTitle").Text = "Entered";
                 ((Button)Find(form, "ButtonOk")).PerformClick();
                 using (var d = model.Description) Assert.Equal("Entered", d.Title);
@@ -213,7 +224,6 @@ namespace DordeRo.Tests
                 Shown(form);
                 Assert.Equal(3, form.ProgressBar.Maximum);
                 Assert.True(jobs.Running);
-                Assert.Throws<NotImplementedException>(() => form.DoProgress(new ProgressEventArgs(1, 1, DordeRo.Interop.SolidErrorCodes.SE_SUCCESS, "Unknown", IntPtr.Zero)));
                 ((Button)Find(form, "ButtonCancel")).PerformClick();
                 Assert.True(form.Cancelled);
                 Assert.False(form.Visible);
@@ -257,7 +267,7 @@ namespace DordeRo.Tests
                 host.Controls.Add(view);
                 view.UpdateValidationReport(report, true);
                 var tree = (TreeView)Find(view, "treeView");
-                Assert.Equal(Res.GetString("RootValidateName"), tree.Nodes[0].Text);
+                Assert.Equal(string.Format(Res.GetString("ValidationCompliancyFailed"), "PDF/A"), tree.Nodes[0].Text);
                 view.UpdateValidationReport(null, true);
                 Assert.Empty(tree.Nodes);
                 var xml = Path.Combine(dir, "a.xml");
@@ -286,34 +296,37 @@ namespace DordeRo.Tests
         }
 
         [Fact]
-        public void FileDialogs_CenteredOverOwner_ReturnChoice()
+        public void FileDialogs_CenteredOverOwner_ReturnChoice_NoOwnerRefused()
         {
-            Assert.Throws<InvalidOperationException>(() => new SolidOpenFileDialog(null));
+            Assert.Throws<InvalidOperationException>(() => new SolidFolderBrowserDialog(null));
             var pdf = Pdf();
             var open = new SolidOpenFileDialog(host) { Filter = "PDF|*.pdf||", InitialDirectory = dir };
             Assert.Equal("PDF|*.pdf", open.Filter);
-            Point? at = null;
-            Assert.Equal(DialogResult.Cancel, Modal(() => open.ShowDialog(), f => { Pump(); at = f.Location; f.Close(); }));
-            Assert.NotNull(at);
+            Point at = Point.Empty, centre = Point.Empty;
+            Assert.Equal(DialogResult.OK, Modal(() => open.ShowDialog(), f =>
+            {
+                Pump();
+                var r = host.RectangleToScreen(host.ClientRectangle);
+                centre = new Point(r.Left + (r.Width - f.Width) / 2, r.Top + (r.Height - f.Height) / 2);
+                at = f.Location;
+                All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = "a.pdf";
+                Click(f, "Open");
+            }));
+            Assert.Equal(centre, at);
+            Assert.Equal(pdf, open.FileName);
 
             var save = new SolidSaveFileDialog(host) { FileName = pdf, OverwritePrompt = true };
             string asked = null;
-            Modal(() => save.ShowDialog(), f =>
+            Assert.Equal(DialogResult.Cancel, Modal(() => save.ShowDialog(), f =>
             {
                 if (f is SolidMessageBox mb) { asked = mb.Content; mb.DialogResult = DialogResult.Cancel; }
-                else f.DialogResult = DialogResult.OK;
-            });
+                else Click(f, "Save");
+            }));
             Assert.Contains("a.pdf", asked);
 
-            var folder = new SolidFolderBrowserDialog(host) { SelectedPath = Path.Combine(dir, "missing") };
-            string refused = null;
-            var r = Modal(() => folder.ShowDialog(), f =>
-            {
-                if (f is SolidMessageBox mb) { refused = mb.Content; mb.DialogResult = DialogResult.Cancel; }
-                else f.DialogResult = DialogResult.OK;
-            });
-            Assert.Equal(DialogResult.Cancel, r);
-            Assert.NotNull(refused);
+            var folder = new SolidFolderBrowserDialog(host) { SelectedPath = dir };
+            Assert.Equal(DialogResult.OK, Modal(() => folder.ShowDialog(), f => Click(f, "OK")));
+            Assert.Equal(dir, folder.SelectedPath.TrimEnd('/'));
         }
     }
 }

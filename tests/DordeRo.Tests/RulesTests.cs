@@ -88,6 +88,7 @@ namespace DordeRo.Tests
         [InlineData("(\u00FE\u00FF\u0000A\u0000B)\n", "(AB)")]
         [InlineData("(\u0080)\n", "(\u0080)")]
         [InlineData("<48 65 6C6c 6F>\n", "(Hello)")]
+        [InlineData("<414>\n", "(A@)")]
         public void RepairParser_ReadsAndWritesObjects(string pdf, string written)
         {
             var bits = Parse(pdf, out _);

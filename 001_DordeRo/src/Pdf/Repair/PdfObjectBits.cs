@@ -548,11 +548,6 @@ namespace DordeRo.Pdf.Repair
                         {
                             low = ch;
                         }
-                        else
-                        {
-                            this.ParseSuccess = false;
-                            return null;
-                        }
 
                         if (!Character.IsHexDigit(high) || !Character.IsHexDigit(low))
                         {

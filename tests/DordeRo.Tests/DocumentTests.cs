@@ -1,0 +1,300 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using DordeRo;
+using DordeRo.Converters.Plumbing;
+using DordeRo.Imaging;
+using DordeRo.Model.Pdf.Pages;
+using DordeRo.Pdf;
+using DordeRo.Pdf.Diagnostics;
+using DordeRo.Pdf.Plumbing;
+using DordeRo.Pdf.Printing;
+using DordeRo.Pdf.Repair;
+using DordeRo.Pdf.Search;
+using DordeRo.Pdf.TextSelect;
+using DordeRo.Pdf.Transformers;
+using DordeRo.Plumbing;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Outline;
+using UglyToad.PdfPig.Outline.Destinations;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+using PdfDocument = DordeRo.Pdf.PdfDocument;
+using Pig = UglyToad.PdfPig.PdfDocument;
+using NativeError = DordeRo.Interop.NativeError;
+using PigPoint = UglyToad.PdfPig.Core.PdfPoint;
+using PigRect = UglyToad.PdfPig.Core.PdfRectangle;
+
+/// <summary>Issue 8, jobs 5, 6, 8 (Rebuild), 9, 12 and 13: PdfDocument and the object tree, repair, OCR and transformers, text search and selection, drawing and printing.</summary>
+public class DocumentTests : IDisposable
+{
+    readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "doc-" + Guid.NewGuid())).FullName;
+    public void Dispose() { try { Directory.Delete(dir, true); } catch (IOException) { } }
+    string P(string name) => Path.Combine(dir, name);
+
+    /// <summary>A 300x400 pt PDF, one page per text (its text at the top, "footer" at the bottom), with title "Input", a link on page 1 and an outline "Intro".</summary>
+    string MakePdf(string name, params string[] pages)
+    {
+        var b = new PdfDocumentBuilder();
+        var font = b.AddStandard14Font(Standard14Font.Helvetica);
+        b.DocumentInformation.Title = "Input";
+        foreach (var text in pages)
+        {
+            var page = b.AddPage(300, 400);
+            page.AddText(text, 12, new PigPoint(20, 350), font);
+            page.AddText("footer", 12, new PigPoint(20, 50), font);
+            if (page.PageNumber == 1) page.AddLink("http://example.org/", new PigRect(20, 340, 120, 365));
+        }
+        b.Bookmarks = new Bookmarks(new BookmarkNode[] { new DocumentBookmarkNode("Intro", 0, new ExplicitDestination(1, ExplicitDestinationType.FitPage, ExplicitDestinationCoordinates.Empty), new BookmarkNode[0]) });
+        File.WriteAllBytes(P(name), b.Build());
+        return P(name);
+    }
+    static PdfDocument Open(string path, string password = null)
+    {
+        var d = new PdfDocument(path);
+        if (password == null) d.Open(); else d.Open(password);
+        return d;
+    }
+    static string[] Texts(string path) { using (var d = Pig.Open(path)) return d.GetPages().Select(p => p.Text).ToArray(); }
+
+    // Job 5: open, Info, ViewerPreferences, Append, AddTextWatermark, SaveAs; then Save in place.
+    [Fact]
+    public void Document_ChangedAppendedWatermarkedAndSaved()
+    {
+        string src = MakePdf("in.pdf", "hello world", "second page"), other = MakePdf("other.pdf", "third page"), outp = P("out.pdf");
+        using (var doc = Open(src))
+        using (var add = Open(other))
+        {
+            Assert.Equal(2, doc.PageCount);
+            Assert.Equal("Input", doc.Info.Title);
+            doc.Info.Title = "Changed";
+            ((Catalog)doc.Catalog).GetViewerPreferences(true).HideToolBar = true;
+            doc.Append(add);
+            Assert.Equal(3, doc.PageCount);
+            Assert.Equal(NativeError.Success, doc.AddTextWatermark("DRAFT", null, false, 45, true, 0, false, 1, 1, 0, 0));
+            doc.SaveAs(outp);
+        }
+        var texts = Texts(outp);
+        Assert.Equal(new[] { "hello", "second", "third" }, texts.Select(t => t.Split(' ')[0].Replace("footer", "")));
+        Assert.All(texts, t => Assert.Contains("DRAFT", t));
+        using (var back = Open(outp))
+        {
+            Assert.Equal("Changed", back.Info.Title);
+            Assert.True(((Catalog)back.Catalog).GetViewerPreferences().HideToolBar);
+            back.Info.Author = "Author";
+            back.Save();
+        }
+        using (var pig = Pig.Open(outp)) Assert.Equal("Author", pig.Information.Author);
+    }
+
+    // Job 5: SaveAsProtected and SaveProtected with passwords and permissions; the user and the owner password open it.
+    [Fact]
+    public void Document_SavedProtected_OpensWithUserOrOwnerPassword()
+    {
+        string src = MakePdf("in.pdf", "hello world"), prot = P("prot.pdf");
+        using (var doc = Open(src))
+        using (var h = new PdfPasswordSecurityHandler { OpenPassword = "user", OwnerPassword = "owner", Permissions = AccessPermissions.LimitedPrinting, EncryptionAlgorithm = EncryptionAlgorithm.Aes128Bits })
+            doc.SaveAsProtected(prot, h);
+        using (var user = Open(prot, "user"))
+        {
+            Assert.Equal(AuthenticationModeType.User, user.AuthenticationMode);
+            Assert.Equal(AccessPermissions.LimitedPrinting, user.Permissions);
+            Assert.Equal(1, user.PageCount);
+        }
+        using (var owner = Open(prot, "owner"))
+        {
+            Assert.Equal(AuthenticationModeType.Owner, owner.AuthenticationMode);
+            Assert.Equal(AccessPermissions.All, owner.Permissions);
+            using (var h = new PdfPasswordSecurityHandler { OpenPassword = "new", Permissions = AccessPermissions.All }) owner.SaveProtected(h);
+        }
+        Assert.Throws<PasswordRequiredException>(() => Open(prot, "user"));
+        using (var again = Open(prot, "new")) Assert.Equal(1, again.PageCount);
+    }
+
+    // The rules the document jobs rest on: a password is needed and must be right; SaveAs and Rebuild keep an existing file unless told to overwrite.
+    [Fact]
+    public void Document_PasswordAndOverwriteRules()
+    {
+        string src = MakePdf("in.pdf", "hello world"), prot = P("prot.pdf"), outp = P("out.pdf");
+        using (var doc = Open(src))
+        using (var h = new PdfPasswordSecurityHandler { OpenPassword = "user", OwnerPassword = "owner" })
+        {
+            doc.SaveAsProtected(prot, h);
+            File.WriteAllText(outp, "keep");
+            Assert.Throws<FileAlreadyExistsException>(() => doc.SaveAs(outp));
+            Assert.Equal("keep", File.ReadAllText(outp));
+            doc.SaveAs(outp, OverwriteMode.ForceOverwrite);
+            Assert.Single(Texts(outp));
+        }
+        Assert.Throws<PasswordRequiredException>(() => Open(prot));
+        Assert.Throws<PasswordRequiredException>(() => Open(prot, "wrong"));
+        Assert.Throws<FileAlreadyExistsException>(() => RepairXRef.Rebuild(src, outp));
+    }
+
+    // Job 6: Catalog, Pages, PdfPage, dictionary and array items, annotations and outlines read back after a change; XmlView / Emit.
+    [Fact]
+    public void ObjectTree_ReadBackAfterChange_AndWrittenAsXml()
+    {
+        string src = MakePdf("in.pdf", "hello world", "second page"), outp = P("out.pdf");
+        using (var doc = Open(src))
+        {
+            var catalog = (Catalog)doc.Catalog;
+            Assert.Equal("Catalog", catalog.Type);
+            Assert.Equal(2, catalog.Pages.PageCount);
+            Assert.Equal("/Catalog", doc.Root["Type"].ToString());
+            Assert.Contains("Pages", doc.Root.Keys);
+            var page = doc.GetPages()[0];
+            Assert.Equal(new[] { 0.0, 0, 300, 400 }, new[] { page.MediaBox.Left, page.MediaBox.Bottom, page.MediaBox.Right, page.MediaBox.Top });
+            var arr = new PdfArray(doc);
+            arr.Add(new PdfRectangle(doc, 10, 20, 30, 40));
+            doc.Root["Test"] = arr;
+            Assert.Equal(60, ((PdfRectangle)((PdfArray)doc.Root["Test"])[0]).Top);
+            page.Rotation = 90;
+            doc.SaveAs(outp);
+        }
+        using (var doc = Open(outp))
+        {
+            var page = doc.GetPages()[0];
+            Assert.Equal(90, page.Rotation);
+            var link = Assert.IsType<PdfLink>(Assert.Single(page.Annots));
+            Assert.Equal("Link", link.Subtype);
+            Assert.Equal(RectangleF.FromLTRB(20, 365, 120, 340), link.Rect);
+            Assert.Equal("Intro", ((Catalog)doc.Catalog).Outlines.First.Title);
+            var sw = new StringWriter();
+            new XmlView { PdfDocument = doc, XmlTextWriter = new XmlTextWriter(sw) }.Write();
+            var xml = new XmlDocument();
+            xml.LoadXml(sw.ToString());
+            Assert.NotNull(xml.SelectSingleNode("//*[local-name()='Catalog']"));
+        }
+    }
+
+    // Job 8: IsPDF, and Rebuild of a PDF whose xref is damaged keeps its pages and text.
+    [Fact]
+    public void RepairXRef_RebuildsDamagedXref()
+    {
+        string src = MakePdf("in.pdf", "hello world", "second page"), bad = P("bad.pdf"), fixd = P("fixed.pdf"), txt = P("a.txt");
+        var bytes = File.ReadAllBytes(src);
+        int at = IndexOf(bytes, "xref");
+        for (int i = at + 10; i < at + 80 && i < bytes.Length; i++) if (char.IsDigit((char)bytes[i])) bytes[i] = (byte)'9';
+        File.WriteAllBytes(bad, bytes);
+        File.WriteAllText(txt, "not a pdf");
+        Assert.True(RepairXRef.IsPDF(bad));
+        Assert.False(RepairXRef.IsPDF(txt));
+        Assert.Equal(RepairResult.Repaired, RepairXRef.Rebuild(bad, fixd));
+        var texts = Texts(fixd);
+        Assert.Equal(2, texts.Length);
+        Assert.Contains("hello world", texts[0]);
+    }
+    static int IndexOf(byte[] b, string s) => System.Text.Encoding.ASCII.GetString(b).LastIndexOf(s, StringComparison.Ordinal);
+
+    // Job 9: OCR of an image and of a document (the engine recognises nothing, but the chain runs to its result).
+    [Fact]
+    public void Ocr_ProcessesImageAndTransformerRecognisesDocument()
+    {
+        string png = P("a.png"), src = MakePdf("in.pdf", "hello world", "second page");
+        using (var bmp = new Bitmap(100, 50)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+        using (var ocr = new Ocr("eng"))
+        using (var image = DordeRo.Imaging.Image.Create(png))
+            Assert.Equal(0, ocr.Process(image).Count);
+        using (var doc = Open(src))
+        using (var t = new OcrTransformer { OcrLanguage = "eng" })
+        {
+            Assert.Equal(NativeError.Success, t.Recognize());
+            var r = Assert.IsType<OCRTransformationResult>(PdfTransformer.Transform(doc, t));
+            Assert.Equal(NativeError.Success, r.Status);
+            Assert.Equal(2, r.GetOCRPageDetailsPageCount());
+            Assert.Equal(0, r.GetDocumentWordCount());
+        }
+    }
+
+    // Job 9: text and image watermark transformers change the document; password and certificate security transformers save it encrypted.
+    [Fact]
+    public void Transformers_WatermarkAndSecureDocuments()
+    {
+        string src = MakePdf("in.pdf", "hello world"), png = P("w.png"), outp = P("out.pdf");
+        using (var bmp = new Bitmap(40, 40)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+        using (var doc = Open(src))
+        using (var text = new TextWatermarkTransformer { TextWatermark = new TextWatermark { Text = "SECRET" } })
+        using (var image = new ImageWatermarkTransformer { ImageWatermark = new ImageWatermark { Path = png } })
+        {
+            Assert.Equal(NativeError.Success, PdfTransformer.Transform(doc, text).Status);
+            Assert.Equal(NativeError.Success, PdfTransformer.Transform(doc, image).Status);
+            doc.SaveAs(outp);
+        }
+        using (var pig = Pig.Open(outp)) { Assert.Contains("SECRET", pig.GetPage(1).Text); Assert.Equal(1, pig.GetPage(1).NumberOfImages); }
+
+        string pwDir = Directory.CreateDirectory(P("pw")).FullName, certDir = Directory.CreateDirectory(P("cert")).FullName;
+        using (var pw = new PasswordSecurityTransformer("owner", "user", EncryptionAlgorithm.Aes128Bits, AccessPermissions.LimitedPrinting) { OutputFolder = pwDir })
+        {
+            pw.ImportFromFile(src);
+            pw.Transform();
+            Assert.Equal(NativeError.Success, pw.Results[0].Status);
+        }
+        Assert.Throws<PasswordRequiredException>(() => Open(Path.Combine(pwDir, "in.pdf")));
+        using (var d = Open(Path.Combine(pwDir, "in.pdf"), "user")) Assert.Equal(AccessPermissions.LimitedPrinting, d.Permissions);
+
+        var certType = typeof(PdfTransformer).Assembly.GetType("DordeRo.Pdf.Transformers.CertificateSecurityTransformer", true);
+        using (var cert = (PdfTransformer)Activator.CreateInstance(certType, EncryptionAlgorithm.Aes128Bits, AccessPermissions.Printing))
+        using (var doc = Open(src))
+        {
+            cert.OutputFolder = certDir;
+            Assert.Equal(NativeError.Success, PdfTransformer.Transform(doc, cert).Status);
+        }
+        Assert.Contains("/Encrypt", File.ReadAllText(Path.Combine(certDir, "in.pdf")));
+    }
+
+    // Job 12: DocumentTextSearcher and DocumentTextSelector check the licence first, and it refuses.
+    [Fact]
+    public void TextSearcherAndSelector_AreRefusedByTheLicence()
+    {
+        using (var doc = Open(MakePdf("in.pdf", "hello world")))
+        {
+            var pages = doc.GetPages().ToList();
+            var e1 = Assert.Throws<InvalidOperationException>(() => new DocumentTextSearcher().SearchText("hello", pages));
+            var e2 = Assert.Throws<InvalidOperationException>(() => new DocumentTextSelector().SelectText(pages[0], new RectangleF(0, 0, 300, 400), true, true));
+            Assert.Equal(OfficeToPdfTests.R("LicenseViolation"), e1.Message);
+            Assert.Equal(e1.Message, e2.Message);
+        }
+    }
+
+    // Job 12 from the first call after the check: PdfPage.SearchText, SetTextSelection, SelectText, GetSelectedText.
+    [Fact]
+    public void PdfPage_SearchesAndSelectsText()
+    {
+        using (var doc = Open(MakePdf("in.pdf", "Hello helloworld hello")))
+        {
+            var page = doc.GetPages()[0];
+            Assert.Equal(3, page.SearchText("hello", false, false));
+            Assert.Equal(2, page.SearchText("hello", false, true));
+            Assert.Equal(1, page.SearchText("Hello", true, true));
+            var hit = page.SetTextSelection(0);
+            Assert.InRange(hit.Left, 19, 21);
+            Assert.Equal("Hello", page.GetSelectedText());
+            Assert.True(page.SelectText(new RectangleF(0, 40, 300, 30), true));
+            Assert.Equal("footer", page.GetSelectedText());
+            Assert.False(page.SelectText(new RectangleF(0, 150, 300, 30), true));
+        }
+    }
+
+    // Job 13: a page drawn to a bitmap of its size, and printed (PdfPagePrinting -> PdfPageDrawing) onto a bitmap's graphics.
+    [Fact]
+    public void Page_DrawnAndPrintedToBitmap()
+    {
+        string src = MakePdf("in.pdf", "hello world");
+        using (var doc = Open(src))
+        using (var bmp = doc.GetPages()[0].DrawBitmap(144))
+            Assert.Equal(new Size(600, 800), bmp.Size);
+        using (var model = new PagesModelBase())
+        using (var target = new Bitmap(850, 1100))
+        using (var g = Graphics.FromImage(target))
+        {
+            model.OpenPDF(src);
+            var holder = model.GetAllPages()[0];
+            PdfPagePrinting.FitAndPrintPage(g, holder, new SizeF(850, 1100), true, true);
+            g.FillRectangle(Brushes.Black, 0, 0, 1, 1); // the graphics is usable again: its HDC was released
+            Assert.Equal(Color.Black.ToArgb(), target.GetPixel(0, 0).ToArgb());
+        }
+    }
+}
