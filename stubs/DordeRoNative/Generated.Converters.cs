@@ -783,25 +783,18 @@ internal static bool DordeRo_Converters_PdfToWordConverterBase_SupportRightToLef
 internal static void DordeRo_Converters_PdfToWordConverterBase_SupportRightToLeftWritingDirection_set(HandleRef p0,bool p1)=>S.Set(p0,"SupportRightToLeftWritingDirection",p1);
 internal static IntPtr DordeRo_Converters_PdfToWordConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static bool DordeRo_Converters_PdfToWordConverterBase_WordInstalled_get(HandleRef p0)=>S.G<bool>(p0,"WordInstalled");
-internal static void DordeRo_Converters_Plumbing_ConversionResult_AddResult(HandleRef p0,string p1,bool p2){}
 internal static void DordeRo_Converters_Plumbing_ConversionResult_AddResultFolder(HandleRef p0,string p1,bool p2){}
-internal static void DordeRo_Converters_Plumbing_ConversionResult_AddTemporaryFile(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_Plumbing_ConversionResult_AddTemporaryFolder(HandleRef p0,string p1){}
 internal static IntPtr DordeRo_Converters_Plumbing_ConversionResult_DynamicCast(HandleRef p0)=>S.Cast(p0,"ConversionResult");
 internal static IntPtr DordeRo_Converters_Plumbing_ConversionResult_GetOcrStepResults(HandleRef p0)=>S.G<IntPtr>(p0,"OcrStepResults","OCRTransformationResult");
 internal static IntPtr DordeRo_Converters_Plumbing_ConversionResult_GetPaths(HandleRef p0)=>S.G<IntPtr>(p0,"Paths","StringsArray");
 internal static string DordeRo_Converters_Plumbing_ConversionResult_GetSource(HandleRef p0)=>S.G<string>(p0,"Source");
 internal static int DordeRo_Converters_Plumbing_ConversionResult_GetStatus(HandleRef p0)=>S.G<int>(p0,"Status");
-internal static bool DordeRo_Converters_Plumbing_ConversionResult_RemoveTemporary(HandleRef p0,string p1)=>default(bool);
 internal static void DordeRo_Converters_Plumbing_ConversionResult_SetOcrStepResults(HandleRef p0,HandleRef p1)=>S.Set(p0,"OcrStepResults",p1);
 internal static void DordeRo_Converters_Plumbing_ConversionResult_SetPaths(HandleRef p0,HandleRef p1)=>S.Set(p0,"Paths",p1);
 internal static void DordeRo_Converters_Plumbing_ConversionResult_SetSource(HandleRef p0,string p1)=>S.Set(p0,"Source",p1);
 internal static void DordeRo_Converters_Plumbing_ConversionResult_SetStatus(HandleRef p0,int p1)=>S.Set(p0,"Status",p1);
 internal static IntPtr DordeRo_Converters_Plumbing_ConversionResult_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_Plumbing_IConversionResult_AddResult(HandleRef p0,string p1,bool p2){}
 internal static void DordeRo_Converters_Plumbing_IConversionResult_AddResultFolder(HandleRef p0,string p1,bool p2){}
-internal static void DordeRo_Converters_Plumbing_IConversionResult_AddTemporaryFile(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_Plumbing_IConversionResult_AddTemporaryFolder(HandleRef p0,string p1){}
 internal static int DordeRo_Converters_Plumbing_IConversionResult_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Converters_Plumbing_IConversionResult_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static int DordeRo_Converters_Plumbing_IConversionResult_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Converters.Plumbing.ConversionResultType));
@@ -810,7 +803,6 @@ internal static string DordeRo_Converters_Plumbing_IConversionResult_GetSource(H
 internal static int DordeRo_Converters_Plumbing_IConversionResult_GetStatus(HandleRef p0)=>S.G<int>(p0,"Status");
 internal static bool DordeRo_Converters_Plumbing_IConversionResult_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Converters_Plumbing_IConversionResult_OnMemorySizeChanged(HandleRef p0){}
-internal static bool DordeRo_Converters_Plumbing_IConversionResult_RemoveTemporary(HandleRef p0,string p1)=>default(bool);
 internal static void DordeRo_Converters_Plumbing_IConversionResult_SetPaths(HandleRef p0,HandleRef p1)=>S.Set(p0,"Paths",p1);
 internal static void DordeRo_Converters_Plumbing_IConversionResult_SetSource(HandleRef p0,string p1)=>S.Set(p0,"Source",p1);
 internal static void DordeRo_Converters_Plumbing_IConversionResult_SetStatus(HandleRef p0,int p1)=>S.Set(p0,"Status",p1);
@@ -978,7 +970,6 @@ internal static IntPtr new_DordeRo_Converters_PdfToTextConverter()=>S.New("PdfTo
 internal static IntPtr new_DordeRo_Converters_PdfToTextConverterBase()=>S.New("PdfToTextConverterBase");
 internal static IntPtr new_DordeRo_Converters_PdfToWordConverter()=>S.New("PdfToWordConverter");
 internal static IntPtr new_DordeRo_Converters_PdfToWordConverterBase()=>S.New("PdfToWordConverterBase");
-internal static IntPtr new_DordeRo_Converters_Plumbing_ConversionResult(string p0,int p1)=>S.New("ConversionResult");
 internal static IntPtr new_DordeRo_Converters_Plumbing_IConversionResult()=>S.New("IConversionResult");
 internal static IntPtr new_DordeRo_Converters_Plumbing_IConversionResultsCollection__SWIG_0()=>S.New("IConversionResultsCollection");
 internal static IntPtr new_DordeRo_Converters_Plumbing_IConversionResultsCollection__SWIG_1(HandleRef p0)=>S.Copy("IConversionResultsCollection",p0);

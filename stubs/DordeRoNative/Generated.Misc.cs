@@ -77,8 +77,6 @@ internal static bool DordeRo_Language_Language_IsEqual(HandleRef p0,HandleRef p1
 internal static bool DordeRo_Language_Language_IsSoftHyphen(HandleRef p0,string p1,string p2,string p3)=>default(bool);
 internal static bool DordeRo_Language_Language_IsWord(HandleRef p0,string p1,string p2)=>default(bool);
 internal static void DordeRo_Language_Language_OnMemorySizeChanged(HandleRef p0){}
-internal static bool DordeRo_PageRange_ContainsPage__SWIG_0(HandleRef p0,int p1,int p2)=>default(bool);
-internal static bool DordeRo_PageRange_ContainsPage__SWIG_1(HandleRef p0,int p1)=>default(bool);
 internal static int DordeRo_PageRange_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
 internal static int DordeRo_PageRange_First_get(HandleRef p0)=>S.G<int>(p0,"First");
 internal static int DordeRo_PageRange_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
@@ -86,10 +84,6 @@ internal static int DordeRo_PageRange_GetNativeHashCode(HandleRef p0)=>S.Hash(p0
 internal static bool DordeRo_PageRange_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static int DordeRo_PageRange_Last_get(HandleRef p0)=>S.G<int>(p0,"Last");
 internal static void DordeRo_PageRange_OnMemorySizeChanged(HandleRef p0){}
-internal static IntPtr DordeRo_PageRange_Parse(string p0)=>S.New("PageRange");
-internal static IntPtr DordeRo_PageRange_SafeParse(string p0)=>S.New("PageRange");
-internal static IntPtr DordeRo_PageRange_ToArray(HandleRef p0,int p1)=>S.New("PagesArray");
-internal static string DordeRo_PageRange_ToString(HandleRef p0)=>default(string);
 internal static bool DordeRo_PageRange_VerifyContinuous(HandleRef p0)=>default(bool);
 internal static void DordeRo_PagesArray_Add(HandleRef p0,int p1)=>S.Add(p0,p1);
 internal static int DordeRo_PagesArray_getitem(HandleRef p0,int p1)=>S.Item<int>(p0,p1);

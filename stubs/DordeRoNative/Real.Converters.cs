@@ -181,6 +181,15 @@ internal static void DordeRo_Converters_PdfToPdfAConverter_Verify(HandleRef p0)=
 internal static IntPtr new_DordeRo_Pdf_Reports_PdfAReport(string p0)=>S.Ref(C.Report(new[]{p0},0,null));
 internal static void DordeRo_Pdf_Reports_PdfAReport_Save(HandleRef p0,string p1)=>C.SaveReport(S.O(p0),p1);
 internal static string DordeRo_Pdf_Reports_PdfAProblem_ToString(HandleRef p0)=>S.G<string>(p0,"Clause")+": "+S.G<string>(p0,"Description");
+internal static IntPtr new_DordeRo_Converters_Plumbing_ConversionResult(string p0,int p1)=>C.Result(p0,p1);
+internal static void DordeRo_Converters_Plumbing_ConversionResult_AddResult(HandleRef p0,string p1,bool p2)=>C.AddResult(p0,p1,p2);
+internal static void DordeRo_Converters_Plumbing_IConversionResult_AddResult(HandleRef p0,string p1,bool p2)=>C.AddResult(p0,p1,p2);
+internal static void DordeRo_Converters_Plumbing_ConversionResult_AddTemporaryFile(HandleRef p0,string p1)=>C.AddTemp(p0,p1);
+internal static void DordeRo_Converters_Plumbing_IConversionResult_AddTemporaryFile(HandleRef p0,string p1)=>C.AddTemp(p0,p1);
+internal static void DordeRo_Converters_Plumbing_ConversionResult_AddTemporaryFolder(HandleRef p0,string p1)=>C.AddTemp(p0,p1);
+internal static void DordeRo_Converters_Plumbing_IConversionResult_AddTemporaryFolder(HandleRef p0,string p1)=>C.AddTemp(p0,p1);
+internal static bool DordeRo_Converters_Plumbing_ConversionResult_RemoveTemporary(HandleRef p0,string p1)=>C.RemoveTemp(p0,p1);
+internal static bool DordeRo_Converters_Plumbing_IConversionResult_RemoveTemporary(HandleRef p0,string p1)=>C.RemoveTemp(p0,p1);
 }
 
 namespace DordeRo.NativeStandIn {
@@ -227,6 +236,12 @@ namespace DordeRo.NativeStandIn {
     public static T P<T>(Obj o, string k) { object v = null; if (o != null) lock (o) o.Props.TryGetValue(k, out v); return Store.Out<T>(v); }
     public static Obj PO(Obj o, string k) { object v = null; if (o != null) lock (o) o.Props.TryGetValue(k, out v); return v as Obj; }
     public static Obj Sub(Obj o, string k, string cls) { lock (o) { if (!(o.Props.TryGetValue(k, out var v) && v is Obj r)) o.Props[k] = r = new Obj(cls); return r; } }
+
+    /// <summary>A result built by the code: its Paths the files added, its temporaries the paths added as temporary until removed.</summary>
+    public static IntPtr Result(string src, int status) => Store.Ref(new Obj("ConversionResult") { Props = { ["Source"] = src, ["Status"] = status } });
+    public static void AddResult(HandleRef h, string path, bool temporary) { var o = Store.O(h); if (o == null) return; Sub(o, "Paths", "StringsArray").Items.Add(path); if (temporary) AddTemp(h, path); }
+    public static void AddTemp(HandleRef h, string path) { var o = Store.O(h); if (o != null) Sub(o, "#temp", "StringsArray").Items.Add(path); }
+    public static bool RemoveTemp(HandleRef h, string path) { var o = Store.O(h); return o != null && Sub(o, "#temp", "StringsArray").Items.Remove(path); }
 
     /// <summary>The sources: paths, or document objects (converted from their current bytes).</summary>
     public static List<object> Src(Obj o) { if (o == null) return null; lock (o) { if (!o.Props.TryGetValue("#src", out var v)) o.Props["#src"] = v = new List<object>(); return (List<object>)v; } }

@@ -25,11 +25,11 @@ namespace DordeRo.NativeStandIn {
       if (b == null) { S.Fail(1, "DocumentMustBeOpen"); return null; }
       return PdfReader.Open(new MemoryStream(b), m);
     }
-    /// <summary>Opens the PDF, applies f, keeps the result as the document's bytes and refreshes the store.</summary>
+    /// <summary>Opens the PDF, writes what the setters stored into it (Apply), applies f, keeps the result as the document's bytes and refreshes the store.</summary>
     public static bool Edit(Obj d, Action<X.PdfDocument> f) {
       var p = Read(d);
       if (p == null) return false;
-      f(p);
+      Apply(d, p); f(p);
       d.Props["#bytes"] = Bytes(p); d.Props.Remove("#pig"); d.Props["IsModified"] = true;
       Sync(d);
       return true;
@@ -69,7 +69,7 @@ namespace DordeRo.NativeStandIn {
       info.Props["Title"] = p.Info.Title; info.Props["Author"] = p.Info.Author; info.Props["Subject"] = p.Info.Subject;
       info.Props["Keywords"] = p.Info.Keywords; info.Props["Creator"] = p.Info.Creator; info.Props["Producer"] = p.Info.Producer;
       var cat = Sub(d, "Catalog", "Catalog"); cat.Props["Version"] = d.Props["Version"]; cat.Props["Type"] = "Catalog";
-      var pages = Sub(d, "Pages", "PdfPagesCollection"); cat.Props["Pages"] = pages;
+      var pages = Sub(d, "Pages", "PdfPagesCollection"); cat.Props["Pages"] = pages; pages.Props["PageCount"] = p.PageCount;
       var vp = Sub(cat, "ViewerPreferences", "ViewerPreferences");
       var vd = p.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences");
       foreach (var k in VpKeys) vp.Props[k.Key] = vd != null && vd.Elements.GetBoolean(k.Value);
@@ -157,8 +157,11 @@ namespace DordeRo.NativeStandIn {
         p.Info.Subject = S.Out<string>(P(info, "Subject")) ?? ""; p.Info.Keywords = S.Out<string>(P(info, "Keywords")) ?? "";
         p.Info.Creator = S.Out<string>(P(info, "Creator")) ?? "";
       }
-      if (P(d, "Catalog") is Obj cat && P(cat, "ViewerPreferences") is Obj vp)
-        foreach (var k in VpKeys) if (S.Out<bool>(P(vp, k.Key))) p.ViewerPreferences.Elements.SetBoolean(k.Value, true); else p.ViewerPreferences.Elements.Remove(k.Value);
+      if (P(d, "Catalog") is Obj cat && P(cat, "ViewerPreferences") is Obj vp) {
+        var vd = p.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences"); // p.ViewerPreferences fails on one read back from a file
+        if (vd == null) p.Internals.Catalog.Elements["/ViewerPreferences"] = vd = new X.PdfDictionary(p);
+        foreach (var k in VpKeys) if (S.Out<bool>(P(vp, k.Key))) vd.Elements.SetBoolean(k.Value, true); else vd.Elements.Remove(k.Value);
+      }
       if (P(d, "Pages") is Obj pages)
         for (int i = 0; i < pages.Items.Count && i < p.PageCount; i++) {
           var o = (Obj)pages.Items[i];

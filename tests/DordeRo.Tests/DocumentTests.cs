@@ -57,6 +57,8 @@ public class DocumentTests : IDisposable
         if (password == null) d.Open(); else d.Open(password);
         return d;
     }
+    /// <summary>The permissions a file can withhold: PDF 2.0 (and PDFsharp) always grant access for disabilities.</summary>
+    const AccessPermissions Granted = AccessPermissions.All & ~AccessPermissions.AccessForDisabilities;
     static string[] Texts(string path) { using (var d = Pig.Open(path)) return d.GetPages().Select(p => p.Text).ToArray(); }
 
     // Job 5: open, Info, ViewerPreferences, Append, AddTextWatermark, SaveAs; then Save in place.
@@ -100,7 +102,7 @@ public class DocumentTests : IDisposable
         using (var user = Open(prot, "user"))
         {
             Assert.Equal(AuthenticationModeType.User, user.AuthenticationMode);
-            Assert.Equal(AccessPermissions.LimitedPrinting, user.Permissions);
+            Assert.Equal(AccessPermissions.LimitedPrinting, user.Permissions & Granted);
             Assert.Equal(1, user.PageCount);
         }
         using (var owner = Open(prot, "owner"))
@@ -233,7 +235,7 @@ public class DocumentTests : IDisposable
             Assert.Equal(NativeError.Success, pw.Results[0].Status);
         }
         Assert.Throws<PasswordRequiredException>(() => Open(Path.Combine(pwDir, "in.pdf")));
-        using (var d = Open(Path.Combine(pwDir, "in.pdf"), "user")) Assert.Equal(AccessPermissions.LimitedPrinting, d.Permissions);
+        using (var d = Open(Path.Combine(pwDir, "in.pdf"), "user")) Assert.Equal(AccessPermissions.LimitedPrinting, d.Permissions & Granted);
 
         var certType = typeof(PdfTransformer).Assembly.GetType("DordeRo.Pdf.Transformers.CertificateSecurityTransformer", true);
         using (var cert = (PdfTransformer)Activator.CreateInstance(certType, EncryptionAlgorithm.Aes128Bits, AccessPermissions.Printing))
@@ -288,12 +290,12 @@ public class DocumentTests : IDisposable
             Assert.Equal(new Size(600, 800), bmp.Size);
         using (var model = new PagesModelBase())
         using (var target = new Bitmap(850, 1100))
-        using (var g = Graphics.FromImage(target))
         {
             model.OpenPDF(src);
-            var holder = model.GetAllPages()[0];
-            PdfPagePrinting.FitAndPrintPage(g, holder, new SizeF(850, 1100), true, true);
-            g.FillRectangle(Brushes.Black, 0, 0, 1, 1); // the graphics is usable again: its HDC was released
+            var g = Graphics.FromImage(target); // not in a using: a Dispose after a failed print (HDC still held) would hide the failure
+            PdfPagePrinting.FitAndPrintPage(g, model.GetAllPages()[0], new SizeF(850, 1100), true, true);
+            g.FillRectangle(Brushes.Black, 0, 0, 1, 1); // usable again: the print released its HDC
+            g.Dispose();
             Assert.Equal(Color.Black.ToArgb(), target.GetPixel(0, 0).ToArgb());
         }
     }

@@ -99,7 +99,7 @@ namespace DordeRo.Tests
             Assert.Equal(PageLayout.TwoUpFacingContinuous, v.PageLayout);
             v.ThumbnailsPanelShow(true);
             Assert.True(v.PanelVisible);
-            v.BookmarksPanelShow(true); v.SecurityPanelShow(true);
+            v.BookmarksPanelShow(true);
             var explorer = ((ToolStrip)Find(v, "ToolStripTab")).Items["ButtonExplorer"];
             Assert.True(Key(v, Keys.Control | Keys.Alt | Keys.E));
             Assert.True(explorer.Available);
