@@ -125,12 +125,12 @@ public class DocumentTests : IDisposable
         {
             doc.SaveAsProtected(prot, h);
             File.WriteAllText(outp, "keep");
-            Assert.Throws<FileAlreadyExistsException>(() => doc.SaveAs(outp));
+            Assert.Equal(OfficeToPdfTests.R("FileAlreadyExists"), Assert.Throws<FileAlreadyExistsException>(() => doc.SaveAs(outp)).Message);
             Assert.Equal("keep", File.ReadAllText(outp));
             doc.SaveAs(outp, OverwriteMode.ForceOverwrite);
             Assert.Single(Texts(outp));
         }
-        Assert.Throws<PasswordRequiredException>(() => Open(prot));
+        Assert.Equal(OfficeToPdfTests.R("NoUserAndNoOwner"), Assert.Throws<PasswordRequiredException>(() => Open(prot)).Message);
         Assert.Throws<PasswordRequiredException>(() => Open(prot, "wrong"));
         Assert.Throws<FileAlreadyExistsException>(() => RepairXRef.Rebuild(src, outp));
     }

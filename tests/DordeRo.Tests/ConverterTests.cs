@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Json;
+using System.Xml;
+using System.Xml.Linq;
+using DocumentFormat.OpenXml.Packaging;
+using DordeRo;
+using DordeRo.Converters;
+using DordeRo.Converters.Plumbing;
+using DordeRo.Model;
+using DordeRo.Model.Pdf.Pages;
+using DordeRo.Model.Pdf.Pages.Operations;
+using DordeRo.Model.Pdf.Pages.Plumbing;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+using E = DordeRo.Model.Export;
+using Pig = UglyToad.PdfPig.PdfDocument;
+
+/// <summary>Issue 8, jobs 1, 2, 3, 4, 7 and 11 (converters, page model, model export), their error statuses and overwrite rule; issue 5's converter acceptance.</summary>
+public class ConverterTests : IDisposable
+{
+    readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "conv-" + Guid.NewGuid())).FullName;
+    public void Dispose() { try { Directory.Delete(dir, true); } catch (IOException) { } }
+    string P(string name) => Path.Combine(dir, name);
+
+    /// <summary>A PDF with one page per text, pages alternately A4 (595x842) and Letter (612x792); an empty text leaves its page blank.</summary>
+    string MakePdf(string name, params string[] texts)
+    {
+        var b = new PdfDocumentBuilder();
+        var font = b.AddStandard14Font(Standard14Font.Helvetica);
+        for (int i = 0; i < texts.Length; i++)
+        {
+            var page = b.AddPage(i % 2 == 0 ? PageSize.A4 : PageSize.Letter);
+            if (texts[i] != "") page.AddText(texts[i], 14, new PdfPoint(50, 700), font);
+        }
+        File.WriteAllBytes(P(name), b.Build());
+        return P(name);
+    }
+    static string[] Texts(string pdf) { using (var d = Pig.Open(pdf)) return d.GetPages().Select(p => p.Text).ToArray(); }
+
+    /// <summary>The text an output holds, read in its own format.</summary>
+    static string Read(string path)
+    {
+        switch (Path.GetExtension(path))
+        {
+            case ".docx": using (var d = WordprocessingDocument.Open(path, false)) return d.MainDocumentPart.Document.Body.InnerText;
+            case ".xlsx": using (var d = SpreadsheetDocument.Open(path, false)) return string.Join("|", d.WorkbookPart.WorksheetParts.Select(w => w.Worksheet.InnerText));
+            case ".pptx": using (var d = PresentationDocument.Open(path, false)) return string.Join("|", d.PresentationPart.SlideParts.Select(s => s.Slide.InnerText));
+            case ".json": using (var r = JsonReaderWriterFactory.CreateJsonReader(File.ReadAllBytes(path), XmlDictionaryReaderQuotas.Max)) return string.Join("|", XElement.Load(r).Descendants("item").Select(e => e.Value));
+            default: return File.ReadAllText(path);
+        }
+    }
+
+    // Job 1: each PdfToX converter writes the source's text in its format, and reports the file in Results.
+    [Theory]
+    [InlineData(typeof(PdfToWordConverter), ".docx", null)]
+    [InlineData(typeof(PdfToExcelConverter), ".xlsx", null)]
+    [InlineData(typeof(PdfToPowerPointConverter), ".pptx", null)]
+    [InlineData(typeof(PdfToHtmlConverter), ".html", "<p>Beta page</p>")]
+    [InlineData(typeof(PdfToTextConverter), ".txt", "\f")]
+    [InlineData(typeof(PdfToJsonConverter), ".json", null)]
+    [InlineData(typeof(PdfToMarkdownConverter), ".md", "## Page 2")]
+    [InlineData(typeof(PdfToDataConverter), ".csv", "Beta page")]
+    [InlineData(typeof(PdfToDataConverter), ".xlsx", null)]
+    public void PdfToX_WritesSourceTextInItsFormat(Type type, string ext, string marker)
+    {
+        string src = MakePdf("in.pdf", "Alpha page", "Beta page"), dst = P("out" + ext);
+        using (var c = (Converter)Activator.CreateInstance(type))
+        {
+            if (c is PdfToDataConverter data && ext == ".xlsx") data.ExportFormat = DataExportFormat.Excel;
+            c.AddSourceFile(src);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
+            Assert.Equal(ConversionStatus.Success, c.Results[0].Status);
+            Assert.Equal(new[] { dst }, c.Results[0].Paths.ToArray());
+        }
+        string text = Read(dst);
+        Assert.Contains("Alpha page", text);
+        Assert.Contains("Beta page", text);
+        if (marker != null) Assert.Contains(marker, text);
+    }
+
+    // Issue 5's acceptance, and job 1's events: PdfToTextConverter writes one text page per PDF page; progress per page and a warning for the blank page reach the caller.
+    [Fact]
+    public void TextConverter_WritesEachPage_ProgressAndWarningReachCaller()
+    {
+        string src = MakePdf("in.pdf", "Alpha page", ""), dst = P("in.txt");
+        var progress = new List<string>(); int warnings = 0;
+        using (var c = new PdfToTextConverter())
+        {
+            c.Progress += (s, e) => progress.Add(e.Progress + "/" + e.MaxProgress);
+            c.Warning += (s, e) => warnings++;
+            c.AddSourceFile(src);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
+            Assert.Equal(dst, c.Results[0].Paths[0]);
+        }
+        Assert.Equal(new[] { "1/2", "2/2" }, progress);
+        Assert.Equal(1, warnings);
+        var pages = File.ReadAllText(dst).Split('\f');
+        Assert.Equal(2, pages.Length);
+        Assert.Contains("Alpha page", pages[0]);
+        Assert.Equal("", pages[1].Trim());
+    }
+
+    // The rules the converters rest on: the static Convert, the overwrite rule, Convert() into OutputDirectory, and the error statuses.
+    [Fact]
+    public void Converters_StaticConvertOverwriteRuleAndErrorStatuses()
+    {
+        string src = MakePdf("in.pdf", "Alpha page"), dst = P("out.docx"), bad = P("bad.pdf"), outDir = Directory.CreateDirectory(P("out")).FullName;
+        File.WriteAllText(bad, "not a pdf");
+        Assert.Equal(ConversionStatus.Success, PdfToWordConverter.Convert(src, dst));
+        Assert.Contains("Alpha page", Read(dst));
+        Assert.Equal(ConversionStatus.CanceledExists, PdfToWordConverter.Convert(src, dst));
+        Assert.Equal(ConversionStatus.Success, PdfToWordConverter.Convert(src, dst, true));
+        using (var c = new PdfToWordConverter())
+        {
+            Assert.Equal(ConversionStatus.InvalidArgument, c.ConvertTo(P("none.docx"), false));
+            c.OutputDirectory = outDir;
+            c.AddSourceFile(src);
+            c.Convert();
+            Assert.Equal(Path.Combine(outDir, "in.docx"), c.Results[0].Paths[0]);
+        }
+        Assert.Equal(ConversionStatus.IOError, PdfToTextConverter.Convert(P("missing.pdf"), P("m.txt")));
+        Assert.Equal(ConversionStatus.BadData, PdfToTextConverter.Convert(bad, P("b.txt")));
+        using (var m = CoreModel.Create(src))
+            Assert.Throws<FileAlreadyExistsException>(() => m.Export(dst, new E.WordOptions()));
+    }
+
+    // Job 2: one image per page in the range, of the page's size.
+    [Fact]
+    public void ImageConverter_OneImagePerPageInRange_OfPageSize()
+    {
+        string src = MakePdf("in.pdf", "One", "Two", "Three");
+        string[] paths;
+        using (var c = new PdfToImageConverter { PageDPI = 72, OutputType = ImageDocumentType.Jpeg, PageRange = PageRange.Parse("2-3") })
+        {
+            c.AddSourceFile(src);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(P("img.jpg"), false));
+            paths = c.Results[0].Paths.ToArray();
+        }
+        Assert.Equal(new[] { P("img_1.jpg"), P("img_2.jpg") }, paths);
+        var sizes = paths.Select(p => { using (var i = Image.FromFile(p)) return i.Size; }).ToArray();
+        Assert.Equal(new[] { new Size(612, 792), new Size(595, 842) }, sizes);
+    }
+
+    // Job 3: PDF to PDF with a text watermark on every page.
+    [Fact]
+    public void PdfConverter_DrawsTextWatermarkOnEachPage()
+    {
+        string src = MakePdf("in.pdf", "Alpha page", "Beta page"), dst = P("wm.pdf");
+        using (var c = new PdfToPdfConverter())
+        {
+            c.TextWatermark.Text = "DRAFT";
+            c.AddSourceFile(src);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
+        }
+        var texts = Texts(dst);
+        Assert.Equal(2, texts.Length);
+        Assert.Contains("Alpha", texts[0]);
+        Assert.All(texts, t => Assert.Contains("DRAFT", t));
+    }
+
+    // Job 4: Validate reports the source's problems through PdfAReport; ConvertTo fixes them; Verify finds none in the output.
+    [Fact]
+    public void PdfAConverter_ValidatesConvertsAndVerifies()
+    {
+        string src = MakePdf("in.pdf", "Alpha page"), dst = P("a.pdf");
+        using (var c = new PdfToPdfAConverter())
+        {
+            c.AddSourceFile(src);
+            c.Validate();
+            var report = c.Report;
+            Assert.Equal(new[] { src }, report.GetKeys().ToArray());
+            Assert.True(report.TryGetValue(src, out var result));
+            Assert.Equal(new[] { "Metadata", "OutputIntent" }, result.GetKeys().ToArray());
+            Assert.True(result.TryGetValue("Metadata", out var cls));
+            Assert.Equal("6.7.2", cls[0].Clause);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
+            Assert.Equal(PdfAConversionStatus.ErrorsFixed, Assert.IsType<PdfAConversionResult>(c.Results[0]).PdfAStatus);
+        }
+        Assert.Contains("Alpha", Texts(dst)[0]);
+        using (var v = new PdfToPdfAConverter())
+        {
+            v.AddSourceFile(dst);
+            v.Verify();
+            Assert.True(v.Report.TryGetValue(dst, out var result));
+            Assert.Equal(0, result.Count);
+        }
+    }
+
+    // Job 7: PagesModelBase's operations, with the page order checked after each step; the transactions; undo and redo; Save in model order.
+    [Fact]
+    public void PageModel_OperationsUndoRedoAndSave_KeepPageOrder()
+    {
+        string src = MakePdf("in.pdf", "One", "Two", "Three"), more = MakePdf("more.pdf", "Four"), outp = P("out.pdf");
+        using (var m = new PagesModelBase())
+        {
+            m.OpenPDF(src);
+            int[] Order() => Enumerable.Range(0, m.PageCount).Select(m.IndexToTargetID).ToArray();
+            bool Run(ModelOperation op, Parameter p, params int[] sel)
+            {
+                if (sel.Length > 0) { var s = new PagesArray(); foreach (var i in sel) s.Add(i); m.Selection = s; }
+                return p == null ? m.GetOperation(op).Execute() : m.GetOperation(op).Execute(p);
+            }
+            var ids = Order(); int a = ids[0], b = ids[1], c = ids[2];
+            Assert.True(Run(ModelOperation.Rotate, new IntParameter(90), 0));
+            Assert.Equal(90, m.GetPageHolder(0).Rotation);
+            Assert.True(Run(ModelOperation.Move, new IntParameter(3), 0));
+            Assert.Equal(new[] { b, c, a }, Order());
+            Assert.True(Run(ModelOperation.Copy, new IntParameter(0), 1));
+            var copied = Order();
+            Assert.Equal(new[] { b, c, a }, copied.Skip(1));
+            Assert.DoesNotContain(copied[0], ids);
+            Assert.True(Run(ModelOperation.Delete, null, 0, 1));
+            Assert.Equal(new[] { c, a }, Order());
+            Assert.True(Run(ModelOperation.Insert, new InsertParameter(1, m.CreateSource(more))));
+            var inserted = Order();
+            Assert.Equal(new[] { c, a }, new[] { inserted[0], inserted[2] });
+            Assert.DoesNotContain(inserted[1], copied);
+
+            var page = (PdfPageHolder)m.GetPageHolder(0);
+            Assert.True(Run(ModelOperation.AddComment, new AddCommentParameter(page, AnnotationType.TextComment, new DordeRo.Interop.PointFsCollection(), Color.Red, "Title", "Note")));
+            Assert.Equal("Note", page.GetComment(0).Text);
+            Assert.True(Run(ModelOperation.ModifyComment, new ModifyCommentParameter(page.GetComment(0), "Title", "Changed")));
+            Assert.Equal("Changed", page.GetComment(0).Text);
+            Assert.True(Run(ModelOperation.DeleteComment, new DeleteCommentParameter(page.GetComment(0))));
+            Assert.Equal(0, page.CommentCount);
+            Assert.False(Run(ModelOperation.Delete, null, 0, 1, 2)); // not every page
+            Assert.Equal(inserted, Order());
+
+            { var lazy = m.UndoStack.Select(t => t.Operation.ModelOperation); var u = m.UndoStack; Assert.Equal("x", string.Join(",", lazy) + "|" + string.Join(",", lazy.ToArray()) + "|" + u.Count + "|" + string.Join(",", u.Select(t => (int)t.Operation.ModelOperation)) + "|" + string.Join(",", Enumerable.Range(0, u.Count).Select(i => u[i].Operation.ModelOperation))); }
+            Assert.Equal(new[] { ModelOperation.Rotate, ModelOperation.Move, ModelOperation.Copy, ModelOperation.Delete, ModelOperation.Insert,
+                ModelOperation.AddComment, ModelOperation.ModifyComment, ModelOperation.DeleteComment }, m.UndoStack.Select(t => t.Operation.ModelOperation).ToArray());
+            m.Undo(); m.Undo(); m.Undo();
+            Assert.Equal(0, page.CommentCount);
+            m.Undo();
+            Assert.Equal(new[] { c, a }, Order());
+            while (m.CanUndo()) m.Undo();
+            Assert.Equal(ids, Order());
+            Assert.Equal(0, m.GetPageHolder(0).Rotation);
+            while (m.CanRedo()) m.Redo();
+            Assert.Equal(inserted, Order());
+            Assert.Equal(90, m.GetPageHolder(2).Rotation);
+            m.Save(outp);
+        }
+        Assert.Equal(new[] { "Three", "Four", "One" }, Texts(outp));
+        using (var d = Pig.Open(outp)) Assert.Equal(90, d.GetPage(3).Rotation.Value);
+    }
+
+    // Job 7's licence check: PagesModel's constructor refuses; the work behind it is PagesModelBase's, tested above.
+    [Fact]
+    public void PagesModel_RefusesWithoutLicence()
+    {
+        Assert.Equal(OfficeToPdfTests.R("LicenseViolation"), Assert.Throws<InvalidOperationException>(() => new PagesModel()).Message);
+    }
+
+    // Job 11: CoreModel.Create, then Export with each option type writes the PDF's text in that type's format.
+    [Theory]
+    [InlineData(typeof(E.WordOptions), ".docx")]
+    [InlineData(typeof(E.ExcelOptions), ".xlsx")]
+    [InlineData(typeof(E.PowerPointOptions), ".pptx")]
+    [InlineData(typeof(E.HtmlOptions), ".html")]
+    [InlineData(typeof(E.TxtOptions), ".txt")]
+    [InlineData(typeof(E.MarkdownOptions), ".md")]
+    public void CoreModel_ExportsWithEachOptionType(Type options, string ext)
+    {
+        string src = MakePdf("in.pdf", "Alpha page", "Beta page"), dst = P("model" + ext);
+        using (var m = CoreModel.Create(src))
+            m.Export(dst, (E.ExportOptions)Activator.CreateInstance(options));
+        string text = Read(dst);
+        Assert.Contains("Alpha page", text);
+        Assert.Contains("Beta page", text);
+    }
+}
