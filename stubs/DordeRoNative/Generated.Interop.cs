@@ -71,18 +71,8 @@ internal static void DordeRo_Interop_ColorsCollection_Reverse__SWIG_1(HandleRef 
 internal static void DordeRo_Interop_ColorsCollection_setitem(HandleRef p0,int p1,HandleRef p2)=>S.SetItem(p0,p1,p2);
 internal static void DordeRo_Interop_ColorsCollection_SetRange(HandleRef p0,int p1,HandleRef p2)=>S.SetRange(p0,p1,p2);
 internal static uint DordeRo_Interop_ColorsCollection_size(HandleRef p0)=>(uint)S.Count(p0);
-internal static int DordeRo_Interop_DateTime_getDay(HandleRef p0)=>default(int);
-internal static int DordeRo_Interop_DateTime_getHour(HandleRef p0)=>default(int);
 internal static int DordeRo_Interop_DateTime_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
-internal static int DordeRo_Interop_DateTime_getMinute(HandleRef p0)=>default(int);
-internal static int DordeRo_Interop_DateTime_getMonth(HandleRef p0)=>default(int);
-internal static int DordeRo_Interop_DateTime_getSecond(HandleRef p0)=>default(int);
-internal static int DordeRo_Interop_DateTime_getYear(HandleRef p0)=>default(int);
-internal static bool DordeRo_Interop_DateTime_isLocalTime(HandleRef p0)=>default(bool);
 internal static void DordeRo_Interop_DateTime_OnMemorySizeChanged(HandleRef p0){}
-internal static void DordeRo_Interop_DateTime_setIsLocalTime(HandleRef p0,bool p1){}
-internal static string DordeRo_Interop_DateTime_ToISOString(HandleRef p0)=>default(string);
-internal static string DordeRo_Interop_DateTime_ToSortableString(HandleRef p0)=>default(string);
 internal static float DordeRo_Interop_Matrix_A(HandleRef p0)=>default(float);
 internal static float DordeRo_Interop_Matrix_B(HandleRef p0)=>default(float);
 internal static float DordeRo_Interop_Matrix_C(HandleRef p0)=>default(float);
@@ -192,9 +182,6 @@ internal static IntPtr new_DordeRo_Interop_Color__SWIG_2(uint p0)=>S.New("Color"
 internal static IntPtr new_DordeRo_Interop_ColorsCollection__SWIG_0()=>S.New("ColorsCollection");
 internal static IntPtr new_DordeRo_Interop_ColorsCollection__SWIG_1(HandleRef p0)=>S.Copy("ColorsCollection",p0);
 internal static IntPtr new_DordeRo_Interop_ColorsCollection__SWIG_2(int p0)=>S.New("ColorsCollection");
-internal static IntPtr new_DordeRo_Interop_DateTime__SWIG_0()=>S.New("DateTime");
-internal static IntPtr new_DordeRo_Interop_DateTime__SWIG_1(int p0,int p1,int p2,int p3,int p4,int p5,bool p6)=>S.New("DateTime");
-internal static IntPtr new_DordeRo_Interop_DateTime__SWIG_2(int p0,int p1,int p2,int p3,int p4,int p5)=>S.New("DateTime");
 internal static IntPtr new_DordeRo_Interop_Matrix__SWIG_0()=>S.New("Matrix");
 internal static IntPtr new_DordeRo_Interop_Matrix__SWIG_1(double p0,double p1,double p2,double p3,double p4,double p5)=>S.New("Matrix");
 internal static IntPtr new_DordeRo_Interop_Point__SWIG_0()=>S.New("Point");

@@ -179,6 +179,5 @@ internal static IntPtr new_DordeRo_PageRange__SWIG_5(HandleRef p0,int p1)=>S.New
 internal static IntPtr new_DordeRo_PagesArray__SWIG_0()=>S.New("PagesArray");
 internal static IntPtr new_DordeRo_Plumbing_ICatalog()=>S.New("ICatalog");
 internal static IntPtr new_DordeRo_Plumbing_IPagesCollection()=>S.New("IPagesCollection");
-internal static IntPtr new_DordeRo_ProgressEventArgs(int p0,int p1,int p2,string p3,IntPtr p4)=>S.New("ProgressEventArgs");
 internal static IntPtr new_DordeRo_StringsArray__SWIG_0()=>S.New("StringsArray");
 }

@@ -722,7 +722,6 @@ internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetResourceString(
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetResourceStringSwigExplicitPagesModelBase(HandleRef p0,string p1)=>default(string);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSelectedPageRange(HandleRef p0)=>S.G<IntPtr>(p0,"SelectedPageRange","PageRange");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSelection(HandleRef p0)=>S.G<IntPtr>(p0,"Selection","PagesArray");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSinglePDFSource(HandleRef p0)=>S.G<IntPtr>(p0,"SinglePDFSource","PdfDocument");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSources(HandleRef p0)=>S.G<IntPtr>(p0,"Sources","IPageSourcesCollection");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetThumbnailDpi(HandleRef p0)=>S.G<int>(p0,"ThumbnailDpi");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetThumbnailDpiSwigExplicitPagesModelBase(HandleRef p0)=>S.G<int>(p0,"ThumbnailDpi");
@@ -732,8 +731,6 @@ internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasVisibleScannedPag
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Initialize(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InitializeSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsSecurityEditable(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsSinglePDFSource_get(HandleRef p0)=>S.G<bool>(p0,"IsSinglePDFSource");
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsUntitled_get(HandleRef p0)=>S.G<bool>(p0,"IsUntitled");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_IsUntitled_set(HandleRef p0,bool p1)=>S.Set(p0,"IsUntitled",p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_Modified_get(HandleRef p0)=>S.G<bool>(p0,"Modified");
@@ -1724,7 +1721,6 @@ internal static IntPtr new_DordeRo_Model_Pdf_Pages_PagesChangedEventArgs__SWIG_0
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PagesChangedEventArgs__SWIG_1(HandleRef p0,IntPtr p1)=>S.New("PagesChangedEventArgs");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PageSelection(HandleRef p0,HandleRef p1)=>S.New("PageSelection");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PageSelectionsCollection__SWIG_0()=>S.New("PageSelectionsCollection");
-internal static IntPtr new_DordeRo_Model_Pdf_Pages_PagesModelBase()=>S.New("PagesModelBase");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_Parameter()=>S.New("Parameter");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs__SWIG_0()=>S.New("PasswordEnteredEventArgs");
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs__SWIG_1(string p0,IntPtr p1)=>S.New("PasswordEnteredEventArgs");

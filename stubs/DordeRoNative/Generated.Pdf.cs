@@ -110,11 +110,9 @@ internal static bool DordeRo_Pdf_Creators_PdfCreatorFromImages_IsEqual(HandleRef
 internal static void DordeRo_Pdf_Creators_PdfCreatorFromImages_OnMemorySizeChanged(HandleRef p0){}
 internal static IntPtr DordeRo_Pdf_Info_Create(HandleRef p0)=>S.New("Info");
 internal static string DordeRo_Pdf_Info_GetAuthor(HandleRef p0)=>S.G<string>(p0,"Author");
-internal static IntPtr DordeRo_Pdf_Info_GetCreationDate(HandleRef p0)=>S.G<IntPtr>(p0,"CreationDate","PdfDate");
 internal static string DordeRo_Pdf_Info_GetCreator(HandleRef p0)=>S.G<string>(p0,"Creator");
 internal static string DordeRo_Pdf_Info_GetKeywords(HandleRef p0)=>S.G<string>(p0,"Keywords");
 internal static int DordeRo_Pdf_Info_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
-internal static IntPtr DordeRo_Pdf_Info_GetModificationDate(HandleRef p0)=>S.G<IntPtr>(p0,"ModificationDate","PdfDate");
 internal static int DordeRo_Pdf_Info_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static string DordeRo_Pdf_Info_GetProducer(HandleRef p0)=>S.G<string>(p0,"Producer");
 internal static string DordeRo_Pdf_Info_GetSubject(HandleRef p0)=>S.G<string>(p0,"Subject");
@@ -757,7 +755,6 @@ internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfBoolean__SWIG_1(HandleRef p0)
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfCaretAnnot(HandleRef p0)=>S.New("PdfCaretAnnot");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfCircleAnnot(HandleRef p0)=>S.New("PdfCircleAnnot");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfDate__SWIG_0()=>S.New("PdfDate");
-internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfDate__SWIG_1(HandleRef p0)=>S.New("PdfDate");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfDate__SWIG_2(string p0)=>S.New("PdfDate");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfDictionary(HandleRef p0)=>S.New("PdfDictionary");
 internal static IntPtr new_DordeRo_Pdf_Plumbing_PdfDictionaryItemsCollection__SWIG_0()=>S.New("PdfDictionaryItemsCollection");

@@ -39,7 +39,11 @@ namespace DordeRo.NativeStandIn {
       var d = S.O(h); var path = S.G<string>(h, "Path");
       if (d == null) return;
       if (path == null || !File.Exists(path)) { S.Fail(3, path ?? ""); return; }
-      var b = File.ReadAllBytes(path); int auth = 0;
+      Load(d, File.ReadAllBytes(path), pw);
+    }
+    /// <summary>Opens the PDF's bytes with the password (a user password gives a plain copy of the pages) and fills the store.</summary>
+    public static void Load(Obj d, byte[] b, string pw) {
+      int auth = 0;
       try {
         X.PdfDocument p, q;
         try { q = p = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Modify); if (p.SecurityHandler.Elements.ContainsKey("/Filter")) auth = 2; }
@@ -68,6 +72,8 @@ namespace DordeRo.NativeStandIn {
       var info = Sub(d, "Info", "Info");
       info.Props["Title"] = p.Info.Title; info.Props["Author"] = p.Info.Author; info.Props["Subject"] = p.Info.Subject;
       info.Props["Keywords"] = p.Info.Keywords; info.Props["Creator"] = p.Info.Creator; info.Props["Producer"] = p.Info.Producer;
+      info.Props["CreationDate"] = p.Info.Elements.ContainsKey("/CreationDate") ? Dates.Pdf(p.Info.CreationDate) : null;
+      info.Props["ModificationDate"] = p.Info.Elements.ContainsKey("/ModDate") ? Dates.Pdf(p.Info.ModificationDate) : null;
       var cat = Sub(d, "Catalog", "Catalog"); cat.Props["Version"] = d.Props["Version"]; cat.Props["Type"] = "Catalog";
       var pages = Sub(d, "Pages", "PdfPagesCollection"); cat.Props["Pages"] = pages; pages.Props["PageCount"] = p.PageCount;
       var vp = Sub(cat, "ViewerPreferences", "ViewerPreferences");

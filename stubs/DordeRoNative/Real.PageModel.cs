@@ -56,6 +56,10 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateSource__SWIG
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateSource__SWIG_1(HandleRef p0,string p1,int p2,string p3)=>S.Ref(M.Source(S.O(p0),p1,p3,p1));
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateSource__SWIG_2(HandleRef p0,string p1,string p2,int p3,string p4)=>S.Ref(M.Source(S.O(p0),p1,p4,p2));
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_CreateOwnerSource(HandleRef p0,string p1,string p2)=>S.Ref(M.Source(S.O(p0),p1,null,p2));
+internal static IntPtr new_DordeRo_Model_Pdf_Pages_PagesModelBase(){var m=new DordeRo.NativeStandIn.Obj("PagesModelBase");m.Props["IsUntitled"]=true;return S.Ref(m);}
+internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSinglePDFSource(HandleRef p0)=>S.Ref(DordeRo.NativeStandIn.Conv.PO(M.Single(S.O(p0)),"Document"));
+internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsSinglePDFSource_get(HandleRef p0)=>M.Single(S.O(p0))!=null;
+internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsSecurityEditable(HandleRef p0)=>DordeRo.NativeStandIn.Conv.PO(M.Single(S.O(p0)),"Document") is DordeRo.NativeStandIn.Obj d&&DordeRo.NativeStandIn.Conv.P<int>(d,"AuthenticationMode")!=1;
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetAllPages(HandleRef p0)=>S.G<IntPtr>(p0,"#pages","IPageHoldersCollection");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetVisiblePages(HandleRef p0)=>S.Copy("IPageHoldersCollection",new HandleRef(null,DordeRo_Model_Pdf_Pages_PagesModelBase_GetAllPages(p0)));
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_PageCount_get(HandleRef p0)=>M.Pages(S.O(p0))?.Count??0;
@@ -114,12 +118,17 @@ namespace DordeRo.NativeStandIn {
     static Obj With(Obj o, params object[] kv) { for (int i = 0; i + 1 < kv.Length; i += 2) if (kv[i + 1] != null) o.Props[(string)kv[i]] = kv[i + 1]; return o; }
     public static IntPtr Param(string cls, params object[] kv) => Store.Ref(With(new Obj(cls), kv));
 
-    /// <summary>A page source: the PDF's bytes (so a later save over the file does not change it) and each page's size and rotation.</summary>
+    /// <summary>A page source: the PDF's bytes (so a later save over the file does not change it), its document and each page's size and rotation.</summary>
     public static Obj Source(Obj m, string path, string pw, string original) {
       if (path == null || !File.Exists(path)) { Store.Fail(3, path ?? ""); return null; }
       try {
         var b = File.ReadAllBytes(path); var d = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
-        return With(new Obj("PdfPageSource"), "TempPath", path, "OriginalPath", original, "Password", pw, "#bytes", b, "PageCount", d.PageCount,
+        var doc = new Obj("PdfDocument"); doc.Props["Path"] = path; Doc.Load(doc, b, pw);
+        // the PDF/A level the XMP metadata claims (pdfaid part and conformance), else plain PDF
+        var xmp = d.Internals.Catalog.Elements.GetDictionary("/Metadata")?.Stream?.ToString() ?? "";
+        var claim = System.Text.RegularExpressions.Regex.Match(xmp, @"pdfaid:part\W*(\d)[\s\S]*?pdfaid:conformance\W*([ABU])", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        int at = claim.Success ? "1B1A2B2A2U3B3A3U".IndexOf(claim.Groups[1].Value + claim.Groups[2].Value.ToUpperInvariant()) : -1;
+        return With(new Obj("PdfPageSource"), "TempPath", path, "OriginalPath", original, "Password", pw, "#bytes", b, "PageCount", d.PageCount, "Document", doc, "#claim", at < 0 ? 1 : at / 2 + 2,
           "#info", d.Pages.Cast<PdfSharp.Pdf.PdfPage>().Select(p => new[] { p.Width.Point, p.Height.Point, p.Rotate }).ToList());
       } catch (PdfReaderException) { Store.Fail(1, "WrongPassword"); } catch (Exception) { Store.Fail(1, "BadDataOpeningFile"); }
       return null;
@@ -139,9 +148,24 @@ namespace DordeRo.NativeStandIn {
       if (m == null) return;
       Pages(m).Clear(); Sel(m).Clear(); Stack(m, "#undo").Clear(); Stack(m, "#redo").Clear();
       if (src != null) { Pages(m).AddRange(Holders(m, src)); With(m, "OriginalPath", src.Props["OriginalPath"], "IsUntitled", false); }
+      Info(m, src);
       m.Props["Modified"] = false;
       Fire(m, "SwigDirectorMethodOnModelChanged", With(new Obj("ModelChangedEventArgs"), "Event", ev, "Clear", ev == 0));
     }
+
+    /// <summary>ReadOnlyInfo and Description from the opened PDF's document (none for an empty model).</summary>
+    static void Info(Obj m, Obj src) {
+      m.Props.Remove("ReadOnlyInfo"); m.Props.Remove("Description");
+      if (src == null) return;
+      var d = (Obj)src.Props["Document"]; var i = Doc.P(d, "Info") as Obj; var first = ((List<double[]>)src.Props["#info"]).FirstOrDefault();
+      With(m, "ClaimedValidationMode", src.Props["#claim"], "ReadOnlyInfo", With(new Obj("ReadOnlyInfo"), "Version", Doc.P(d, "Version"), "Producer", Doc.P(i, "Producer"), "Creator", Doc.P(i, "Creator"),
+        "CreationDate", Doc.P(Doc.P(i, "CreationDate") as Obj, "DateTime"), "ModificationDate", Doc.P(Doc.P(i, "ModificationDate") as Obj, "DateTime"),
+        "OpenPassword", Doc.P(src, "Password"), "AuthenticationMode", Doc.P(d, "AuthenticationMode"), "EncryptionAlgorithm", Doc.P(d, "EncryptionAlgorithm"),
+        "AccessPermissions", Doc.P(d, "Permissions"), "SizeInBytes", ((byte[])src.Props["#bytes"]).Length, "FirstPageWidth", first?[0], "FirstPageHeight", first?[1]),
+        "Description", With(new Obj("Description"), "Title", Doc.P(i, "Title"), "Author", Doc.P(i, "Author"), "Subject", Doc.P(i, "Subject"), "Keywords", Doc.P(i, "Keywords")));
+    }
+    /// <summary>The one source every page comes from, else null.</summary>
+    public static Obj Single(Obj m) { var s = Pages(m)?.Cast<Obj>().Select(x => Conv.PO(x, "Source")).Distinct().ToList(); return s?.Count == 1 ? s[0] : null; }
 
     public static Obj Op(Obj m, int kind) {
       var name = Enum.GetName(typeof(DordeRo.Model.Pdf.Pages.ModelOperation), kind) ?? "Undefined";

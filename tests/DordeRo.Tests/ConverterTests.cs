@@ -233,7 +233,6 @@ public class ConverterTests : IDisposable
             Assert.False(Run(ModelOperation.Delete, null, 0, 1, 2)); // not every page
             Assert.Equal(inserted, Order());
 
-            { var lazy = m.UndoStack.Select(t => t.Operation.ModelOperation); var u = m.UndoStack; Assert.Equal("x", string.Join(",", lazy) + "|" + string.Join(",", lazy.ToArray()) + "|" + u.Count + "|" + string.Join(",", u.Select(t => (int)t.Operation.ModelOperation)) + "|" + string.Join(",", Enumerable.Range(0, u.Count).Select(i => u[i].Operation.ModelOperation))); }
             Assert.Equal(new[] { ModelOperation.Rotate, ModelOperation.Move, ModelOperation.Copy, ModelOperation.Delete, ModelOperation.Insert,
                 ModelOperation.AddComment, ModelOperation.ModifyComment, ModelOperation.DeleteComment }, m.UndoStack.Select(t => t.Operation.ModelOperation).ToArray());
             m.Undo(); m.Undo(); m.Undo();

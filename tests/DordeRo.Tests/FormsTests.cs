@@ -67,7 +67,8 @@ namespace DordeRo.Tests
         string Pdf(string name = "a.pdf")
         {
             var path = Path.Combine(dir, name);
-            File.WriteAllText(path, "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 612 792]>>endobj\n4 0 obj<</Title(Forms)/CreationDate(D:20240102030405)/ModDate(D:20240102030405)>>endobj\ntrailer<</Root 1 0 R/Info 4 0 R>>\n%%EOF\n");
+            var pdf = new PdfSharp.Pdf.PdfDocument(); // one page, title "Forms", creation and modification dates
+            pdf.AddPage(); pdf.Info.Title = "Forms"; pdf.Save(path);
             return path;
         }
 
@@ -153,6 +154,7 @@ namespace DordeRo.Tests
             tree.SetupPanel(panel);
             using (var doc = new PdfDocument(Pdf()))
             {
+                doc.Open();
                 tree.SetDocument(doc, "a.pdf");
                 Pump();
                 var root = tree.Nodes.Cast<TreeNode>().Single();
@@ -170,9 +172,11 @@ namespace DordeRo.Tests
             using (var none = new DocumentPropertiesForm())
                 Assert.IsType<ArgumentNullException>(Reported(() => none.Show()));
             var model = ModelAfterCheck();
+            model.OpenPDF(Pdf());
             using (var form = new DocumentPropertiesForm { Model = model })
             {
                 Assert.Null(Reported(() => form.Show()));
+                Assert.Equal("Forms", Find(form, "TextBoxTitle").Text);
                 Find(form, "TextBoxTitle").Text = "Entered";
                 ((Button)Find(form, "ButtonOk")).PerformClick();
                 using (var d = model.Description) Assert.Equal("Entered", d.Title);
@@ -231,9 +235,19 @@ namespace DordeRo.Tests
         }
 
         [Fact]
-        public void SecurityEditor_UneditableModelRefused()
+        public void SecurityEditor_PasswordEntered_UneditableModelRefused()
         {
             Assert.Throws<InvalidOperationException>(() => new SecurityEditor(ModelAfterCheck()));
+            var model = ModelAfterCheck();
+            model.OpenPDF(Pdf());
+            using (var form = new SecurityEditor(model))
+            {
+                ((ComboBox)Find(form, "ComboBoxEncryptionLevel")).SelectedIndex = 2;
+                ((CheckBox)Find(form, "CheckBoxRequireUserPassword")).Checked = true;
+                Find(form, "TextBoxUserPassword1").Text = Find(form, "TextBoxUserPassword2").Text = "secret";
+                form.GetOptions(out var permissions, out var user, out var owner, out var algorithm);
+                Assert.Equal(("secret", "", EncryptionAlgorithm.Acrobat7, AccessPermissions.All), (user, owner, algorithm, permissions));
+            }
         }
 
         [Fact]
@@ -305,7 +319,7 @@ namespace DordeRo.Tests
             Point at = Point.Empty, centre = Point.Empty;
             Assert.Equal(DialogResult.OK, Modal(() => open.ShowDialog(), f =>
             {
-                Pump();
+                Pump(); Application.RaiseIdle(EventArgs.Empty); // the modal loop's idle, where CenterDialog places new forms, comes before any user's click
                 var r = host.RectangleToScreen(host.ClientRectangle);
                 centre = new Point(r.Left + (r.Width - f.Width) / 2, r.Top + (r.Height - f.Height) / 2);
                 at = f.Location;
