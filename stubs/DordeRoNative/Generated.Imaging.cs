@@ -1,6 +1,6 @@
-// Stand-in for the native engine (libDordeRoNative): its entry points, generated from their call sites
-// by /work/gen/PinvokeGen (not in the repo). Each line delegates to the object store in Store.cs; a member
-// declared by hand in another file of this folder is left out here.
+// Stand-in for the native engine (libDordeRoNative): its entry points, generated from their call sites.
+// Each line delegates to the object store in Store.cs; a member declared by hand in another file of this
+// folder is left out here.
 using System;
 using System.Runtime.InteropServices;
 using S = DordeRo.NativeStandIn.Store;
