@@ -1,7 +1,8 @@
 // Stand-in for the native engine (libDordeRoNative): PDF documents, their pages and object tree, done
 // for real through PDFsharp (open, passwords, save, protect, append, info, rotation, sizes, watermark).
 // A document object keeps its current PDF as plain bytes ("#bytes"); the wrappers' getters read the
-// store, which Sync fills from the PDF, and Save writes what the setters stored back through PDFsharp.
+// store, which Sync fills from the PDF, and Save writes what the setters stored, and what was changed through
+// the object tree, back through PDFsharp.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -51,7 +52,8 @@ namespace DordeRo.NativeStandIn {
           // the user password reads but does not modify: the pages are copied into a plain document
           var src = q = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
           p = new X.PdfDocument(); foreach (var pg in src.Pages) p.AddPage(pg);
-          p.Info.Title = src.Info.Title; p.Info.Author = src.Info.Author; auth = 1;
+          foreach (var k in src.Info.Elements.Keys) p.Info.Elements[k] = src.Info.Elements[k].Clone();
+          auth = 1;
           d.Props["Permissions"] = (int)src.SecurityHandler.Elements.GetInteger("/P") & 0xF3C;
         }
         var e = q.SecurityHandler.Elements; int v = e.GetInteger("/V"), r = e.GetInteger("/R");
@@ -75,6 +77,7 @@ namespace DordeRo.NativeStandIn {
       info.Props["CreationDate"] = p.Info.Elements.ContainsKey("/CreationDate") ? Dates.Pdf(p.Info.CreationDate) : null;
       info.Props["ModificationDate"] = p.Info.Elements.ContainsKey("/ModDate") ? Dates.Pdf(p.Info.ModificationDate) : null;
       var cat = Sub(d, "Catalog", "Catalog"); cat.Props["Version"] = d.Props["Version"]; cat.Props["Type"] = "Catalog";
+      cat.Props["PageMode"] = (int)p.PageMode; cat.Props["PageLayout"] = (int)p.PageLayout;
       var pages = Sub(d, "Pages", "PdfPagesCollection"); cat.Props["Pages"] = pages; pages.Props["PageCount"] = p.PageCount;
       var vp = Sub(cat, "ViewerPreferences", "ViewerPreferences");
       var vd = p.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences");
@@ -84,7 +87,8 @@ namespace DordeRo.NativeStandIn {
         if (i == pages.Items.Count) pages.Items.Add(new Obj("PdfPage"));
         var o = (Obj)pages.Items[i]; var pg = p.Pages[i];
         o.Props["#doc"] = d; o.Props["#i"] = i; o.Props["Rotation"] = pg.Rotate; o.Props["UserUnit"] = 1.0;
-        o.Props["MediaBox"] = Rect(pg.MediaBox); o.Props["CropBox"] = Rect(pg.CropBox);
+        o.Props["MediaBox"] = Rect(pg.MediaBox); o.Props["CropBox"] = Rect(pg.EffectiveCropBoxReadOnly);
+        o.Props["TrimBox"] = Rect(pg.EffectiveTrimBoxReadOnly); o.Props["BleedBox"] = Rect(pg.EffectiveBleedBoxReadOnly); o.Props["ArtBox"] = Rect(pg.EffectiveArtBoxReadOnly);
         o.Props["Resources"] = Conv(pg.Elements["/Resources"], true);
         var an = new Obj("PdfArray"); o.Props["Annots"] = an;
         if (pg.Elements.GetArray("/Annots") is X.PdfArray aa) foreach (var a in aa.Elements) an.Items.Add(Conv(a, true));
@@ -156,13 +160,17 @@ namespace DordeRo.NativeStandIn {
       var o = new Obj("RectangleF"); o.Props["L"] = l; o.Props["T"] = t; o.Props["R"] = r; o.Props["B"] = b; return o;
     }
 
-    /// <summary>What the setters stored (info, viewer preferences, page rotation and boxes) written into the PDF.</summary>
+    /// <summary>What the setters stored (info, page mode and layout, viewer preferences, page rotation and boxes) written into the PDF,
+    /// then the keys of the catalog and info dictionaries that were changed through the object tree.</summary>
     static void Apply(Obj d, X.PdfDocument p) {
+      var tree = Changes(P(d, "Root") as Obj, p.Internals.Catalog, p).Concat(Changes(P(d, "InfoDictionary") as Obj, p.Info, p)).ToList();
       if (P(d, "Info") is Obj info) {
         p.Info.Title = S.Out<string>(P(info, "Title")) ?? ""; p.Info.Author = S.Out<string>(P(info, "Author")) ?? "";
         p.Info.Subject = S.Out<string>(P(info, "Subject")) ?? ""; p.Info.Keywords = S.Out<string>(P(info, "Keywords")) ?? "";
         p.Info.Creator = S.Out<string>(P(info, "Creator")) ?? "";
       }
+      int pm = S.Out<int>(P(P(d, "Catalog") as Obj, "PageMode")), pl = S.Out<int>(P(P(d, "Catalog") as Obj, "PageLayout"));
+      if (pm != (int)p.PageMode) p.PageMode = (X.PdfPageMode)pm; if (pl != (int)p.PageLayout) p.PageLayout = (X.PdfPageLayout)pl;
       if (P(d, "Catalog") is Obj cat && P(cat, "ViewerPreferences") is Obj vp) {
         var vd = p.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences"); // p.ViewerPreferences fails on one read back from a file
         if (vd == null) p.Internals.Catalog.Elements["/ViewerPreferences"] = vd = new X.PdfDictionary(p);
@@ -175,10 +183,32 @@ namespace DordeRo.NativeStandIn {
           if (P(o, "MediaBox") is Obj m) p.Pages[i].MediaBox = Rect(m);
           if (P(o, "CropBox") is Obj c) p.Pages[i].CropBox = Rect(c);
         }
+      foreach (var t in tree) t();
+    }
+    /// <summary>Writes into x each key whose value in the tree object o differs from the file's (both read back through Back).</summary>
+    static IEnumerable<Action> Changes(Obj o, X.PdfDictionary x, X.PdfDocument p) =>
+      o == null ? Enumerable.Empty<Action>() : o.Map.Select(kv => new { k = "/" + kv.Key.TrimStart('/'), v = Back(kv.Value as Obj, p) })
+        .Where(c => c.v != null && c.v.ToString() != Back(Conv(x.Elements[c.k]), p)?.ToString()).Select(c => (Action)(() => x.Elements[c.k] = c.v));
+    /// <summary>A store object as a PDFsharp item (Conv backwards); a reference is found again in p by its object number.</summary>
+    static X.PdfItem Back(Obj o, X.PdfDocument p) {
+      switch (o?.Cls) {
+        case null: return null;
+        case "PdfReference": return P(o, "#ref") is X.Advanced.PdfReference r ? p.Internals.GetObject(r.ObjectID)?.Reference : null;
+        case "PdfRectangle": return Rect(o);
+        case "PdfName": return new X.PdfName("/" + (S.Out<string>(P(o, "Value")) ?? "").TrimStart('/'));
+        case "PdfString": return new X.PdfString(S.Out<string>(P(o, "Value")) ?? "");
+        case "PdfBoolean": return new X.PdfBoolean(S.Out<bool>(P(o, "Value")));
+        case "PdfNumber": { var v = S.Out<double>(P(o, "Value")); return v == Math.Round(v) && Math.Abs(v) < int.MaxValue ? new X.PdfInteger((int)v) : (X.PdfItem)new X.PdfReal(v); }
+        case "PdfNull": return X.PdfNull.Value;
+      }
+      if (S.Is(o.Cls, "PdfArray")) { var a = new X.PdfArray(p); foreach (var i in o.Items) if (Back(i as Obj, p) is X.PdfItem e) a.Elements.Add(e); return a; }
+      if (!S.Is(o.Cls, "PdfDictionary")) return null;
+      var dict = new X.PdfDictionary(p); foreach (var kv in o.Map) if (Back(kv.Value as Obj, p) is X.PdfItem e) dict.Elements["/" + kv.Key.TrimStart('/')] = e;
+      return dict;
     }
 
-    /// <summary>Save: mode 0 fails on an existing file; sec (a security handler object) protects the result.</summary>
-    public static void Save(HandleRef h, string path, int mode, HandleRef sec = default(HandleRef)) {
+    /// <summary>Save: mode 0 fails on an existing file; sec (a security handler object) protects the result; keep (page numbers from 1), when given, names the pages saved.</summary>
+    public static void Save(HandleRef h, string path, int mode, HandleRef sec = default(HandleRef), ICollection<int> keep = null) {
       var d = S.O(h);
       if (d == null) return;
       path = path ?? S.G<string>(h, "Path");
@@ -187,6 +217,7 @@ namespace DordeRo.NativeStandIn {
       var p = Read(d);
       if (p == null) return;
       Apply(d, p);
+      if (keep != null) for (int i = p.PageCount; i > 0; i--) if (!keep.Contains(i)) p.Pages.RemoveAt(i - 1);
       var s = S.O(sec) ?? P(d, "#protect") as Obj;
       if (s != null) Protect(p, S.Out<string>(P(s, "OpenPassword")), S.Out<string>(P(s, "OwnerPassword")), P(s, "Permissions") == null ? 0xF3C : S.Out<int>(P(s, "Permissions")), S.Out<int>(P(s, "EncryptionAlgorithm")));
       try { p.Save(path); } catch (IOException) { S.Fail(1, "FileSystemError"); return; }
@@ -271,7 +302,7 @@ partial class DordeRoNativePINVOKE {
   internal static void DordeRo_Plumbing_Document_SaveOptimized__SWIG_1(HandleRef p0, int p1) => D.Save(p0, null, p1);
   internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_0(HandleRef p0, string p1) => D.Save(p0, p1, S.G<int>(p0, "OverwriteMode"));
   internal static void DordeRo_Plumbing_Document_SaveOptimizedAs__SWIG_1(HandleRef p0, string p1, int p2) => D.Save(p0, p1, p2);
-  internal static void DordeRo_Pdf_PdfDocument_Save(HandleRef p0, int p1, HandleRef p2) => D.Save(p0, null, p1);
+  internal static void DordeRo_Pdf_PdfDocument_Save(HandleRef p0, int p1, HandleRef p2) => D.Save(p0, null, p1, default(HandleRef), S.O(p2) == null ? null : Pages(p2, S.G<int>(p0, "PageCount")).ToList());
   internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_0(HandleRef p0, HandleRef p1, int p2, bool p3) => D.Save(p0, null, p2, p1);
   internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_1(HandleRef p0, HandleRef p1, int p2) => D.Save(p0, null, p2, p1);
   internal static void DordeRo_Pdf_PdfDocument_SaveProtected__SWIG_2(HandleRef p0, HandleRef p1) => D.Save(p0, null, 1, p1);

@@ -27,7 +27,7 @@ using NativeError = DordeRo.Interop.NativeError;
 using PigPoint = UglyToad.PdfPig.Core.PdfPoint;
 using PigRect = UglyToad.PdfPig.Core.PdfRectangle;
 
-/// <summary>Issue 8, jobs 5, 6, 8 (Rebuild), 9, 12 and 13: PdfDocument and the object tree, repair, OCR and transformers, text search and selection, drawing and printing.</summary>
+/// <summary>Issue 8, jobs 5, 6, 8 (Rebuild), 9, 12 and 13: PdfDocument and the object tree, repair, OCR and transformers, text search and selection, drawing and printing; issue 13: page boxes, page mode and tree changes saved, Save with a range.</summary>
 public class DocumentTests : IDisposable
 {
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "doc-" + Guid.NewGuid())).FullName;
@@ -91,17 +91,21 @@ public class DocumentTests : IDisposable
         using (var pig = Pig.Open(outp)) Assert.Equal("Author", pig.Information.Author);
     }
 
-    // Job 5: SaveAsProtected and SaveProtected with passwords and permissions; the user and the owner password open it.
+    // Job 5: SaveAsProtected and SaveProtected with passwords and permissions; the user and the owner password open it, the user password with all of its Info (issue 13).
     [Fact]
     public void Document_SavedProtected_OpensWithUserOrOwnerPassword()
     {
         string src = MakePdf("in.pdf", "hello world"), prot = P("prot.pdf");
         using (var doc = Open(src))
         using (var h = new PdfPasswordSecurityHandler { OpenPassword = "user", OwnerPassword = "owner", Permissions = AccessPermissions.LimitedPrinting, EncryptionAlgorithm = EncryptionAlgorithm.Aes128Bits })
+        {
+            doc.Info.Subject = "Subject";
             doc.SaveAsProtected(prot, h);
+        }
         using (var user = Open(prot, "user"))
         {
             Assert.Equal(AuthenticationModeType.User, user.AuthenticationMode);
+            Assert.Equal("Subject", user.Info.Subject);
             Assert.Equal(AccessPermissions.LimitedPrinting, user.Permissions & Granted);
             Assert.Equal(1, user.PageCount);
         }
@@ -133,6 +137,54 @@ public class DocumentTests : IDisposable
         Assert.Equal(OfficeToPdfTests.R("NoUserAndNoOwner"), Assert.Throws<PasswordRequiredException>(() => Open(prot)).Message);
         Assert.Throws<PasswordRequiredException>(() => Open(prot, "wrong"));
         Assert.Throws<FileAlreadyExistsException>(() => RepairXRef.Rebuild(src, outp));
+    }
+
+    // Issue 13: SaveAs keeps a page without a CropBox at its MediaBox and reads the TrimBox the file sets; Info, a new catalog key
+    // and Catalog.PageMode reach the saved file.
+    [Fact]
+    public void Document_SavedKeepsPageBoxesAndObjectTreeChanges()
+    {
+        string src = P("in.pdf"), outp = P("out.pdf");
+        using (var x = new PdfSharp.Pdf.PdfDocument())
+        {
+            x.AddPage().MediaBox = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(0, 0, 300, 400));
+            var p2 = x.AddPage();
+            p2.MediaBox = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(0, 0, 500, 200));
+            p2.TrimBox = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(10, 10, 480, 180));
+            x.Save(src);
+        }
+        using (var doc = Open(src))
+        {
+            doc.Info.Subject = "Subject";
+            doc.CatalogDictionary["Custom"] = new PdfName(doc) { Value = "Yes" };
+            ((Catalog)doc.Catalog).PageMode = PageMode.UseOutlines;
+            doc.GetPages()[0].Rotation = 90;
+            doc.SaveAs(outp);
+        }
+        using (var pig = Pig.Open(outp))
+        {
+            Assert.Equal(new[] { "300x400", "500x200" }, pig.GetPages().Select(p => p.CropBox.Bounds.Width + "x" + p.CropBox.Bounds.Height));
+            Assert.Equal("Subject", pig.Information.Subject);
+            Assert.Equal("/Yes", pig.Structure.Catalog.CatalogDictionary.Data["Custom"].ToString());
+            Assert.Equal("/UseOutlines", pig.Structure.Catalog.CatalogDictionary.Data["PageMode"].ToString());
+        }
+        using (var back = Open(outp))
+        {
+            PdfRectangle crop = back.GetPages()[0].CropBox, trim = back.GetPages()[1].TrimBox;
+            Assert.Equal(new[] { 0.0, 0, 300, 400 }, new[] { crop.Left, crop.Bottom, crop.Right, crop.Top });
+            Assert.Equal(new[] { 10.0, 10, 490, 190 }, new[] { trim.Left, trim.Bottom, trim.Right, trim.Top });
+            Assert.Equal(300, back.GetPages()[0].TrimBox.Right);
+            Assert.Equal(PageMode.UseOutlines, ((Catalog)back.Catalog).PageMode);
+        }
+    }
+
+    // Issue 13: Save(mode, PageRange) keeps only the pages of the range.
+    [Fact]
+    public void Document_SaveWithPageRange_KeepsOnlyThosePages()
+    {
+        string src = MakePdf("in.pdf", "p1", "p2", "p3", "p4", "p5");
+        using (var doc = Open(src)) doc.Save(OverwriteMode.ForceOverwrite, PageRange.Parse("2-3,5"));
+        Assert.Equal(new[] { "p2", "p3", "p5" }, Texts(src).Select(t => t.Replace("footer", "")));
     }
 
     // Job 6: Catalog, Pages, PdfPage, dictionary and array items, annotations and outlines read back after a change; XmlView / Emit.
