@@ -84,7 +84,6 @@ internal static int DordeRo_PageRange_GetNativeHashCode(HandleRef p0)=>S.Hash(p0
 internal static bool DordeRo_PageRange_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static int DordeRo_PageRange_Last_get(HandleRef p0)=>S.G<int>(p0,"Last");
 internal static void DordeRo_PageRange_OnMemorySizeChanged(HandleRef p0){}
-internal static bool DordeRo_PageRange_VerifyContinuous(HandleRef p0)=>default(bool);
 internal static void DordeRo_PagesArray_Add(HandleRef p0,int p1)=>S.Add(p0,p1);
 internal static int DordeRo_PagesArray_getitem(HandleRef p0,int p1)=>S.Item<int>(p0,p1);
 internal static void DordeRo_PagesArray_setitem(HandleRef p0,int p1,int p2)=>S.SetItem(p0,p1,p2);
@@ -118,16 +117,16 @@ internal static bool DordeRo_Platform_Path_IsRooted(string p0)=>default(bool);
 internal static string DordeRo_Platform_Path_RemoveBackslash(string p0)=>default(string);
 internal static string DordeRo_Platform_Platform_GetBuild()=>default(string);
 internal static string DordeRo_Platform_Platform_GetFullVersion()=>default(string);
-internal static string DordeRo_Platform_Platform_GetLogFilename()=>default(string);
+internal static string DordeRo_Platform_Platform_GetLogFilename()=>DordeRo.NativeStandIn.Tools.Get("LogFilename",null);
 internal static string DordeRo_Platform_Platform_GetSupportDirectory()=>default(string);
 internal static string DordeRo_Platform_Platform_GetVersion()=>default(string);
-internal static int DordeRo_Platform_Platform_GetWarningLevel()=>default(int);
-internal static void DordeRo_Platform_Platform_SetLogFilename(string p0){}
+internal static int DordeRo_Platform_Platform_GetWarningLevel()=>int.Parse(DordeRo.NativeStandIn.Tools.Get("WarningLevel","0"));
+internal static void DordeRo_Platform_Platform_SetLogFilename(string p0)=>DordeRo.NativeStandIn.Tools.Set("LogFilename",p0);
 internal static void DordeRo_Platform_Platform_SetNativeTempFileIsAboutToBeCreatedCallback(global::DordeRo.Platform.Platform.TempFileIsAboutToBeCreatedCallback p0){}
-internal static bool DordeRo_Platform_Platform_SetWarningLevel(int p0)=>default(bool);
+internal static bool DordeRo_Platform_Platform_SetWarningLevel(int p0){DordeRo.NativeStandIn.Tools.Set("WarningLevel",p0.ToString());return true;}
 internal static void DordeRo_Platform_Platform_SupportPlatformIndependentPaths(bool p0){}
 internal static void DordeRo_Platform_Platform_Terminate(){}
-internal static void DordeRo_Platform_Platform_WriteToLog(string p0){}
+internal static void DordeRo_Platform_Platform_WriteToLog(string p0){var f=DordeRo_Platform_Platform_GetLogFilename();if(string.IsNullOrEmpty(f))return;System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(f)));lock(DordeRo.NativeStandIn.Tools.Settings)System.IO.File.AppendAllText(f,p0+Environment.NewLine);}
 internal static bool DordeRo_Plumbing_Document_Dirty_get(HandleRef p0)=>S.G<bool>(p0,"Dirty");
 internal static void DordeRo_Plumbing_Document_Dirty_set(HandleRef p0,bool p1)=>S.Set(p0,"Dirty",p1);
 internal static IntPtr DordeRo_Plumbing_Document_GetCatalog(HandleRef p0)=>S.G<IntPtr>(p0,"Catalog","ICatalog");
@@ -173,9 +172,6 @@ internal static IntPtr new_DordeRo_FloatsArray__SWIG_0()=>S.New("FloatsArray");
 internal static IntPtr new_DordeRo_FloatsArray__SWIG_1(HandleRef p0)=>S.Copy("FloatsArray",p0);
 internal static IntPtr new_DordeRo_FloatsArray__SWIG_2(int p0)=>S.New("FloatsArray");
 internal static IntPtr new_DordeRo_Language_Language()=>S.New("Language");
-internal static IntPtr new_DordeRo_PageRange__SWIG_3(HandleRef p0)=>S.New("PageRange");
-internal static IntPtr new_DordeRo_PageRange__SWIG_4(HandleRef p0)=>S.New("PageRange");
-internal static IntPtr new_DordeRo_PageRange__SWIG_5(HandleRef p0,int p1)=>S.New("PageRange");
 internal static IntPtr new_DordeRo_PagesArray__SWIG_0()=>S.New("PagesArray");
 internal static IntPtr new_DordeRo_Plumbing_ICatalog()=>S.New("ICatalog");
 internal static IntPtr new_DordeRo_Plumbing_IPagesCollection()=>S.New("IPagesCollection");

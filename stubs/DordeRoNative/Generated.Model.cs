@@ -467,7 +467,6 @@ internal static IntPtr DordeRo_Model_ListStylesCollection_DynamicCast(HandleRef 
 internal static IntPtr DordeRo_Model_ListStylesCollection_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_ParagraphStylesCollection_DynamicCast(HandleRef p0)=>S.Cast(p0,"ParagraphStylesCollection");
 internal static IntPtr DordeRo_Model_ParagraphStylesCollection_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageHolder_Clone(HandleRef p0)=>S.New("IPageHolder");
 internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageHolder_DynamicCast(HandleRef p0)=>S.Cast(p0,"ImagePageHolder");
 internal static void DordeRo_Model_Pdf_Pages_ImagePageHolder_GenerateThumbnail(HandleRef p0){}
 internal static string DordeRo_Model_Pdf_Pages_ImagePageHolder_GetPath(HandleRef p0)=>S.G<string>(p0,"Path");
@@ -720,21 +719,17 @@ internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetProducer(Handle
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetReadOnlyInfo(HandleRef p0)=>S.G<IntPtr>(p0,"ReadOnlyInfo","ReadOnlyInfo");
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetResourceString(HandleRef p0,string p1)=>default(string);
 internal static string DordeRo_Model_Pdf_Pages_PagesModelBase_GetResourceStringSwigExplicitPagesModelBase(HandleRef p0,string p1)=>default(string);
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSelectedPageRange(HandleRef p0)=>S.G<IntPtr>(p0,"SelectedPageRange","PageRange");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSelection(HandleRef p0)=>S.G<IntPtr>(p0,"Selection","PagesArray");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSources(HandleRef p0)=>S.G<IntPtr>(p0,"Sources","IPageSourcesCollection");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetThumbnailDpi(HandleRef p0)=>S.G<int>(p0,"ThumbnailDpi");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetThumbnailDpiSwigExplicitPagesModelBase(HandleRef p0)=>S.G<int>(p0,"ThumbnailDpi");
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasSelectedScannedPages(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasVisibleNewScannedPages(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasVisibleScannedPages(HandleRef p0)=>default(bool);
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_Initialize(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_InitializeSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_IsUntitled_get(HandleRef p0)=>S.G<bool>(p0,"IsUntitled");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_IsUntitled_set(HandleRef p0,bool p1)=>S.Set(p0,"IsUntitled",p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_Modified_get(HandleRef p0)=>S.G<bool>(p0,"Modified");
-internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ModifySecurity(HandleRef p0,int p1,int p2,string p3,string p4,string p5){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnMemorySizeChanged(HandleRef p0){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnModelChanged(HandleRef p0,HandleRef p1){}
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_OnModelChangedSwigExplicitPagesModelBase(HandleRef p0,HandleRef p1){}

@@ -1,7 +1,9 @@
 // Stand-in for the native engine (libDordeRoNative): the page model (PagesModelBase) done for real as
 // list logic. A model keeps a list of page holders (one per page, each pointing at its source PDF and
-// page index, with its rotation and comments); each operation changes that list and records an undo
-// entry (a snapshot of the state before it); Save writes the pages in their order through PDFsharp.
+// page index, with its rotation and comments; an image file is a source of one image page of the
+// image's size); each operation changes that list and records an undo entry (a snapshot of the state
+// before it); Save writes the pages in their order through PDFsharp (an image page as a page holding
+// the image), encrypted as ModifySecurity last set.
 // Changes are announced through the director callbacks the wrapper connected (ModelChanged, PagesChanged).
 using System;
 using System.Linq;
@@ -81,6 +83,11 @@ internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetNextTargetID(Handl
 internal static int DordeRo_Model_Pdf_Pages_IPageHolder_CurrentIndex_get(HandleRef p0)=>M.Pages(DordeRo.NativeStandIn.Conv.PO(S.O(p0),"Model"))?.IndexOf(S.O(p0))??-1;
 internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_Clone(HandleRef p0)=>S.Ref(M.Clone(S.O(p0)));
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_Clone(HandleRef p0)=>S.Ref(M.Clone(S.O(p0)));
+internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageHolder_Clone(HandleRef p0)=>S.Ref(M.Clone(S.O(p0)));
+internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetSelectedPageRange(HandleRef p0)=>PRof(M.Sel(S.O(p0))?.Select(i=>System.Convert.ToInt32(i)+1)??Enumerable.Empty<int>());
+internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasSelectedScannedPages(HandleRef p0)=>M.Sel(S.O(p0))?.Select(i=>M.Pages(S.O(p0)).ElementAtOrDefault(System.Convert.ToInt32(i)) as DordeRo.NativeStandIn.Obj).Any(x=>x?.Cls=="ImagePageHolder")==true;
+internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_HasVisibleScannedPages(HandleRef p0)=>M.Pages(S.O(p0))?.Cast<DordeRo.NativeStandIn.Obj>().Any(x=>x.Cls=="ImagePageHolder"&&DordeRo.NativeStandIn.Conv.P<bool>(x,"Visible"))==true;
+internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_ModifySecurity(HandleRef p0,int p1,int p2,string p3,string p4,string p5)=>M.Secure(S.O(p0),p1,p2,p3,p4);
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_CommentCount_get(HandleRef p0)=>M.Comments(S.O(p0))?.Count??0;
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetComment(HandleRef p0,int p1)=>S.Ref(M.Comments(S.O(p0))?.ElementAtOrDefault(p1) as DordeRo.NativeStandIn.Obj);
 internal static bool DordeRo_Model_Pdf_Pages_PdfPageHolder_DeleteComment(HandleRef p0,HandleRef p1)=>M.Comments(S.O(p0))?.Remove(S.O(p1))==true;
@@ -118,11 +125,15 @@ namespace DordeRo.NativeStandIn {
     static Obj With(Obj o, params object[] kv) { for (int i = 0; i + 1 < kv.Length; i += 2) if (kv[i + 1] != null) o.Props[(string)kv[i]] = kv[i + 1]; return o; }
     public static IntPtr Param(string cls, params object[] kv) => Store.Ref(With(new Obj(cls), kv));
 
-    /// <summary>A page source: the PDF's bytes (so a later save over the file does not change it), its document and each page's size and rotation.</summary>
+    /// <summary>A page source: the PDF's bytes (so a later save over the file does not change it), its document and each page's size and rotation;
+    /// for an image file, its bytes and one page of the image's size.</summary>
     public static Obj Source(Obj m, string path, string pw, string original) {
       if (path == null || !File.Exists(path)) { Store.Fail(3, path ?? ""); return null; }
       try {
-        var b = File.ReadAllBytes(path); var d = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
+        var b = File.ReadAllBytes(path);
+        if (!Tools.IsPdf(path)) using (var img = PdfSharp.Drawing.XImage.FromStream(new MemoryStream(b)))
+          return With(new Obj("ImagePageSource"), "TempPath", path, "OriginalPath", original, "#bytes", b, "PageCount", 1, "#info", new List<double[]> { new[] { img.PointWidth, img.PointHeight, 0 } });
+        var d = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
         var doc = new Obj("PdfDocument"); doc.Props["Path"] = path; Doc.Load(doc, b, pw);
         // the PDF/A level the XMP metadata claims (pdfaid part and conformance), else plain PDF
         var xmp = d.Internals.Catalog.Elements.GetDictionary("/Metadata")?.Stream?.ToString() ?? "";
@@ -133,7 +144,8 @@ namespace DordeRo.NativeStandIn {
       } catch (PdfReaderException) { Store.Fail(1, "WrongPassword"); } catch (Exception) { Store.Fail(1, "BadDataOpeningFile"); }
       return null;
     }
-    static IEnumerable<Obj> Holders(Obj m, Obj src) => ((List<double[]>)src.Props["#info"]).Select((x, i) => With(new Obj("PdfPageHolder"), "Source", src, "OriginalIndex", i,
+    static IEnumerable<Obj> Holders(Obj m, Obj src) => ((List<double[]>)src.Props["#info"]).Select((x, i) => With(new Obj(src.Cls == "ImagePageSource" ? "ImagePageHolder" : "PdfPageHolder"), "Source", src, "OriginalIndex", i,
+      "Path", src.Cls == "ImagePageSource" ? src.Props["TempPath"] : null,
       "Rotation", Norm((int)x[2]), "Width", (float)x[0], "Height", (float)x[1], "Visible", true, "TargetID", Next(m), "Model", m));
     public static Obj Clone(Obj x) {
       if (x == null) return null;
@@ -156,7 +168,7 @@ namespace DordeRo.NativeStandIn {
     /// <summary>ReadOnlyInfo and Description from the opened PDF's document (none for an empty model).</summary>
     static void Info(Obj m, Obj src) {
       m.Props.Remove("ReadOnlyInfo"); m.Props.Remove("Description");
-      if (src == null) return;
+      if (src?.Cls != "PdfPageSource") return;
       var d = (Obj)src.Props["Document"]; var i = Doc.P(d, "Info") as Obj; var first = ((List<double[]>)src.Props["#info"]).FirstOrDefault();
       With(m, "ClaimedValidationMode", src.Props["#claim"], "ReadOnlyInfo", With(new Obj("ReadOnlyInfo"), "Version", Doc.P(d, "Version"), "Producer", Doc.P(i, "Producer"), "Creator", Doc.P(i, "Creator"),
         "CreationDate", Doc.P(Doc.P(i, "CreationDate") as Obj, "DateTime"), "ModificationDate", Doc.P(Doc.P(i, "ModificationDate") as Obj, "DateTime"),
@@ -215,7 +227,7 @@ namespace DordeRo.NativeStandIn {
       switch (op.Cls) {
         case "Insert": {
           int at = Conv.P<int>(p, "Position"); if (at < 0 || at > pages.Count) at = pages.Count;
-          var add = ((Conv.P<List<object>>(p, "#sources")) ?? new List<object>()).Cast<Obj>().SelectMany(s => s.Cls == "PdfPageSource" ? Holders(m, s) : new[] { Clone(With(s, "Model", m)) }).ToList();
+          var add = ((Conv.P<List<object>>(p, "#sources")) ?? new List<object>()).Cast<Obj>().SelectMany(s => Store.Is(s.Cls, "IPageSource") ? Holders(m, s) : new[] { Clone(With(s, "Model", m)) }).ToList();
           if (add.Count == 0) return false;
           pages.InsertRange(at, add); SetSel(m, Enumerable.Range(at, add.Count)); break;
         }
@@ -268,6 +280,14 @@ namespace DordeRo.NativeStandIn {
     }
     public static bool Modify(Obj c, Obj position, Obj color, string title, string content) { if (c == null) return false; With(c, "Location", position, "Color", color, "Label", title, "Text", content); return true; }
 
+    /// <summary>The security Save applies: the passwords, permissions and algorithm given; an Undefined algorithm with no password (the security editor's "no protection") removes it.</summary>
+    public static void Secure(Obj m, int alg, int perms, string owner, string user) {
+      if (m == null) return;
+      if (alg == 0 && string.IsNullOrEmpty(owner) && string.IsNullOrEmpty(user)) m.Props.Remove("#security");
+      else m.Props["#security"] = With(new Obj("PdfPasswordSecurityHandler"), "EncryptionAlgorithm", alg, "Permissions", perms, "OwnerPassword", owner, "OpenPassword", user);
+      m.Props["Modified"] = true;
+    }
+
     /// <summary>Writes the pages (or the selected ones) in the model's order, with their rotation and comments (as text annotations), through PDFsharp.</summary>
     public static bool Save(HandleRef h, string path, bool selectionOnly, bool copyOnly) {
       var m = Store.O(h); if (m == null) return false;
@@ -276,14 +296,23 @@ namespace DordeRo.NativeStandIn {
       var list = (selectionOnly ? Sel(m).Select(System.Convert.ToInt32).Where(i => i >= 0 && i < pages.Count).Select(i => pages[i]) : pages).Cast<Obj>().ToList();
       var doc = new PdfSharp.Pdf.PdfDocument(); var open = new Dictionary<Obj, PdfSharp.Pdf.PdfDocument>();
       foreach (var x in list) {
-        var s = Conv.PO(x, "Source");
-        if (!open.TryGetValue(s, out var d)) open[s] = d = PdfReader.Open(new MemoryStream((byte[])s.Props["#bytes"]), Conv.P<string>(s, "Password"), PdfDocumentOpenMode.Import);
-        var pg = doc.AddPage(d.Pages[Conv.P<int>(x, "OriginalIndex")]); pg.Rotate = Conv.P<int>(x, "Rotation");
+        var s = Conv.PO(x, "Source"); PdfSharp.Pdf.PdfPage pg;
+        if (x.Cls == "ImagePageHolder") {
+          pg = doc.AddPage(); pg.Width = PdfSharp.Drawing.XUnit.FromPoint(Conv.P<float>(x, "Width")); pg.Height = PdfSharp.Drawing.XUnit.FromPoint(Conv.P<float>(x, "Height"));
+          using (var img = PdfSharp.Drawing.XImage.FromStream(new MemoryStream((byte[])s.Props["#bytes"]))) using (var g = PdfSharp.Drawing.XGraphics.FromPdfPage(pg))
+            g.DrawImage(img, 0, 0, pg.Width.Point, pg.Height.Point);
+        } else {
+          if (!open.TryGetValue(s, out var d)) open[s] = d = PdfReader.Open(new MemoryStream((byte[])s.Props["#bytes"]), Conv.P<string>(s, "Password"), PdfDocumentOpenMode.Import);
+          pg = doc.AddPage(d.Pages[Conv.P<int>(x, "OriginalIndex")]);
+        }
+        pg.Rotate = Conv.P<int>(x, "Rotation");
         int k = 0;
         foreach (Obj c in Comments(x))
           pg.Annotations.Add(new PdfSharp.Pdf.Annotations.PdfTextAnnotation { Title = Conv.P<string>(c, "Label") ?? "", Contents = Conv.P<string>(c, "Text") ?? "",
             Rectangle = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(36 + 24 * k++, pg.Height.Point - 56, 20, 20)) });
       }
+      var sec = Conv.PO(m, "#security");
+      if (sec != null) Doc.Protect(doc, Conv.P<string>(sec, "OpenPassword"), Conv.P<string>(sec, "OwnerPassword"), Conv.P<int>(sec, "Permissions"), Conv.P<int>(sec, "EncryptionAlgorithm"));
       try { doc.Save(path); } catch (Exception e) { Store.Fail(3, path + ": " + e.Message); return false; }
       if (!copyOnly) With(m, "Modified", false, "OriginalPath", path, "IsUntitled", false);
       return true;

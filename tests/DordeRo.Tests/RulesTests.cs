@@ -15,6 +15,7 @@ using DordeRo.Plumbing;
 using DordeRo.Services;
 using DordeRo.Services.Plumbing;
 using Xunit;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace DordeRo.Tests
 {
@@ -54,6 +55,42 @@ namespace DordeRo.Tests
             Assert.Throws<FormatException>(() => PageRange.Parse(text));
             Assert.False(PageRange.TryParse(text, out var r));
             Assert.Null(r);
+        }
+
+        // Issue 14: ranges made from pages, from a document and from the model's selection (empty with none selected).
+        [Fact]
+        public void PageRange_FromPagesDocumentAndSelection()
+        {
+            string pdf = Path.Combine(dir, "four.pdf");
+            var b = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            for (int i = 0; i < 4; i++) b.AddPage(UglyToad.PdfPig.Content.PageSize.A4);
+            File.WriteAllBytes(pdf, b.Build());
+            using (var r = new PageRange(new PagesArray { 2, 4 })) Assert.Equal("2,4", r.ToString());
+            using (var d = new PdfDocument(pdf)) { d.Open(); using (var r = new PageRange(d)) Assert.Equal("1-4", r.ToString()); }
+            using (var m = new DordeRo.Model.Pdf.Pages.PagesModelBase())
+            {
+                m.OpenPDF(pdf);
+                Assert.Equal("", m.SelectedPageRange.ToString());
+                m.Selection = new PagesArray { 0, 1, 3 };
+                Assert.Equal("1-2,4", m.SelectedPageRange.ToString());
+            }
+        }
+
+        // Issue 14: Word to PDF takes a continuous range ("1-2" of a 3-page document) and refuses one with a gap.
+        [Fact]
+        public void PageRange_ContinuousRangeConvertsWithWord()
+        {
+            string docx = Path.Combine(dir, "long.docx"), pdf = Path.Combine(dir, "long.pdf");
+            using (var d = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Create(docx, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                d.AddMainDocumentPart().Document = new W.Document(new W.Body(Enumerable.Range(1, 120).Select(i => new W.Paragraph(new W.Run(new W.Text("line " + i))))));
+            using (var c = new DordeRo.Pdf.Converters.WordToPdfConverter { PageRange = PageRange.Parse("1-2") })
+            {
+                c.AddSourceFile(docx);
+                Assert.Equal(DordeRo.Converters.Plumbing.ConversionStatus.Success, c.ConvertTo(pdf, true));
+                c.PageRange = PageRange.Parse("1,3");
+                Assert.Equal(OfficeToPdfTests.R("ConvertNeedsContinuous"), Assert.Throws<InvalidOperationException>(() => c.ConvertTo(pdf, true)).Message);
+            }
+            using (var p = UglyToad.PdfPig.PdfDocument.Open(pdf)) Assert.Equal(2, p.NumberOfPages);
         }
 
         // ---- job 8: the repair object parser, reading bytes the engine's RepairXRef holds ----
@@ -220,6 +257,27 @@ namespace DordeRo.Tests
                 Assert.False(l.IsLogging);
             }
             finally { l.Path = null; l.LogRotationSize = 256000; }
+        }
+
+        // Issue 14: the JobHandler's Logging option names the log, lines written through the library land in it, and the warning level is kept.
+        [Fact]
+        public void Logging_WritesLinesToTheLogAndKeepsTheWarningLevel()
+        {
+            string log = Path.Combine(dir, "logs", "lib.log");
+            var l = Logging.Instance;
+            try
+            {
+                new Handler().Apply("Logging", log, "LoggingWarningLevel", "force");
+                Logging.WriteLine("first line");
+                l.WriteLine("second line");
+                Assert.Equal(log, DordeRo.Platform.Platform.GetLogFilename());
+                Assert.Equal(WarningLevelType.force, l.WarningLevel);
+                var lines = File.ReadAllLines(log);
+                Assert.Equal(2, lines.Length);
+                Assert.EndsWith("first line", lines[0]);
+                Assert.EndsWith("second line", lines[1]);
+            }
+            finally { l.Path = null; l.WarningLevel = WarningLevelType.none; }
         }
 
         [Fact]
