@@ -205,7 +205,8 @@ namespace Aspose.Pdf
         internal string Password = "";
         string userPassword, ownerPassword;
         Permissions permissions = (Permissions)3900;
-        bool pdfA, optimized, encrypted;
+        CryptoAlgorithm? algorithm;
+        bool pdfA, optimized;
         Dictionary<string, object> ids = new Dictionary<string, object>();
 
         public Document() { Pages = new PageCollection(); }
@@ -232,23 +233,30 @@ namespace Aspose.Pdf
             Data = data;
             Password = password ?? "";
             var pages = PdfText.Read(data, Password);
-            using (var d = UglyToad.PdfPig.PdfDocument.Open(data, new UglyToad.PdfPig.ParsingOptions { Password = Password })) encrypted = d.IsEncrypted;
+            // The source's permissions (all of them when it is not encrypted) and its algorithm.
+            var e = PdfReader.Open(new MemoryStream(data), Password, PdfDocumentOpenMode.Import).SecurityHandler.Elements;
+            int v = e.GetInteger("/V");
+            permissions = (Permissions)(v == 0 ? 3900 : e.GetInteger("/P") & 3900);
+            algorithm = v == 0 ? (CryptoAlgorithm?)null : v == 1 || v == 2 && e.GetInteger("/Length") <= 40 ? Pdf.CryptoAlgorithm.RC4x40
+                : v == 2 || v == 4 && e.GetDictionary("/CF")?.Elements.GetDictionary(e.GetName("/StmF"))?.Elements.GetName("/CFM") == "/V2" ? Pdf.CryptoAlgorithm.RC4x128
+                : v == 4 ? Pdf.CryptoAlgorithm.AESx128 : Pdf.CryptoAlgorithm.AESx256;
             Pages.Clear();
             for (int i = 0; i < pages.Count; i++) Pages.Add(new Page { Src = this, Index = i + 1, Text = pages[i] });
         }
 
         public PageCollection Pages { get; }
         public int Permissions => (int)permissions;
-        public CryptoAlgorithm? CryptoAlgorithm => userPassword != null || ownerPassword != null ? Pdf.CryptoAlgorithm.AESx128 : encrypted ? Pdf.CryptoAlgorithm.RC4x128 : (CryptoAlgorithm?)null;
+        public CryptoAlgorithm? CryptoAlgorithm => algorithm;
 
         public void Encrypt(string userPassword, string ownerPassword, Permissions permissions, CryptoAlgorithm cryptoAlgorithm)
         {
             this.userPassword = userPassword;
             this.ownerPassword = ownerPassword;
             this.permissions = permissions;
+            algorithm = cryptoAlgorithm;
         }
-        public void ChangePasswords(string ownerPassword, string newUserPassword, string newOwnerPassword) => Encrypt(newUserPassword, newOwnerPassword, permissions, default);
-        public void Decrypt() { userPassword = ownerPassword = null; encrypted = false; }
+        public void ChangePasswords(string ownerPassword, string newUserPassword, string newOwnerPassword) => Encrypt(newUserPassword, newOwnerPassword, permissions, algorithm ?? Pdf.CryptoAlgorithm.AESx128);
+        public void Decrypt() { userPassword = ownerPassword = null; algorithm = null; }
         public void OptimizeResources(Optimization.OptimizationOptions options) => optimized = true;
         public void FreeMemory() { }
         public void Dispose() { }
@@ -331,6 +339,8 @@ namespace Aspose.Pdf
                 s.PermitFormsFill = permissions.HasFlag(Pdf.Permissions.FillForm);
                 s.PermitAssembleDocument = permissions.HasFlag(Pdf.Permissions.AssembleDocument);
                 s.PermitFullQualityPrint = permissions.HasFlag(Pdf.Permissions.PrintingQuality);
+                output.SecurityHandler.SetEncryption(algorithm == Pdf.CryptoAlgorithm.RC4x40 ? PdfSharp.Pdf.Security.PdfDefaultEncryption.V1 : algorithm == Pdf.CryptoAlgorithm.RC4x128
+                    ? PdfSharp.Pdf.Security.PdfDefaultEncryption.V2With128Bits : algorithm == Pdf.CryptoAlgorithm.AESx256 ? PdfSharp.Pdf.Security.PdfDefaultEncryption.V5 : PdfSharp.Pdf.Security.PdfDefaultEncryption.V4UsingAES);
             }
             if (optimized)
             {

@@ -32,6 +32,35 @@ public class CreatorsTests
         finally { Directory.Delete(dir, true); }
     }
 
+    // The engine's Image loads the file: its size, resolution and pixel format; a missing file is the engine's FileNotFound.
+    [Fact]
+    public void ImageCreateLoadsTheFileAndMissingFileFails()
+    {
+        string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "img-" + Guid.NewGuid())).FullName, png = Path.Combine(dir, "a.png"), jpg = Path.Combine(dir, "a.jpg");
+        try
+        {
+            using (var bmp = new System.Drawing.Bitmap(120, 80, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+            {
+                bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            // libgdiplus writes no resolution: the JPEG's JFIF header gets 150 x 200 dots per inch.
+            var b = File.ReadAllBytes(jpg);
+            Array.Copy(new byte[] { 1, 0, 150, 0, 200 }, 0, b, 13, 5);
+            File.WriteAllBytes(jpg, b);
+            using (var image = DordeRo.Imaging.Image.Create(png))
+            {
+                Assert.Equal(new[] { 120, 80, 8 }, new[] { image.Width, image.Height, image.BitsPerComponent });
+                Assert.Equal(DordeRo.Imaging.ImageType.Color, image.ImageType);
+                Assert.True(image.IsAlphaUsed);
+            }
+            using (var image = DordeRo.Imaging.Image.Create(jpg))
+                Assert.Equal(new[] { 150, 200 }, new[] { image.DpiX, image.DpiY });
+        }
+        finally { Directory.Delete(dir, true); }
+        Assert.Throws<FileNotFoundException>(() => DordeRo.Imaging.Image.Create(png));
+    }
+
     // Every print provider checks its licence (License.Allows) before anything else; the licence refuses.
     [Theory]
     [InlineData(typeof(GenericPrintProvider)), InlineData(typeof(WordPrintProvider)), InlineData(typeof(ExcelPrintProvider))]

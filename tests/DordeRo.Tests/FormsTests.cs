@@ -47,6 +47,14 @@ namespace DordeRo.Tests
             }
         }
 
+        /// <summary>Posts each callback (a BackgroundWorker's completion) to the message loop, running before first.</summary>
+        sealed class Before : System.Threading.SynchronizationContext
+        {
+            readonly Control loop; readonly Action before;
+            public Before(Control loop, Action before) { this.loop = loop; this.before = before; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => loop.BeginInvoke((Action)(() => { before(); d(state); }));
+        }
+
         static Control Find(Control root, string name) => root.Controls.Find(name, true).Single();
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         static void Click(Form f, string text) => All(f).OfType<Button>().First(b => b.Text == text).PerformClick();
@@ -258,14 +266,25 @@ namespace DordeRo.Tests
             Assert.Throws<InvalidOperationException>(() => scanners.ShowOptions("Forms"));
             scanners.OwnerForm = host;
             var opened = new List<string>();
-            var result = Modal(() => scanners.ShowOptions("Forms"), f =>
+            // The wait dialog closes itself when its worker's completion reaches the message loop.
+            // That completion is posted through this context (kept while AutoInstall is off), which
+            // first notes the open forms: the dialog is seen there however fast the service answers.
+            var context = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new Before(host, () => opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f != host && f.Visible).Select(f => f.GetType().Name))));
+            DialogResult result;
+            try
             {
-                opened.Add(f.GetType().Name);
-                if (f.GetType().Name != "ScannerOptions") return;
-                var dpi = (ComboBox)Find(f, "comboBoxDPI");
-                dpi.SelectedIndex = dpi.Items.IndexOf("150");
-                ((Button)Find(f, "ButtonOk")).PerformClick();
-            });
+                result = Modal(() => scanners.ShowOptions("Forms"), f =>
+                {
+                    if (f.GetType().Name != "ScannerOptions") return;
+                    opened.Add(f.GetType().Name);
+                    var dpi = (ComboBox)Find(f, "comboBoxDPI");
+                    dpi.SelectedIndex = dpi.Items.IndexOf("150");
+                    ((Button)Find(f, "ButtonOk")).PerformClick();
+                });
+            }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(context); WindowsFormsSynchronizationContext.AutoInstall = true; }
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(150, scanners.SelectedScanner.SelectedDPI);
             Assert.Equal(new[] { "ScannerWaitCapabilitiesDialog", "ScannerOptions" }, opened);

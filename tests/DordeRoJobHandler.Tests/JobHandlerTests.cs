@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using DordeRo.Services;
@@ -282,6 +283,25 @@ namespace DordeRoJobHandler.Tests
             w.Send("License\tno licence");
             w.Send("/\\Command/\\ EndOfStartup");
             return w;
+        }
+
+        // The handler refuses the Data envelope (its licence check), so its work is run here from the
+        // first call after that check: JobEnvelope's constructor that needs no licence.
+        [Fact]
+        public void DataEnvelopeNamesExcelOutputAsTheWorkbookItWrites()
+        {
+            var pdf = new PdfSharp.Pdf.PdfDocument();
+            pdf.AddPage();
+            pdf.Save(Path.Combine(dir, "in.pdf"));
+            var job = (PdfToDataJobEnvelope)FormatterServices.GetUninitializedObject(typeof(PdfToDataJobEnvelope));
+            typeof(JobEnvelope).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(job, null);
+            job.SourcePath = Path.Combine(dir, "in.pdf");
+            job.OutputFolder = dir;
+            job.ExportFormat = DordeRo.Converters.Plumbing.DataExportFormat.Excel;
+            job.Execute();
+            Assert.Equal(JobStatus.Success, job.Status);
+            Assert.Equal(Path.Combine(dir, "in.xlsx"), Assert.Single(job.OutputPaths));
+            using (var xlsx = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(job.OutputPaths[0], false)) Assert.NotNull(xlsx.WorkbookPart);
         }
 
         [Theory]

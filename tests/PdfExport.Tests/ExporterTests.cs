@@ -139,6 +139,23 @@ public class ExporterTests
     }
 
     [Fact]
+    public void PagesToImagePdf_KeepSourcePermissionsAndAlgorithm()
+    {
+        // An RC4 128-bit source that forbids printing: the image pages are re-encrypted with both.
+        var src = PdfSharp.Pdf.IO.PdfReader.Open(Pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify);
+        src.SecuritySettings.UserPassword = "u";
+        src.SecuritySettings.OwnerPassword = "o";
+        src.SecuritySettings.PermitPrint = false;
+        src.SecurityHandler.SetEncryption(PdfSharp.Pdf.Security.PdfDefaultEncryption.V2With128Bits);
+        src.Save(Out("locked.pdf"));
+        Assert.Equal("", PdfPageImaging.PdfPageProcessor.RenderPdfToImages(Out("locked.pdf"), "u", Out("images.pdf")));
+        var e = PdfSharp.Pdf.IO.PdfReader.Open(Out("images.pdf"), "u", PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).SecurityHandler.Elements;
+        Assert.Equal(0, e.GetInteger("/P") & 4);
+        Assert.Equal(2, e.GetInteger("/V"));
+        Assert.Equal(128, e.GetInteger("/Length"));
+    }
+
+    [Fact]
     public void CadToImage()
     {
         File.WriteAllText(Out("a.dxf"), "0\nSECTION\n2\nENTITIES\n0\nENDSEC\n0\nEOF\n");

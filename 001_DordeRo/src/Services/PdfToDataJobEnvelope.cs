@@ -8,8 +8,8 @@ using DordeRo.Services.Plumbing;
 namespace DordeRo.Services
 {
 	/// <summary>
-	/// Job envelope that extracts the tables of a PDF to a delimited (CSV) file with
-	/// PdfToDataConverter.
+	/// Job envelope that extracts the tables of a PDF with PdfToDataConverter to a delimited (CSV)
+	/// file, an Excel workbook or SQL, as ExportFormat says.
 	/// </summary>
 	public class PdfToDataJobEnvelope : PdfToOfficeJobEnvelope
 	{
@@ -94,11 +94,12 @@ namespace DordeRo.Services
 						if (DoProgress)
 							converter.Progress += new EventHandler<ProgressEventArgs>(HandleProgress);
 
+						string extension = ExportFormat == DataExportFormat.Excel ? ".xlsx" : ExportFormat == DataExportFormat.Text ? ".csv" : ".sql";
 						string outPath;
 						if (OutputFolder == null)
-							outPath = Utilities.CreateUniqueTempFileName(".csv");
+							outPath = Utilities.CreateUniqueTempFileName(extension);
 						else
-							outPath = System.IO.Path.Combine(OutputFolder, System.IO.Path.GetFileNameWithoutExtension(SourcePath) + ".csv");
+							outPath = System.IO.Path.Combine(OutputFolder, System.IO.Path.GetFileNameWithoutExtension(SourcePath) + extension);
 
 						ConversionStatus status = converter.ConvertTo(outPath, true);
 						if (status != ConversionStatus.Success)
