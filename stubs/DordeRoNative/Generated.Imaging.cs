@@ -21,17 +21,6 @@ internal static void delete_DordeRo_Imaging_OcrWord(HandleRef p0)=>S.Del(p0);
 internal static void delete_DordeRo_Imaging_OcrWordsCollection(HandleRef p0)=>S.Del(p0);
 internal static int DordeRo_Imaging_Image_BitsPerComponent_get(HandleRef p0)=>S.G<int>(p0,"BitsPerComponent");
 internal static IntPtr DordeRo_Imaging_Image_Create__SWIG_0(IntPtr p0,int p1)=>S.New("Image");
-// Loads the image file (System.Drawing): its size, resolution and pixel format; a missing or unreadable file fails the engine's way.
-internal static IntPtr DordeRo_Imaging_Image_Create__SWIG_1(string p0){
-  if(p0==null||!System.IO.File.Exists(p0)){S.Fail(3,p0??"");return IntPtr.Zero;}
-  try{using(var b=new System.Drawing.Bitmap(p0)){
-    var h=new HandleRef(null,S.New("Image"));var f=b.PixelFormat;bool ix=(f&System.Drawing.Imaging.PixelFormat.Indexed)!=0;int bits=System.Drawing.Image.GetPixelFormatSize(f);
-    S.Set(h,"Width",b.Width);S.Set(h,"Height",b.Height);S.Set(h,"DpiX",(int)Math.Round(b.HorizontalResolution));S.Set(h,"DpiY",(int)Math.Round(b.VerticalResolution));
-    S.Set(h,"ImageType",(int)(bits==1?DordeRo.Imaging.ImageType.Monochrome:f==System.Drawing.Imaging.PixelFormat.Format16bppGrayScale?DordeRo.Imaging.ImageType.Grayscale:DordeRo.Imaging.ImageType.Color));
-    S.Set(h,"BitsPerComponent",ix?bits:bits>=48?16:8);S.Set(h,"IsPaletteUsed",ix);S.Set(h,"PaletteSize",ix?b.Palette.Entries.Length:0);S.Set(h,"IsAlphaUsed",System.Drawing.Image.IsAlphaPixelFormat(f));
-    return h.Handle;}}
-  catch(ArgumentException){S.Fail(1,"BadDataOpeningFile");return IntPtr.Zero;}
-}
 internal static byte DordeRo_Imaging_Image_DCTCompressionQuality_get(HandleRef p0)=>S.G<byte>(p0,"DCTCompressionQuality");
 internal static int DordeRo_Imaging_Image_DpiProcessed_get(HandleRef p0)=>S.G<int>(p0,"DpiProcessed");
 internal static int DordeRo_Imaging_Image_DpiX_get(HandleRef p0)=>S.G<int>(p0,"DpiX");

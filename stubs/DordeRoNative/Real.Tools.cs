@@ -1,5 +1,5 @@
 // Stand-in for the native engine (libDordeRoNative): xref repair, the transformers (watermarks,
-// password and certificate security, OCR), the image-to-PDF creator and the platform settings, done
+// password and certificate security, OCR), the image-to-PDF creator, image files and the platform settings, done
 // through PDFsharp and PdfPig. OCR is an engine that is not rebuilt: it recognises nothing.
 using System;
 using System.Collections.Generic;
@@ -105,6 +105,20 @@ partial class DordeRoNativePINVOKE {
   internal static int DordeRo_Pdf_Repair_RepairXRef_Rebuild__SWIG_0(string p0, string p1) => Tools.Rebuild(p0, p1, false);
   internal static int DordeRo_Pdf_Repair_RepairXRef_Rebuild__SWIG_1(string p0, string p1, bool p2) => Tools.Rebuild(p0, p1, p2);
 
+  // Loads the image file (System.Drawing): its size, resolution and pixel format; a missing or unreadable file fails the engine's way.
+  internal static IntPtr DordeRo_Imaging_Image_Create__SWIG_1(string p0) {
+    if (p0 == null || !File.Exists(p0)) { S.Fail(3, p0 ?? ""); return IntPtr.Zero; }
+    try {
+      using (var b = new System.Drawing.Bitmap(p0)) {
+        var h = new HandleRef(null, S.New("Image")); var f = b.PixelFormat; bool ix = (f & System.Drawing.Imaging.PixelFormat.Indexed) != 0; int bits = System.Drawing.Image.GetPixelFormatSize(f);
+        S.Set(h, "Width", b.Width); S.Set(h, "Height", b.Height); S.Set(h, "DpiX", (int)Math.Round(b.HorizontalResolution)); S.Set(h, "DpiY", (int)Math.Round(b.VerticalResolution));
+        S.Set(h, "ImageType", (int)(bits == 1 ? DordeRo.Imaging.ImageType.Monochrome : f == System.Drawing.Imaging.PixelFormat.Format16bppGrayScale ? DordeRo.Imaging.ImageType.Grayscale : DordeRo.Imaging.ImageType.Color));
+        S.Set(h, "BitsPerComponent", ix ? bits : bits >= 48 ? 16 : 8); S.Set(h, "IsPaletteUsed", ix); S.Set(h, "PaletteSize", ix ? b.Palette.Entries.Length : 0); S.Set(h, "IsAlphaUsed", System.Drawing.Image.IsAlphaPixelFormat(f));
+        return h.Handle;
+      }
+    }
+    catch (ArgumentException) { S.Fail(1, "BadDataOpeningFile"); return IntPtr.Zero; }
+  }
   internal static IntPtr DordeRo_Pdf_Creators_PdfCreatorFromImages_CreatePdfDocument(HandleRef p0, HandleRef p1) {
     var p = Tools.FromImages(p1); return p == null ? IntPtr.Zero : S.Ref(Tools.NewDoc(D.Bytes(p), null));
   }
