@@ -200,6 +200,7 @@ namespace DordeRo.NativeStandIn {
   using DocumentFormat.OpenXml.Packaging;
   using PdfSharp.Drawing;
   using PdfSharp.Pdf.IO;
+  using System.Xml.Linq;
   using Pig = UglyToad.PdfPig;
   using W = DocumentFormat.OpenXml.Wordprocessing;
   using X = DocumentFormat.OpenXml.Spreadsheet;
@@ -281,28 +282,30 @@ namespace DordeRo.NativeStandIn {
     static string Suffix(string dst, int n) => Path.Combine(Path.GetDirectoryName(dst) ?? "", Path.GetFileNameWithoutExtension(dst) + "_" + n + Path.GetExtension(dst));
 
     public static int To(HandleRef h, string dst, bool overwrite) { var o = Store.O(h); return o == null ? 255 : Go(o, (i, n) => i == 0 ? dst : Suffix(dst, i + 1), overwrite); }
-    /// <summary>Convert(): each source to OutputDirectory (else its own folder) under its own name.</summary>
+    /// <summary>Convert(): each source to OutputDirectory (else its own folder) under its own name; a target that would be the source itself is renamed (suffix _1), so the source stays.</summary>
     public static void Run(HandleRef h) {
       var o = Store.O(h); if (o == null) return; var ext = Ext(h); var dir = P<string>(o, "OutputDirectory");
-      Go(o, (i, n) => Path.Combine(string.IsNullOrEmpty(dir) ? Path.GetDirectoryName(n) ?? "" : dir, Path.GetFileNameWithoutExtension(n) + ext), P<int>(o, "OverwriteMode") == 1);
+      Func<string, string, string> apart = (t, n) => string.Equals(Path.GetFullPath(t), Path.GetFullPath(n), StringComparison.OrdinalIgnoreCase) ? Suffix(t, 1) : t;
+      Go(o, (i, n) => apart(Path.Combine(string.IsNullOrEmpty(dir) ? Path.GetDirectoryName(n) ?? "" : dir, Path.GetFileNameWithoutExtension(n) + ext), n), P<int>(o, "OverwriteMode") == 1);
     }
     public static int Static(string cls, string src, string dst, bool overwrite, string pw = null) {
       var o = new Obj(cls); if (pw != null) o.Props["Password"] = pw; Src(o).Add(src);
       return Go(o, (i, n) => dst, overwrite);
     }
 
-    /// <summary>Converts every source, fills Results (one result per source, its Paths the files written) and returns the last failure, else Success.</summary>
+    /// <summary>Converts every source, fills Results (one result per source, its Paths the files written) and returns the last failure, else Success; PDF/A also keeps the sources' Report.</summary>
     static int Go(Obj o, Func<int, string, string> target, bool overwrite) {
       var src = Src(o); var res = Sub(o, "Results", "IConversionResultsCollection");
       lock (res) res.Items.Clear();
       if (src.Count == 0) return 255;
-      int st = 0;
+      int st = 0; var rep = o.Cls == "PdfToPdfAConverter" ? Report(src, P<int>(o, "ValidationMode"), P<string>(o, "Password")) : null;
+      if (rep != null) lock (o) o.Props["Report"] = rep;
       for (int i = 0; i < src.Count; i++) {
         var name = Name(src[i]); var paths = new List<string>();
         int s = One(o, src[i], name == null ? null : target(i, name), overwrite, paths);
         var r = new Obj(o.Cls == "PdfToPdfAConverter" ? "PdfAConversionResult" : "ConversionResult"); var pa = new Obj("StringsArray");
         pa.Items.AddRange(paths); r.Props["Paths"] = pa; r.Props["Source"] = name; r.Props["Status"] = s;
-        if (s == 0 && o.Cls == "PdfToPdfAConverter") { r.Props["PdfType"] = 3; r.Props["PdfAStatus"] = Problems(Report(new[] { src[i] }, 0, P<string>(o, "Password"))) == 0 ? 0 : 2; }
+        if (rep != null) { r.Props["PdfType"] = 3; r.Props["PdfAStatus"] = s != 0 ? 1 : Problems(rep, name) == 0 ? 0 : 2; }
         lock (res) res.Items.Add(r);
         if (s != 0) st = s;
       }
@@ -470,13 +473,23 @@ namespace DordeRo.NativeStandIn {
             g.DrawString(text, new XFont("Watermark", Math.Max(12, Math.Min(72, w / Math.Max(4, text.Length)))), XBrushes.Gray, 0, 0, XStringFormats.Center);
           }
       }
-      if (pdfa) d.SetPdfA();
+      if (pdfa) {
+        // PDFsharp's SetPdfA cannot read a ViewerPreferences it did not make, and adds an OutputIntents beside one that is there: both are made anew, the source's preferences kept.
+        var cat = d.Internals.Catalog.Elements; var vp = cat.GetDictionary("/ViewerPreferences"); cat.Remove("/ViewerPreferences"); cat.Remove("/OutputIntents");
+        d.SetPdfA();
+        if (vp != null) foreach (var k in vp.Elements.Keys.Where(k => !d.ViewerPreferences.Elements.ContainsKey(k)).ToList()) d.ViewerPreferences.Elements[k] = vp.Elements[k];
+      }
       d.Save(dst);
     }
 
-    // PDF/A validation: a report per source of the conformance problems found in its catalog and trailer.
-    public static void Validate(HandleRef h, int mode) { var o = Store.O(h); if (o != null) lock (o) o.Props["Report"] = Report(Src(o), mode, P<string>(o, "Password")); }
-    static int Problems(Obj rep) => rep.Map.Values.Cast<Obj>().Sum(r => ((Obj)r.Props["Classes"]).Map.Count);
+    // PDF/A validation: a report per source of the conformance problems found in its catalog and trailer, and one result per source
+    // (Compliant, its PdfType the standard checked, else ErrorsNotFixed and Pdf).
+    public static void Validate(HandleRef h, int mode) {
+      var o = Store.O(h); if (o == null) return; var rep = Report(Src(o), mode, P<string>(o, "Password")); var res = Sub(o, "Results", "IConversionResultsCollection");
+      lock (o) o.Props["Report"] = rep;
+      lock (res) { res.Items.Clear(); foreach (var n in Src(o).Select(Name)) { bool ok = Problems(rep, n) == 0; res.Items.Add(new Obj("PdfAConversionResult") { Props = { ["Source"] = n, ["Status"] = 0, ["Paths"] = new Obj("StringsArray"), ["PdfType"] = ok ? Math.Max(2, mode) : 1, ["PdfAStatus"] = ok ? 0 : 3 } }); } }
+    }
+    static int Problems(Obj rep, string name) => ((Obj)rep.Map[name ?? ""]).Map.Count;
 
     public static Obj Report(IEnumerable<object> srcs, int mode, string pw) {
       var rep = new Obj("PdfAReport"); var keys = new Obj("StringsArray"); bool encAny = false, noStructAny = false;
@@ -491,15 +504,19 @@ namespace DordeRo.NativeStandIn {
           list.Items.Add(new Obj("PdfAProblem") { Props = { ["Description"] = text, ["Clause"] = clause, ["Location"] = loc, ["Section"] = cls, ["Severity"] = "Error", ["Standard"] = std } });
           ((Obj)c).Props["Count"] = list.Items.Count;
         };
+        bool enc = false;
         try {
-          var d = PdfReader.Open(new MemoryStream(Bytes(s)), pw, PdfDocumentOpenMode.Import); var cat = d.Internals.Catalog.Elements;
-          bool enc = d.SecuritySettings.IsEncrypted, noStruct = !cat.ContainsKey("/StructTreeRoot");
+          // PDFsharp reports a file it has opened as not encrypted: PdfPig tells, or refuses it for want of its password.
+          var b = Bytes(s); try { using (var p = Pig.PdfDocument.Open(b, new Pig.ParsingOptions { Password = pw ?? "" })) enc = p.IsEncrypted; } catch (Pig.Exceptions.PdfDocumentEncryptedException) { enc = true; }
+          if (enc) problem("Encryption", "6.1.3", "Trailer", "The document is encrypted.");
+          var d = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import); var cat = d.Internals.Catalog.Elements;
+          bool noStruct = !cat.ContainsKey("/StructTreeRoot");
           if (!cat.ContainsKey("/Metadata")) problem("Metadata", "6.7.2", "Catalog", "The document catalog has no XMP metadata stream.");
           if (!cat.ContainsKey("/OutputIntents")) problem("OutputIntent", "6.2.2", "Catalog", "The document has no PDF/A output intent.");
-          if (enc) problem("Encryption", "6.1.3", "Trailer", "The document is encrypted.");
           if (noStruct && (mode == 3 || mode == 5 || mode == 8)) problem("Structure", "6.8", "Catalog", "The document has no logical structure (StructTreeRoot).");
-          r.Props["Encrypted"] = enc; r.Props["MissingStructTreeRoot"] = noStruct; encAny |= enc; noStructAny |= noStruct;
+          r.Props["MissingStructTreeRoot"] = noStruct; noStructAny |= noStruct;
         } catch (Exception e) { problem("File", "6.1", "File", "The file cannot be read as a PDF: " + e.Message); }
+        r.Props["Encrypted"] = enc; encAny |= enc;
         r.Props["Count"] = r.Map.Count;
         rep.Map[name] = r; keys.Items.Add(name);
       }
@@ -507,10 +524,11 @@ namespace DordeRo.NativeStandIn {
       return rep;
     }
 
+    /// <summary>The report as XML: compliance/results, one per source (its first attribute the file), holding a problem element per problem.</summary>
     public static void SaveReport(Obj rep, string path) {
       if (rep == null) return;
-      File.WriteAllLines(path, rep.Map.SelectMany(r => new[] { r.Key }.Concat(((Obj)r.Value).Map.SelectMany(c => new[] { "  " + c.Key }
-        .Concat(((Obj)((Obj)c.Value).Props["PdfAProblems"]).Items.Cast<Obj>().Select(p => "    " + p.Props["Clause"] + " " + p.Props["Location"] + ": " + p.Props["Description"]))))));
+      new XElement("compliance", rep.Map.Select(r => new XElement("results", new XAttribute("file", r.Key), new XAttribute("encrypted", P<bool>((Obj)r.Value, "Encrypted")), ((Obj)r.Value).Map.SelectMany(c => ((Obj)((Obj)c.Value).Props["PdfAProblems"]).Items.Cast<Obj>()
+        .Select(p => new XElement("problem", new XAttribute("class", c.Key), new XAttribute("clause", p.Props["Clause"]), new XAttribute("location", p.Props["Location"]), new XAttribute("standard", p.Props["Standard"]), p.Props["Description"])))))).Save(path);
     }
   }
 }

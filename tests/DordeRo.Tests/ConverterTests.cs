@@ -193,6 +193,93 @@ public class ConverterTests : IDisposable
         }
     }
 
+    /// <summary>The source re-saved by PDFsharp with viewer preferences and, if given, a user password.</summary>
+    string Resave(string src, string name, string userPassword = null)
+    {
+        using (var d = PdfSharp.Pdf.IO.PdfReader.Open(src, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+        {
+            d.ViewerPreferences.DisplayDocTitle = true;
+            if (userPassword != null) { d.SecuritySettings.UserPassword = userPassword; d.SecuritySettings.OwnerPassword = "owner"; }
+            d.Save(P(name));
+        }
+        return P(name);
+    }
+    static bool IsPdfA(string pdf) { using (var d = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import)) return d.Internals.Catalog.Elements.ContainsKey("/OutputIntents") && d.Internals.Catalog.Elements.ContainsKey("/Metadata"); }
+    static double[][] Sizes(string pdf) { using (var d = Pig.Open(pdf)) return d.GetPages().Select(p => new[] { p.Width, p.Height }).ToArray(); }
+
+    // Issue 15, fault 1: a source with ViewerPreferences, and one that is PDF/A already, convert to PDF/A keeping texts and page sizes.
+    [Fact]
+    public void PdfAConverter_ConvertsSourcesWithViewerPreferencesOrPdfAAlready()
+    {
+        string src = Resave(MakePdf("in.pdf", "Alpha page", "Beta page"), "vp.pdf"), once = P("once.pdf"), twice = P("twice.pdf");
+        foreach (var (from, to) in new[] { (src, once), (once, twice) })
+            using (var c = new PdfToPdfAConverter())
+            {
+                c.AddSourceFile(from);
+                Assert.Equal(ConversionStatus.Success, c.ConvertTo(to, false));
+                Assert.True(IsPdfA(to));
+                Assert.Equal(Texts(src), Texts(to));
+                Assert.Equal(Sizes(src), Sizes(to));
+            }
+    }
+
+    // Issue 15, faults 2 and 3: the converter called as ToPdfAJobEnvelope.Execute calls it (Convert() onto a working copy's own name)
+    // leaves a PDF/A copy beside the untouched source, and a report; an encrypted source fails with PdfAStatus Failure and a report that says Encrypted.
+    [Fact]
+    public void PdfAConverter_AsToPdfAEnvelopeCallsIt_LeavesCopyAndReport()
+    {
+        string plain = MakePdf("work.pdf", "Alpha page", "Beta page"), locked = Resave(plain, "locked.pdf", "user"), before = File.ReadAllText(plain);
+        foreach (var src in new[] { plain, locked })
+            using (var c = new PdfToPdfAConverter())
+            {
+                c.AddSourceFile(src);
+                c.ValidationMode = DordeRo.Plumbing.ValidationMode.PdfA2B;
+                c.ShowWarnings = false;
+                c.OcrEngine = TextRecoveryEngine.SolidOCR;
+                c.OcrType = OcrType.None;
+                c.TextWatermark = null;
+                c.Convert();
+                var r = Assert.IsType<PdfAConversionResult>(Assert.Single(c.Results));
+                using (var report = c.Report)
+                {
+                    report.Save(P("report.xml"));
+                    Assert.Equal(src == locked, report.Encrypted);
+                }
+                if (src == locked) { Assert.Equal(PdfAConversionStatus.Failure, r.PdfAStatus); continue; }
+                Assert.Equal(PdfAConversionStatus.ErrorsFixed, r.PdfAStatus);
+                Assert.NotEqual(src, r.Paths[0]);
+                Assert.True(IsPdfA(r.Paths[0]));
+                Assert.Equal(Texts(src), Texts(r.Paths[0]));
+            }
+        Assert.Equal(before, File.ReadAllText(plain));
+    }
+
+    // Issue 15, faults 4 and 5: validating two files as ValidatePdfAJobEnvelope does gives one result each, and the saved report reads as XML.
+    [Fact]
+    public void PdfAConverter_AsValidatePdfAEnvelopeCallsIt_OneResultPerFileAndXmlReport()
+    {
+        string plain = MakePdf("a.pdf", "Alpha page"), pdfa = P("b.pdf"), xml = P("report.xml");
+        using (var c = new PdfToPdfAConverter()) { c.AddSourceFile(plain); Assert.Equal(ConversionStatus.Success, c.ConvertTo(pdfa, false)); }
+        using (var c = new PdfToPdfAConverter())
+        {
+            c.AddSourceFile(plain);
+            c.AddSourceFile(pdfa);
+            c.ShowWarnings = false;
+            c.ValidationMode = DordeRo.Plumbing.ValidationMode.PdfA2B;
+            c.Validate();
+            var results = c.Results.Cast<PdfAConversionResult>().ToArray();
+            Assert.Equal(new[] { PdfAConversionStatus.ErrorsNotFixed, PdfAConversionStatus.Compliant }, results.Select(r => r.PdfAStatus).ToArray());
+            Assert.Equal(new[] { DordeRo.Plumbing.ValidationMode.Pdf, DordeRo.Plumbing.ValidationMode.PdfA2B }, results.Select(r => r.PdfType).ToArray());
+            using (var report = c.Report) report.Save(xml);
+        }
+        var doc = new XmlDocument();
+        doc.Load(xml);
+        var nodes = doc.SelectNodes("compliance/results").Cast<XmlNode>().ToArray();
+        Assert.Equal(new[] { plain, pdfa }, nodes.Select(n => n.Attributes[0].Value));
+        Assert.Equal(new[] { "6.7.2", "6.2.2" }, nodes[0].SelectNodes("problem/@clause").Cast<XmlNode>().Select(a => a.Value));
+        Assert.Empty(nodes[1].ChildNodes);
+    }
+
     // Job 7: PagesModelBase's operations, with the page order checked after each step; the transactions; undo and redo; Save in model order.
     [Fact]
     public void PageModel_OperationsUndoRedoAndSave_KeepPageOrder()
