@@ -240,8 +240,8 @@ internal static int DordeRo_Converters_PdfToHtmlConverter_ImageType_get(HandleRe
 internal static void DordeRo_Converters_PdfToHtmlConverter_ImageType_set(HandleRef p0,int p1)=>S.Set(p0,"ImageType",p1);
 internal static bool DordeRo_Converters_PdfToHtmlConverter_KeepLineBreaks_get(HandleRef p0)=>S.G<bool>(p0,"KeepLineBreaks");
 internal static void DordeRo_Converters_PdfToHtmlConverter_KeepLineBreaks_set(HandleRef p0,bool p1)=>S.Set(p0,"KeepLineBreaks",p1);
-internal static void DordeRo_Converters_PdfToHtmlConverter_OverrideOutputFileName(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToHtmlConverter_RebaseHtml(string p0,string p1,string p2){}
+internal static void DordeRo_Converters_PdfToHtmlConverter_OverrideOutputFileName(HandleRef p0,string p1)=>S.Set(p0,"OverrideOutputFileName",p1);
+internal static void DordeRo_Converters_PdfToHtmlConverter_RebaseHtml(string p0,string p1,string p2)=>DordeRo.NativeStandIn.Conv.Rebase(p0,p1,p2);
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Converters_PdfToHtmlConverter_WidthLimit_get(HandleRef p0)=>S.G<int>(p0,"WidthLimit");
 internal static void DordeRo_Converters_PdfToHtmlConverter_WidthLimit_set(HandleRef p0,int p1)=>S.Set(p0,"WidthLimit",p1);
@@ -952,7 +952,7 @@ internal static void DordeRo_Converters_Plumbing_TextWatermark_Stroke_set(Handle
 internal static string DordeRo_Converters_Plumbing_TextWatermark_ToString(HandleRef p0)=>default(string);
 internal static IntPtr new_DordeRo_Converters_PdfToDataConverter()=>S.New("PdfToDataConverter");
 internal static IntPtr new_DordeRo_Converters_PdfToDataConverterBase()=>S.New("PdfToDataConverterBase");
-internal static IntPtr new_DordeRo_Converters_PdfToExcelConverter()=>S.New("PdfToExcelConverter");
+internal static IntPtr new_DordeRo_Converters_PdfToExcelConverter()=>S.Ref(new DordeRo.NativeStandIn.Obj("PdfToExcelConverter"){Props={["OutputType"]=1}});
 internal static IntPtr new_DordeRo_Converters_PdfToExcelConverterBase()=>S.New("PdfToExcelConverterBase");
 internal static IntPtr new_DordeRo_Converters_PdfToHtmlConverter()=>S.New("PdfToHtmlConverter");
 internal static IntPtr new_DordeRo_Converters_PdfToHtmlConverterBase()=>S.New("PdfToHtmlConverterBase");

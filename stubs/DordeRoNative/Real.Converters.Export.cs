@@ -11,17 +11,19 @@ using DordeRo.NativeStandIn;
 partial class DordeRoNativePINVOKE {
   internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_0(string p0) => CoreModelCreate(p0);
   internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_1(string p0, bool p1) => CoreModelCreate(p0);
-  internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_2(string p0, HandleRef p1) => CoreModelCreate(p0);
-  internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_3(string p0, HandleRef p1, bool p2) => CoreModelCreate(p0);
-  internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_4(string p0, HandleRef p1, bool p2, bool p3) => CoreModelCreate(p0);
+  internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_2(string p0, HandleRef p1) => CoreModelCreate(p0, S.O(p1));
+  internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_3(string p0, HandleRef p1, bool p2) => CoreModelCreate(p0, S.O(p1));
+  internal static IntPtr DordeRo_Model_CoreModel_Create__SWIG_4(string p0, HandleRef p1, bool p2, bool p3) => CoreModelCreate(p0, S.O(p1));
   internal static void DordeRo_Model_CoreModel_Export__SWIG_0(HandleRef p0, string p1) => CoreModelExport(S.O(p0), p1, false, null);
   internal static void DordeRo_Model_CoreModel_Export__SWIG_1(HandleRef p0, string p1, bool p2) => CoreModelExport(S.O(p0), p1, p2, null);
   internal static void DordeRo_Model_CoreModel_Export__SWIG_2(HandleRef p0, string p1, HandleRef p2) => CoreModelExport(S.O(p0), p1, S.G<int>(p2, "OverwriteMode") == 1, S.O(p2));
 
-  static IntPtr CoreModelCreate(string path) {
+  /// <summary>The model holds the pages of the options' PageRange (else all), opened with their Password.</summary>
+  static IntPtr CoreModelCreate(string path, Obj options = null) {
     if (path == null || !File.Exists(path)) { S.Fail(3, path ?? ""); return IntPtr.Zero; }
     var o = new Obj("CoreModel"); o.Props["#bytes"] = File.ReadAllBytes(path); o.Props["#path"] = path;
-    try { o.Props["#text"] = new PdfText((byte[])o.Props["#bytes"], null); } catch (Exception) { S.Fail(1, "BadDataOpeningFile"); return IntPtr.Zero; }
+    try { var t = new PdfText((byte[])o.Props["#bytes"], Conv.P<string>(options, "Password"), n => Conv.Range(options, n)); o.Props["#text"] = t; o.Props["PageCount"] = t.Text.Count; }
+    catch (Exception) { S.Fail(1, "BadDataOpeningFile"); return IntPtr.Zero; }
     return S.Ref(o);
   }
 

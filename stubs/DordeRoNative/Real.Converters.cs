@@ -282,14 +282,15 @@ namespace DordeRo.NativeStandIn {
     static string Suffix(string dst, int n) => Path.Combine(Path.GetDirectoryName(dst) ?? "", Path.GetFileNameWithoutExtension(dst) + "_" + n + Path.GetExtension(dst));
 
     public static int To(HandleRef h, string dst, bool overwrite) { var o = Store.O(h); return o == null ? 255 : Go(o, (i, n) => i == 0 ? dst : Suffix(dst, i + 1), overwrite); }
-    /// <summary>Convert(): each source to OutputDirectory (else its own folder) under its own name; a target that would be the source itself is renamed (suffix _1), so the source stays.</summary>
+    /// <summary>Convert(): each source to OutputDirectory (else its own folder) under its own name, or the one OverrideOutputFileName gave;
+    /// a target that would be the source itself is renamed (suffix _1), so the source stays.</summary>
     public static void Run(HandleRef h) {
-      var o = Store.O(h); if (o == null) return; var ext = Ext(h); var dir = P<string>(o, "OutputDirectory");
+      var o = Store.O(h); if (o == null) return; var ext = Ext(h); var dir = P<string>(o, "OutputDirectory"); var named = P<string>(o, "OverrideOutputFileName");
       Func<string, string, string> apart = (t, n) => string.Equals(Path.GetFullPath(t), Path.GetFullPath(n), StringComparison.OrdinalIgnoreCase) ? Suffix(t, 1) : t;
-      Go(o, (i, n) => apart(Path.Combine(string.IsNullOrEmpty(dir) ? Path.GetDirectoryName(n) ?? "" : dir, Path.GetFileNameWithoutExtension(n) + ext), n), P<int>(o, "OverwriteMode") == 1);
+      Go(o, (i, n) => apart(Path.Combine(string.IsNullOrEmpty(dir) ? Path.GetDirectoryName(n) ?? "" : dir, (string.IsNullOrEmpty(named) ? Path.GetFileNameWithoutExtension(n) + ext : named)), n), P<int>(o, "OverwriteMode") == 1);
     }
-    public static int Static(string cls, string src, string dst, bool overwrite, string pw = null) {
-      var o = new Obj(cls); if (pw != null) o.Props["Password"] = pw; Src(o).Add(src);
+    public static int Static(string cls, string src, string dst, bool overwrite, string ocrLanguage = null) {
+      var o = new Obj(cls); if (ocrLanguage != null) o.Props["OcrLanguage"] = ocrLanguage; Src(o).Add(src);
       return Go(o, (i, n) => dst, overwrite);
     }
 
@@ -315,7 +316,7 @@ namespace DordeRo.NativeStandIn {
     static int One(Obj o, object src, string dst, bool overwrite, List<string> paths) {
       if (P<bool>(o, "#cancel")) return 1;
       if (string.IsNullOrEmpty(dst)) return 255;
-      if (File.Exists(dst) && !overwrite) return 14;
+      if (File.Exists(dst) && !overwrite && Kind(o) != "image") return 14; // page images: their own files are checked below
       byte[] b;
       try { b = Bytes(src); } catch (Exception) { return 6; }
       var pw = P<string>(o, "Password");
@@ -324,6 +325,7 @@ namespace DordeRo.NativeStandIn {
         var k = Kind(o);
         if (k.StartsWith("pdf")) { Pdf(o, b, pw, dst, k == "pdfa"); paths.Add(dst); return 0; }
         var t = new PdfText(b, pw, n => Range(o, n));
+        if (k == "image" && !overwrite && PageFiles(o, t, dst).Any(File.Exists)) return 14;
         for (int i = 0; i < t.Text.Count; i++) {
           Fire(o, "SwigDirectorMethodOnProgress", new Obj("ProgressEventArgs") { Props = { ["Progress"] = i + 1, ["MaxProgress"] = t.Text.Count, ["StatusDescription"] = "Page " + (i + 1) } });
           if (t.Text[i].Trim().Length == 0) Fire(o, "SwigDirectorMethodOnWarning", new Obj("WarningEventArgs") { Props = { ["Message"] = "Page " + (i + 1) + " has no text" } });
@@ -338,7 +340,7 @@ namespace DordeRo.NativeStandIn {
       catch (Exception) { return 5; }
     }
 
-    static List<int> Range(Obj o, int n) {
+    internal static List<int> Range(Obj o, int n) {
       var pr = PO(o, "PageRange");
       var a = pr == null ? null : Store.O(DordeRoNativePINVOKE.DordeRo_PageRange_ToArray(new HandleRef(null, Store.Ref(pr)), n));
       return a?.Items.Select(System.Convert.ToInt32).ToList();
@@ -357,6 +359,12 @@ namespace DordeRo.NativeStandIn {
       else if (k == "pptx") Pptx(pages, t.Size, dst);
       else File.WriteAllText(dst, TextOf(k, pages, t.Size, Path.GetFileNameWithoutExtension(dst), new[] { Environment.NewLine, "\r\n", "\n" }[P<int>(o, "LineTerminator") % 3]), new UTF8Encoding(false));
       paths.Add(dst);
+    }
+
+    /// <summary>RebaseHtml: the links (href, src) in the HTML file that point into oldFolder point into newFolder.</summary>
+    public static void Rebase(string path, string from, string to) {
+      if (string.IsNullOrEmpty(from)) return;
+      File.WriteAllText(path, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(path), "((?:href|src)\\s*=\\s*[\"'])" + System.Text.RegularExpressions.Regex.Escape(from), m => m.Groups[1].Value + to, System.Text.RegularExpressions.RegexOptions.IgnoreCase), new UTF8Encoding(false));
     }
 
     static string[] Cells(string line) => System.Text.RegularExpressions.Regex.Split(line.Trim(), @"\t|\s{2,}");
@@ -445,13 +453,17 @@ namespace DordeRo.NativeStandIn {
       }
     }
 
+    /// <summary>The page images' names: the target itself for the one page of a lone source, else the target with the page number (_1, _2, ...),
+    /// so that with several sources (targets x, x_2, ...) the second one's pages are x_2_1, x_2_2, ... and never the first one's x_2.</summary>
+    static List<string> PageFiles(Obj o, PdfText t, string dst) => Enumerable.Range(1, t.Size.Count).Select(i => t.Size.Count == 1 && Src(o).Count == 1 ? dst : Suffix(dst, i)).ToList();
+
     /// <summary>Rendering is not rebuilt: one blank (white) image per page, of the page's size at PageDPI (96 when unset).</summary>
     static void Images(Obj o, PdfText t, string dst, List<string> paths) {
       int dpi = P<int>(o, "PageDPI"); if (dpi <= 0) dpi = 96;
       var f = Img(o, dst); var fmt = f == "bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : f == "jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg
         : f == "tif" ? System.Drawing.Imaging.ImageFormat.Tiff : f == "gif" ? System.Drawing.Imaging.ImageFormat.Gif : System.Drawing.Imaging.ImageFormat.Png;
       for (int i = 0; i < t.Size.Count; i++) {
-        var p = t.Size.Count == 1 ? dst : Suffix(dst, i + 1);
+        var p = PageFiles(o, t, dst)[i];
         using (var bm = new System.Drawing.Bitmap(Math.Max(1, (int)Math.Round(t.Size[i][0] * dpi / 72)), Math.Max(1, (int)Math.Round(t.Size[i][1] * dpi / 72)))) {
           using (var g = System.Drawing.Graphics.FromImage(bm)) g.Clear(System.Drawing.Color.White);
           bm.SetResolution(dpi, dpi); bm.Save(p, fmt);

@@ -74,6 +74,7 @@ public class ConverterTests : IDisposable
         using (var c = (Converter)Activator.CreateInstance(type))
         {
             if (c is PdfToDataConverter data && ext == ".xlsx") data.ExportFormat = DataExportFormat.Excel;
+            if (c is PdfToExcelConverter excel) Assert.Equal(ExcelDocumentType.XlsX, excel.OutputType); // issue 16.2: the type the job names its output by
             c.AddSourceFile(src);
             Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
             Assert.Equal(ConversionStatus.Success, c.Results[0].Status);
@@ -117,6 +118,7 @@ public class ConverterTests : IDisposable
         Assert.Contains("Alpha page", Read(dst));
         Assert.Equal(ConversionStatus.CanceledExists, PdfToWordConverter.Convert(src, dst));
         Assert.Equal(ConversionStatus.Success, PdfToWordConverter.Convert(src, dst, true));
+        Assert.Equal(ConversionStatus.WrongPassword, PdfToPdfConverter.Convert(Resave(src, "locked.pdf", "user"), P("l.pdf"), false, "owner")); // issue 16.4: an OCR language is no password
         using (var c = new PdfToWordConverter())
         {
             Assert.Equal(ConversionStatus.InvalidArgument, c.ConvertTo(P("none.docx"), false));
@@ -146,6 +148,47 @@ public class ConverterTests : IDisposable
         Assert.Equal(new[] { P("img_1.jpg"), P("img_2.jpg") }, paths);
         var sizes = paths.Select(p => { using (var i = Image.FromFile(p)) return i.Size; }).ToArray();
         Assert.Equal(new[] { new Size(612, 792), new Size(595, 842) }, sizes);
+    }
+
+    // Issue 16.1: two 3-page sources converted to one target give six distinct page images; an existing page file is kept when overwrite is off.
+    [Fact]
+    public void ImageConverter_SeveralSourcesOwnNames_ExistingPageFileKept()
+    {
+        string a = MakePdf("a.pdf", "One", "Two", "Three"), b = MakePdf("b.pdf", "Four", "Five", "Six");
+        using (var c = new PdfToImageConverter())
+        {
+            c.AddSourceFile(a);
+            c.AddSourceFile(b);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(P("both.png"), false));
+            var paths = c.Results.SelectMany(r => r.Paths.ToArray()).ToArray();
+            Assert.Equal(6, paths.Distinct().Count());
+            Assert.All(paths, p => Assert.True(File.Exists(p)));
+        }
+        File.WriteAllText(P("multi_1.png"), "keep");
+        using (var c = new PdfToImageConverter())
+        {
+            c.AddSourceFile(a);
+            Assert.Equal(ConversionStatus.CanceledExists, c.ConvertTo(P("multi.png"), false));
+        }
+        Assert.Equal("keep", File.ReadAllText(P("multi_1.png")));
+    }
+
+    // Issue 16.5: the HTML job's OutputFilename (OverrideOutputFileName, then Convert) names the output; RebaseHtml moves links into the new folder.
+    [Fact]
+    public void HtmlConverter_OverrideOutputFileNameAndRebaseHtml()
+    {
+        string src = MakePdf("in.pdf", "Alpha page"), page = P("page.html");
+        using (var c = new PdfToHtmlConverter())
+        {
+            c.AddSourceFile(src);
+            typeof(PdfToHtmlConverter).GetMethod("OverrideOutputFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { "report.htm" });
+            c.Convert();
+            Assert.Equal(new[] { P("report.htm") }, c.Results[0].Paths.ToArray());
+        }
+        Assert.Contains("Alpha page", File.ReadAllText(P("report.htm")));
+        File.WriteAllText(page, "<img src=\"old_files/a.png\"><a href='old_files/b.css'>old_files</a>");
+        PdfToHtmlConverter.RebaseHtml(page, "old_files", "new_files");
+        Assert.Equal("<img src=\"new_files/a.png\"><a href='new_files/b.css'>old_files</a>", File.ReadAllText(page));
     }
 
     // Job 3: PDF to PDF with a text watermark on every page.
@@ -361,5 +404,20 @@ public class ConverterTests : IDisposable
         string text = Read(dst);
         Assert.Contains("Alpha page", text);
         Assert.Contains("Beta page", text);
+    }
+
+    // Issue 16.3: CoreModel.Create with PdfOptions opens with their Password, holds their PageRange's pages, and says how many.
+    [Fact]
+    public void CoreModel_CreateWithPdfOptions_HonoursPasswordAndPageRange()
+    {
+        string src = Resave(MakePdf("in.pdf", "Alpha page", "Beta page"), "locked.pdf", "user"), dst = P("model.txt");
+        using (var m = CoreModel.Create(src, new PdfOptions { Password = "user" }))
+            Assert.Equal(2, m.PageCount);
+        using (var m = CoreModel.Create(src, new PdfOptions { Password = "user", PageRange = PageRange.Parse("2") }))
+        {
+            Assert.Equal(1, m.PageCount);
+            m.Export(dst, new E.TxtOptions());
+        }
+        Assert.Equal("Beta page", File.ReadAllText(dst).Trim());
     }
 }
