@@ -4,6 +4,7 @@
 using System;
 using System.Runtime.InteropServices;
 using S = DordeRo.NativeStandIn.Store;
+using C = DordeRo.NativeStandIn.Conv;
 
 partial class DordeRoNativePINVOKE {
 internal static void delete_DordeRo_Converters_Converter(HandleRef p0)=>S.Del(p0);
@@ -99,8 +100,8 @@ internal static void DordeRo_Converters_PdfToDataConverter_SingleTable_set(Handl
 internal static IntPtr DordeRo_Converters_PdfToDataConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Converters_PdfToDataConverter_ThousandsSeparator_get(HandleRef p0)=>S.G<int>(p0,"ThousandsSeparator");
 internal static void DordeRo_Converters_PdfToDataConverter_ThousandsSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"ThousandsSeparator",p1);
-internal static void DordeRo_Converters_PdfToDataConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToDataConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToDataConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToDataConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToDataConverterBase_AddSourceFileSwigExplicitPdfToDataConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToDataConverterBase_AddSourceFileSwigExplicitPdfToDataConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToDataConverterBase_AutoDetectSeparators_get(HandleRef p0)=>S.G<bool>(p0,"AutoDetectSeparators");
@@ -109,10 +110,10 @@ internal static int DordeRo_Converters_PdfToDataConverterBase_CalcMemorySize(Han
 internal static int DordeRo_Converters_PdfToDataConverterBase_CalcMemorySizeSwigExplicitPdfToDataConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToDataConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToDataConverterBase_CloseSwigExplicitPdfToDataConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToDataConverterBase_Convert(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToDataConverterBase_ConvertSwigExplicitPdfToDataConverterBase(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToDataConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToDataConverterBase_ConvertToSwigExplicitPdfToDataConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToDataConverterBase_Convert(HandleRef p0)=>C.Run(p0);
+internal static void DordeRo_Converters_PdfToDataConverterBase_ConvertSwigExplicitPdfToDataConverterBase(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToDataConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToDataConverterBase_ConvertToSwigExplicitPdfToDataConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static int DordeRo_Converters_PdfToDataConverterBase_DecimalSeparator_get(HandleRef p0)=>S.G<int>(p0,"DecimalSeparator");
 internal static void DordeRo_Converters_PdfToDataConverterBase_DecimalSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"DecimalSeparator",p1);
 internal static int DordeRo_Converters_PdfToDataConverterBase_DelimiterOption_get(HandleRef p0)=>S.G<int>(p0,"DelimiterOption");
@@ -124,10 +125,10 @@ internal static IntPtr DordeRo_Converters_PdfToDataConverterBase_DynamicCast(Han
 internal static int DordeRo_Converters_PdfToDataConverterBase_ExportFormat_get(HandleRef p0)=>S.G<int>(p0,"ExportFormat");
 internal static void DordeRo_Converters_PdfToDataConverterBase_ExportFormat_set(HandleRef p0,int p1)=>S.Set(p0,"ExportFormat",p1);
 internal static int DordeRo_Converters_PdfToDataConverterBase_GetEncoding(HandleRef p0)=>S.G<int>(p0,"Encoding");
-internal static string DordeRo_Converters_PdfToDataConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToDataConverterBase_GetOutputFileExtensionSwigExplicitPdfToDataConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToDataConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToDataConverterBase_GetSourceFileExtensionSwigExplicitPdfToDataConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToDataConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToDataConverterBase_GetOutputFileExtensionSwigExplicitPdfToDataConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToDataConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToDataConverterBase_GetSourceFileExtensionSwigExplicitPdfToDataConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToDataConverterBase_LineTerminator_get(HandleRef p0)=>S.G<int>(p0,"LineTerminator");
 internal static void DordeRo_Converters_PdfToDataConverterBase_LineTerminator_set(HandleRef p0,int p1)=>S.Set(p0,"LineTerminator",p1);
 internal static int DordeRo_Converters_PdfToDataConverterBase_OutputType_get(HandleRef p0)=>S.G<int>(p0,"OutputType");
@@ -173,8 +174,8 @@ internal static bool DordeRo_Converters_PdfToExcelConverter_TextAnnotationsAsCon
 internal static void DordeRo_Converters_PdfToExcelConverter_TextAnnotationsAsContent_set(HandleRef p0,bool p1)=>S.Set(p0,"TextAnnotationsAsContent",p1);
 internal static int DordeRo_Converters_PdfToExcelConverter_ThousandsSeparator_get(HandleRef p0)=>S.G<int>(p0,"ThousandsSeparator");
 internal static void DordeRo_Converters_PdfToExcelConverter_ThousandsSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"ThousandsSeparator",p1);
-internal static void DordeRo_Converters_PdfToExcelConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToExcelConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToExcelConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToExcelConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToExcelConverterBase_AddSourceFileSwigExplicitPdfToExcelConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToExcelConverterBase_AddSourceFileSwigExplicitPdfToExcelConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToExcelConverterBase_AutoDetectSeparators_get(HandleRef p0)=>S.G<bool>(p0,"AutoDetectSeparators");
@@ -183,22 +184,22 @@ internal static int DordeRo_Converters_PdfToExcelConverterBase_CalcMemorySize(Ha
 internal static int DordeRo_Converters_PdfToExcelConverterBase_CalcMemorySizeSwigExplicitPdfToExcelConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToExcelConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToExcelConverterBase_CloseSwigExplicitPdfToExcelConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToExcelConverterBase_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToExcelConverterBase_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToExcelConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToExcelConverterBase_Convert__SWIG_0(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToExcelConverterBase_Convert__SWIG_1(string p0,string p1)=>C.Static("PdfToExcelConverterBase",p0,p1,false);
+internal static int DordeRo_Converters_PdfToExcelConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>C.Static("PdfToExcelConverterBase",p0,p1,p2);
 internal static void DordeRo_Converters_PdfToExcelConverterBase_ConvertSwigExplicitPdfToExcelConverterBase__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToExcelConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToExcelConverterBase_ConvertToSwigExplicitPdfToExcelConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static int DordeRo_Converters_PdfToExcelConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToExcelConverterBase_ConvertToSwigExplicitPdfToExcelConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static int DordeRo_Converters_PdfToExcelConverterBase_DecimalSeparator_get(HandleRef p0)=>S.G<int>(p0,"DecimalSeparator");
 internal static void DordeRo_Converters_PdfToExcelConverterBase_DecimalSeparator_set(HandleRef p0,int p1)=>S.Set(p0,"DecimalSeparator",p1);
 internal static void DordeRo_Converters_PdfToExcelConverterBase_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_0 p1,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_1 p2,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_2 p3,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_3 p4,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_4 p5,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_5 p6,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_6 p7,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_7 p8,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_8 p9,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_9 p10,global::DordeRo.Converters.PdfToExcelConverterBase.SwigDelegatePdfToExcelConverterBase_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
 internal static IntPtr DordeRo_Converters_PdfToExcelConverterBase_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToExcelConverterBase_DoConversionSwigExplicitPdfToExcelConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToExcelConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToExcelConverterBase");
-internal static string DordeRo_Converters_PdfToExcelConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToExcelConverterBase_GetOutputFileExtensionSwigExplicitPdfToExcelConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToExcelConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToExcelConverterBase_GetSourceFileExtensionSwigExplicitPdfToExcelConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToExcelConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToExcelConverterBase_GetOutputFileExtensionSwigExplicitPdfToExcelConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToExcelConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToExcelConverterBase_GetSourceFileExtensionSwigExplicitPdfToExcelConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToExcelConverterBase_MarkupAnnotConversionType_get(HandleRef p0)=>S.G<int>(p0,"MarkupAnnotConversionType");
 internal static void DordeRo_Converters_PdfToExcelConverterBase_MarkupAnnotConversionType_set(HandleRef p0,int p1)=>S.Set(p0,"MarkupAnnotConversionType",p1);
 internal static int DordeRo_Converters_PdfToExcelConverterBase_OutputType_get(HandleRef p0)=>S.G<int>(p0,"OutputType");
@@ -241,24 +242,24 @@ internal static void DordeRo_Converters_PdfToHtmlConverter_ImageType_set(HandleR
 internal static bool DordeRo_Converters_PdfToHtmlConverter_KeepLineBreaks_get(HandleRef p0)=>S.G<bool>(p0,"KeepLineBreaks");
 internal static void DordeRo_Converters_PdfToHtmlConverter_KeepLineBreaks_set(HandleRef p0,bool p1)=>S.Set(p0,"KeepLineBreaks",p1);
 internal static void DordeRo_Converters_PdfToHtmlConverter_OverrideOutputFileName(HandleRef p0,string p1)=>S.Set(p0,"OverrideOutputFileName",p1);
-internal static void DordeRo_Converters_PdfToHtmlConverter_RebaseHtml(string p0,string p1,string p2)=>DordeRo.NativeStandIn.Conv.Rebase(p0,p1,p2);
+internal static void DordeRo_Converters_PdfToHtmlConverter_RebaseHtml(string p0,string p1,string p2)=>C.Rebase(p0,p1,p2);
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Converters_PdfToHtmlConverter_WidthLimit_get(HandleRef p0)=>S.G<int>(p0,"WidthLimit");
 internal static void DordeRo_Converters_PdfToHtmlConverter_WidthLimit_set(HandleRef p0,int p1)=>S.Set(p0,"WidthLimit",p1);
-internal static void DordeRo_Converters_PdfToHtmlConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToHtmlConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToHtmlConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToHtmlConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_AddSourceFileSwigExplicitPdfToHtmlConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_AddSourceFileSwigExplicitPdfToHtmlConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_CalcMemorySizeSwigExplicitPdfToHtmlConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_CloseSwigExplicitPdfToHtmlConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToHtmlConverterBase_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToHtmlConverterBase_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToHtmlConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToHtmlConverterBase_Convert__SWIG_0(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToHtmlConverterBase_Convert__SWIG_1(string p0,string p1)=>C.Static("PdfToHtmlConverterBase",p0,p1,false);
+internal static int DordeRo_Converters_PdfToHtmlConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>C.Static("PdfToHtmlConverterBase",p0,p1,p2);
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_ConvertSwigExplicitPdfToHtmlConverterBase__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToHtmlConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToHtmlConverterBase_ConvertToSwigExplicitPdfToHtmlConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static int DordeRo_Converters_PdfToHtmlConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToHtmlConverterBase_ConvertToSwigExplicitPdfToHtmlConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static bool DordeRo_Converters_PdfToHtmlConverterBase_DetectLanguage_get(HandleRef p0)=>S.G<bool>(p0,"DetectLanguage");
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_DetectLanguage_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLanguage",p1);
 internal static bool DordeRo_Converters_PdfToHtmlConverterBase_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
@@ -267,10 +268,10 @@ internal static void DordeRo_Converters_PdfToHtmlConverterBase_director_connect(
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverterBase_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverterBase_DoConversionSwigExplicitPdfToHtmlConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToHtmlConverterBase");
-internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetOutputFileExtensionSwigExplicitPdfToHtmlConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetSourceFileExtensionSwigExplicitPdfToHtmlConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetOutputFileExtensionSwigExplicitPdfToHtmlConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToHtmlConverterBase_GetSourceFileExtensionSwigExplicitPdfToHtmlConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_HtmlNavigation_get(HandleRef p0)=>S.G<int>(p0,"HtmlNavigation");
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_HtmlNavigation_set(HandleRef p0,int p1)=>S.Set(p0,"HtmlNavigation",p1);
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_HtmlSplittingUsing_get(HandleRef p0)=>S.G<int>(p0,"HtmlSplittingUsing");
@@ -279,7 +280,7 @@ internal static int DordeRo_Converters_PdfToHtmlConverterBase_Images_get(HandleR
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_Images_set(HandleRef p0,int p1)=>S.Set(p0,"Images",p1);
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_ImageType_get(HandleRef p0)=>S.G<int>(p0,"ImageType");
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_ImageType_set(HandleRef p0,int p1)=>S.Set(p0,"ImageType",p1);
-internal static void DordeRo_Converters_PdfToHtmlConverterBase_RebaseHtml(string p0,string p1,string p2){}
+internal static void DordeRo_Converters_PdfToHtmlConverterBase_RebaseHtml(string p0,string p1,string p2)=>C.Rebase(p0,p1,p2);
 internal static IntPtr DordeRo_Converters_PdfToHtmlConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static int DordeRo_Converters_PdfToHtmlConverterBase_WidthLimit_get(HandleRef p0)=>S.G<int>(p0,"WidthLimit");
 internal static void DordeRo_Converters_PdfToHtmlConverterBase_WidthLimit_set(HandleRef p0,int p1)=>S.Set(p0,"WidthLimit",p1);
@@ -300,8 +301,8 @@ internal static void DordeRo_Converters_PdfToImageConverter_OutputType_set(Handl
 internal static int DordeRo_Converters_PdfToImageConverter_PageDPI_get(HandleRef p0)=>S.G<int>(p0,"PageDPI");
 internal static void DordeRo_Converters_PdfToImageConverter_PageDPI_set(HandleRef p0,int p1)=>S.Set(p0,"PageDPI",p1);
 internal static IntPtr DordeRo_Converters_PdfToImageConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToImageConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToImageConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToImageConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToImageConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToImageConverterBase_AddSourceFileSwigExplicitPdfToImageConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToImageConverterBase_AddSourceFileSwigExplicitPdfToImageConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToImageConverterBase_CalcMemorySize(HandleRef p0)=>default(int);
@@ -310,18 +311,18 @@ internal static void DordeRo_Converters_PdfToImageConverterBase_Close(HandleRef 
 internal static void DordeRo_Converters_PdfToImageConverterBase_CloseSwigExplicitPdfToImageConverterBase(HandleRef p0){}
 internal static int DordeRo_Converters_PdfToImageConverterBase_ConversionType_get(HandleRef p0)=>S.G<int>(p0,"ConversionType");
 internal static void DordeRo_Converters_PdfToImageConverterBase_ConversionType_set(HandleRef p0,int p1)=>S.Set(p0,"ConversionType",p1);
-internal static void DordeRo_Converters_PdfToImageConverterBase_Convert(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToImageConverterBase_ConvertSwigExplicitPdfToImageConverterBase(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToImageConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToImageConverterBase_ConvertToSwigExplicitPdfToImageConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToImageConverterBase_Convert(HandleRef p0)=>C.Run(p0);
+internal static void DordeRo_Converters_PdfToImageConverterBase_ConvertSwigExplicitPdfToImageConverterBase(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToImageConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToImageConverterBase_ConvertToSwigExplicitPdfToImageConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static void DordeRo_Converters_PdfToImageConverterBase_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_0 p1,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_1 p2,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_2 p3,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_3 p4,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_4 p5,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_5 p6,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_6 p7,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_7 p8,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_8 p9,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_9 p10,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_10 p11,global::DordeRo.Converters.PdfToImageConverterBase.SwigDelegatePdfToImageConverterBase_11 p12)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11,p12);
 internal static IntPtr DordeRo_Converters_PdfToImageConverterBase_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToImageConverterBase_DoConversionSwigExplicitPdfToImageConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToImageConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToImageConverterBase");
-internal static string DordeRo_Converters_PdfToImageConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToImageConverterBase_GetOutputFileExtensionSwigExplicitPdfToImageConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToImageConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToImageConverterBase_GetSourceFileExtensionSwigExplicitPdfToImageConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToImageConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToImageConverterBase_GetOutputFileExtensionSwigExplicitPdfToImageConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToImageConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToImageConverterBase_GetSourceFileExtensionSwigExplicitPdfToImageConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToImageConverterBase_OutputType_get(HandleRef p0)=>S.G<int>(p0,"OutputType");
 internal static void DordeRo_Converters_PdfToImageConverterBase_OutputType_set(HandleRef p0,int p1)=>S.Set(p0,"OutputType",p1);
 internal static int DordeRo_Converters_PdfToImageConverterBase_PageDPI_get(HandleRef p0)=>S.G<int>(p0,"PageDPI");
@@ -448,18 +449,18 @@ internal static IntPtr DordeRo_Converters_PdfToPdfAConverter_SWIGSmartPtrUpcast(
 internal static int DordeRo_Converters_PdfToPdfAConverter_ValidationMode_get(HandleRef p0)=>S.G<int>(p0,"ValidationMode");
 internal static void DordeRo_Converters_PdfToPdfAConverter_ValidationMode_set(HandleRef p0,int p1)=>S.Set(p0,"ValidationMode",p1);
 internal static int DordeRo_Converters_PdfToPdfAConverter_ValidatorModeToInt(int p0)=>default(int);
-internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFileSwigExplicitPdfToPdfAConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_AddSourceFileSwigExplicitPdfToPdfAConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToPdfAConverterBase_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToPdfAConverterBase_CalcMemorySizeSwigExplicitPdfToPdfAConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_CloseSwigExplicitPdfToPdfAConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfAConverterBase_Convert(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfAConverterBase_ConvertSwigExplicitPdfToPdfAConverterBase(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPdfAConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfAConverterBase_ConvertToSwigExplicitPdfToPdfAConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToPdfAConverterBase_Convert(HandleRef p0)=>C.Run(p0);
+internal static void DordeRo_Converters_PdfToPdfAConverterBase_ConvertSwigExplicitPdfToPdfAConverterBase(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToPdfAConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToPdfAConverterBase_ConvertToSwigExplicitPdfToPdfAConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverterBase_CustomData_get(HandleRef p0)=>S.G<IntPtr>(p0,"CustomData");
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_CustomData_set(HandleRef p0,IntPtr p1)=>S.Set(p0,"CustomData",p1);
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_0 p1,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_1 p2,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_2 p3,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_3 p4,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_4 p5,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_5 p6,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_6 p7,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_7 p8,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_8 p9,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_9 p10,global::DordeRo.Converters.PdfToPdfAConverterBase.SwigDelegatePdfToPdfAConverterBase_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
@@ -469,12 +470,12 @@ internal static IntPtr DordeRo_Converters_PdfToPdfAConverterBase_DynamicCast(Han
 internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetExportLogPath(HandleRef p0)=>S.G<string>(p0,"ExportLogPath");
 internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetLogPath(HandleRef p0)=>S.G<string>(p0,"LogPath");
 internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetOcrLanguage(HandleRef p0)=>S.G<string>(p0,"OcrLanguage");
-internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetOutputFileExtensionSwigExplicitPdfToPdfAConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
+internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetOutputFileExtensionSwigExplicitPdfToPdfAConverterBase(HandleRef p0)=>C.Ext(p0);
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverterBase_GetReport(HandleRef p0)=>S.G<IntPtr>(p0,"Report","PdfAReport");
 internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetReportLanguage(HandleRef p0)=>S.G<string>(p0,"ReportLanguage");
-internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetSourceFileExtensionSwigExplicitPdfToPdfAConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToPdfAConverterBase_GetSourceFileExtensionSwigExplicitPdfToPdfAConverterBase(HandleRef p0)=>".pdf";
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverterBase_GetTextWatermark(HandleRef p0)=>S.G<IntPtr>(p0,"TextWatermark","TextWatermark");
 internal static int DordeRo_Converters_PdfToPdfAConverterBase_IntToValidatorMode(int p0)=>default(int);
 internal static bool DordeRo_Converters_PdfToPdfAConverterBase_OcrAlways_get(HandleRef p0)=>S.G<bool>(p0,"OcrAlways");
@@ -495,13 +496,13 @@ internal static void DordeRo_Converters_PdfToPdfAConverterBase_SetTextWatermark(
 internal static bool DordeRo_Converters_PdfToPdfAConverterBase_ShowWarnings_get(HandleRef p0)=>S.G<bool>(p0,"ShowWarnings");
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_ShowWarnings_set(HandleRef p0,bool p1)=>S.Set(p0,"ShowWarnings",p1);
 internal static IntPtr DordeRo_Converters_PdfToPdfAConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToPdfAConverterBase_Validate(HandleRef p0){}
+internal static void DordeRo_Converters_PdfToPdfAConverterBase_Validate(HandleRef p0)=>C.Validate(p0,S.G<int>(p0,"ValidationMode"));
 internal static bool DordeRo_Converters_PdfToPdfAConverterBase_ValidateOnly_get(HandleRef p0)=>S.G<bool>(p0,"ValidateOnly");
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_ValidateOnly_set(HandleRef p0,bool p1)=>S.Set(p0,"ValidateOnly",p1);
 internal static int DordeRo_Converters_PdfToPdfAConverterBase_ValidationMode_get(HandleRef p0)=>S.G<int>(p0,"ValidationMode");
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_ValidationMode_set(HandleRef p0,int p1)=>S.Set(p0,"ValidationMode",p1);
 internal static int DordeRo_Converters_PdfToPdfAConverterBase_ValidatorModeToInt(int p0)=>default(int);
-internal static void DordeRo_Converters_PdfToPdfAConverterBase_Verify(HandleRef p0){}
+internal static void DordeRo_Converters_PdfToPdfAConverterBase_Verify(HandleRef p0)=>C.Validate(p0,0);
 internal static bool DordeRo_Converters_PdfToPdfAConverterBase_VerifyOnly_get(HandleRef p0)=>S.G<bool>(p0,"VerifyOnly");
 internal static void DordeRo_Converters_PdfToPdfAConverterBase_VerifyOnly_set(HandleRef p0,bool p1)=>S.Set(p0,"VerifyOnly",p1);
 internal static int DordeRo_Converters_PdfToPdfConverter_ApplyWatermark(HandleRef p0,HandleRef p1)=>default(int);
@@ -533,8 +534,8 @@ internal static void DordeRo_Converters_PdfToPdfConverter_SetOcrLanguage(HandleR
 internal static void DordeRo_Converters_PdfToPdfConverter_SetPassword(HandleRef p0,string p1)=>S.Set(p0,"Password",p1);
 internal static void DordeRo_Converters_PdfToPdfConverter_SetTextWatermark(HandleRef p0,HandleRef p1)=>S.Set(p0,"TextWatermark",p1);
 internal static IntPtr DordeRo_Converters_PdfToPdfConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Converters_PdfToPdfConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPdfConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToPdfConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToPdfConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToPdfConverterBase_AddSourceFileSwigExplicitPdfToPdfConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToPdfConverterBase_AddSourceFileSwigExplicitPdfToPdfConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToPdfConverterBase_ApplyWatermark(HandleRef p0,HandleRef p1)=>default(int);
@@ -543,13 +544,13 @@ internal static int DordeRo_Converters_PdfToPdfConverterBase_CalcMemorySize(Hand
 internal static int DordeRo_Converters_PdfToPdfConverterBase_CalcMemorySizeSwigExplicitPdfToPdfConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToPdfConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPdfConverterBase_CloseSwigExplicitPdfToPdfConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_3(string p0,string p1,bool p2,string p3)=>default(int);
+internal static void DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_0(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_1(string p0,string p1)=>C.Static("PdfToPdfConverterBase",p0,p1,false);
+internal static int DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>C.Static("PdfToPdfConverterBase",p0,p1,p2);
+internal static int DordeRo_Converters_PdfToPdfConverterBase_Convert__SWIG_3(string p0,string p1,bool p2,string p3)=>C.Static("PdfToPdfConverterBase",p0,p1,p2,p3);
 internal static void DordeRo_Converters_PdfToPdfConverterBase_ConvertSwigExplicitPdfToPdfConverterBase__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPdfConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPdfConverterBase_ConvertToSwigExplicitPdfToPdfConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static int DordeRo_Converters_PdfToPdfConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToPdfConverterBase_ConvertToSwigExplicitPdfToPdfConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static bool DordeRo_Converters_PdfToPdfConverterBase_CreateTags_get(HandleRef p0)=>S.G<bool>(p0,"CreateTags");
 internal static void DordeRo_Converters_PdfToPdfConverterBase_CreateTags_set(HandleRef p0,bool p1)=>S.Set(p0,"CreateTags",p1);
 internal static void DordeRo_Converters_PdfToPdfConverterBase_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_0 p1,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_1 p2,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_2 p3,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_3 p4,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_4 p5,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_5 p6,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_6 p7,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_7 p8,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_8 p9,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_9 p10,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_10 p11,global::DordeRo.Converters.PdfToPdfConverterBase.SwigDelegatePdfToPdfConverterBase_11 p12)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11,p12);
@@ -557,11 +558,11 @@ internal static IntPtr DordeRo_Converters_PdfToPdfConverterBase_DoConversion(Han
 internal static IntPtr DordeRo_Converters_PdfToPdfConverterBase_DoConversionSwigExplicitPdfToPdfConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToPdfConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToPdfConverterBase");
 internal static string DordeRo_Converters_PdfToPdfConverterBase_GetOcrLanguage(HandleRef p0)=>S.G<string>(p0,"OcrLanguage");
-internal static string DordeRo_Converters_PdfToPdfConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPdfConverterBase_GetOutputFileExtensionSwigExplicitPdfToPdfConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
+internal static string DordeRo_Converters_PdfToPdfConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToPdfConverterBase_GetOutputFileExtensionSwigExplicitPdfToPdfConverterBase(HandleRef p0)=>C.Ext(p0);
 internal static string DordeRo_Converters_PdfToPdfConverterBase_GetPassword(HandleRef p0)=>S.G<string>(p0,"Password");
-internal static string DordeRo_Converters_PdfToPdfConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToPdfConverterBase_GetSourceFileExtensionSwigExplicitPdfToPdfConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToPdfConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToPdfConverterBase_GetSourceFileExtensionSwigExplicitPdfToPdfConverterBase(HandleRef p0)=>".pdf";
 internal static IntPtr DordeRo_Converters_PdfToPdfConverterBase_GetTextWatermark(HandleRef p0)=>S.G<IntPtr>(p0,"TextWatermark","TextWatermark");
 internal static bool DordeRo_Converters_PdfToPdfConverterBase_OcrAlways_get(HandleRef p0)=>S.G<bool>(p0,"OcrAlways");
 internal static void DordeRo_Converters_PdfToPdfConverterBase_OcrAlways_set(HandleRef p0,bool p1)=>S.Set(p0,"OcrAlways",p1);
@@ -596,30 +597,30 @@ internal static void DordeRo_Converters_PdfToPowerPointConverter_SplitTiledSlide
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static bool DordeRo_Converters_PdfToPowerPointConverter_TextAnnotationsAsSpeakerNotes_get(HandleRef p0)=>S.G<bool>(p0,"TextAnnotationsAsSpeakerNotes");
 internal static void DordeRo_Converters_PdfToPowerPointConverter_TextAnnotationsAsSpeakerNotes_set(HandleRef p0,bool p1)=>S.Set(p0,"TextAnnotationsAsSpeakerNotes",p1);
-internal static void DordeRo_Converters_PdfToPowerPointConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToPowerPointConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToPowerPointConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToPowerPointConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_AddSourceFileSwigExplicitPdfToPowerPointConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_AddSourceFileSwigExplicitPdfToPowerPointConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToPowerPointConverterBase_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToPowerPointConverterBase_CalcMemorySizeSwigExplicitPdfToPowerPointConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_CloseSwigExplicitPdfToPowerPointConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToPowerPointConverterBase_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPowerPointConverterBase_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToPowerPointConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToPowerPointConverterBase_Convert__SWIG_0(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToPowerPointConverterBase_Convert__SWIG_1(string p0,string p1)=>C.Static("PdfToPowerPointConverterBase",p0,p1,false);
+internal static int DordeRo_Converters_PdfToPowerPointConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>C.Static("PdfToPowerPointConverterBase",p0,p1,p2);
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_ConvertSwigExplicitPdfToPowerPointConverterBase__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToPowerPointConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToPowerPointConverterBase_ConvertToSwigExplicitPdfToPowerPointConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static int DordeRo_Converters_PdfToPowerPointConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToPowerPointConverterBase_ConvertToSwigExplicitPdfToPowerPointConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static bool DordeRo_Converters_PdfToPowerPointConverterBase_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_DetectLists_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLists",p1);
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_0 p1,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_1 p2,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_2 p3,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_3 p4,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_4 p5,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_5 p6,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_6 p7,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_7 p8,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_8 p9,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_9 p10,global::DordeRo.Converters.PdfToPowerPointConverterBase.SwigDelegatePdfToPowerPointConverterBase_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverterBase_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverterBase_DoConversionSwigExplicitPdfToPowerPointConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToPowerPointConverterBase");
-internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetOutputFileExtensionSwigExplicitPdfToPowerPointConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetSourceFileExtensionSwigExplicitPdfToPowerPointConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetOutputFileExtensionSwigExplicitPdfToPowerPointConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToPowerPointConverterBase_GetSourceFileExtensionSwigExplicitPdfToPowerPointConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToPowerPointConverterBase_MarkupAnnotConversionType_get(HandleRef p0)=>S.G<int>(p0,"MarkupAnnotConversionType");
 internal static void DordeRo_Converters_PdfToPowerPointConverterBase_MarkupAnnotConversionType_set(HandleRef p0,int p1)=>S.Set(p0,"MarkupAnnotConversionType",p1);
 internal static IntPtr DordeRo_Converters_PdfToPowerPointConverterBase_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -650,20 +651,20 @@ internal static void DordeRo_Converters_PdfToTextConverter_SetEncoding(HandleRef
 internal static IntPtr DordeRo_Converters_PdfToTextConverter_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static bool DordeRo_Converters_PdfToTextConverter_TextAnnotationsAsContent_get(HandleRef p0)=>S.G<bool>(p0,"TextAnnotationsAsContent");
 internal static void DordeRo_Converters_PdfToTextConverter_TextAnnotationsAsContent_set(HandleRef p0,bool p1)=>S.Set(p0,"TextAnnotationsAsContent",p1);
-internal static void DordeRo_Converters_PdfToTextConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToTextConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToTextConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToTextConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToTextConverterBase_AddSourceFileSwigExplicitPdfToTextConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToTextConverterBase_AddSourceFileSwigExplicitPdfToTextConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_PdfToTextConverterBase_CalcMemorySize(HandleRef p0)=>default(int);
 internal static int DordeRo_Converters_PdfToTextConverterBase_CalcMemorySizeSwigExplicitPdfToTextConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToTextConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToTextConverterBase_CloseSwigExplicitPdfToTextConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToTextConverterBase_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToTextConverterBase_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToTextConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToTextConverterBase_Convert__SWIG_0(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToTextConverterBase_Convert__SWIG_1(string p0,string p1)=>C.Static("PdfToTextConverterBase",p0,p1,false);
+internal static int DordeRo_Converters_PdfToTextConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>C.Static("PdfToTextConverterBase",p0,p1,p2);
 internal static void DordeRo_Converters_PdfToTextConverterBase_ConvertSwigExplicitPdfToTextConverterBase__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToTextConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToTextConverterBase_ConvertToSwigExplicitPdfToTextConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static int DordeRo_Converters_PdfToTextConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToTextConverterBase_ConvertToSwigExplicitPdfToTextConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static bool DordeRo_Converters_PdfToTextConverterBase_DetectAndRemoveHeadersAndFooters_get(HandleRef p0)=>S.G<bool>(p0,"DetectAndRemoveHeadersAndFooters");
 internal static void DordeRo_Converters_PdfToTextConverterBase_DetectAndRemoveHeadersAndFooters_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectAndRemoveHeadersAndFooters",p1);
 internal static void DordeRo_Converters_PdfToTextConverterBase_director_connect(HandleRef p0,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_0 p1,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_1 p2,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_2 p3,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_3 p4,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_4 p5,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_5 p6,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_6 p7,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_7 p8,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_8 p9,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_9 p10,global::DordeRo.Converters.PdfToTextConverterBase.SwigDelegatePdfToTextConverterBase_10 p11)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11);
@@ -671,10 +672,10 @@ internal static IntPtr DordeRo_Converters_PdfToTextConverterBase_DoConversion(Ha
 internal static IntPtr DordeRo_Converters_PdfToTextConverterBase_DoConversionSwigExplicitPdfToTextConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToTextConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToTextConverterBase");
 internal static int DordeRo_Converters_PdfToTextConverterBase_GetEncoding(HandleRef p0)=>S.G<int>(p0,"Encoding");
-internal static string DordeRo_Converters_PdfToTextConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToTextConverterBase_GetOutputFileExtensionSwigExplicitPdfToTextConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToTextConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToTextConverterBase_GetSourceFileExtensionSwigExplicitPdfToTextConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToTextConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToTextConverterBase_GetOutputFileExtensionSwigExplicitPdfToTextConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToTextConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToTextConverterBase_GetSourceFileExtensionSwigExplicitPdfToTextConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToTextConverterBase_LineLength_get(HandleRef p0)=>S.G<int>(p0,"LineLength");
 internal static void DordeRo_Converters_PdfToTextConverterBase_LineLength_set(HandleRef p0,int p1)=>S.Set(p0,"LineLength",p1);
 internal static int DordeRo_Converters_PdfToTextConverterBase_LineTerminator_get(HandleRef p0)=>S.G<int>(p0,"LineTerminator");
@@ -731,8 +732,8 @@ internal static IntPtr DordeRo_Converters_PdfToWordConverter_SWIGSmartPtrUpcast(
 internal static int DordeRo_Converters_PdfToWordConverter_TargetWordFormat_get(HandleRef p0)=>S.G<int>(p0,"TargetWordFormat");
 internal static void DordeRo_Converters_PdfToWordConverter_TargetWordFormat_set(HandleRef p0,int p1)=>S.Set(p0,"TargetWordFormat",p1);
 internal static bool DordeRo_Converters_PdfToWordConverter_WordInstalled_get(HandleRef p0)=>S.G<bool>(p0,"WordInstalled");
-internal static void DordeRo_Converters_PdfToWordConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1){}
-internal static void DordeRo_Converters_PdfToWordConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1){}
+internal static void DordeRo_Converters_PdfToWordConverterBase_AddSourceFile__SWIG_0(HandleRef p0,string p1)=>C.Add(p0,p1);
+internal static void DordeRo_Converters_PdfToWordConverterBase_AddSourceFile__SWIG_1(HandleRef p0,HandleRef p1)=>C.AddDoc(p0,p1);
 internal static void DordeRo_Converters_PdfToWordConverterBase_AddSourceFileSwigExplicitPdfToWordConverterBase__SWIG_0(HandleRef p0,string p1){}
 internal static void DordeRo_Converters_PdfToWordConverterBase_AddSourceFileSwigExplicitPdfToWordConverterBase__SWIG_1(HandleRef p0,HandleRef p1){}
 internal static bool DordeRo_Converters_PdfToWordConverterBase_AverageCharacterScaling_get(HandleRef p0)=>S.G<bool>(p0,"AverageCharacterScaling");
@@ -741,12 +742,12 @@ internal static int DordeRo_Converters_PdfToWordConverterBase_CalcMemorySize(Han
 internal static int DordeRo_Converters_PdfToWordConverterBase_CalcMemorySizeSwigExplicitPdfToWordConverterBase(HandleRef p0)=>default(int);
 internal static void DordeRo_Converters_PdfToWordConverterBase_Close(HandleRef p0){}
 internal static void DordeRo_Converters_PdfToWordConverterBase_CloseSwigExplicitPdfToWordConverterBase(HandleRef p0){}
-internal static void DordeRo_Converters_PdfToWordConverterBase_Convert__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToWordConverterBase_Convert__SWIG_1(string p0,string p1)=>default(int);
-internal static int DordeRo_Converters_PdfToWordConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>default(int);
+internal static void DordeRo_Converters_PdfToWordConverterBase_Convert__SWIG_0(HandleRef p0)=>C.Run(p0);
+internal static int DordeRo_Converters_PdfToWordConverterBase_Convert__SWIG_1(string p0,string p1)=>C.Static("PdfToWordConverterBase",p0,p1,false);
+internal static int DordeRo_Converters_PdfToWordConverterBase_Convert__SWIG_2(string p0,string p1,bool p2)=>C.Static("PdfToWordConverterBase",p0,p1,p2);
 internal static void DordeRo_Converters_PdfToWordConverterBase_ConvertSwigExplicitPdfToWordConverterBase__SWIG_0(HandleRef p0){}
-internal static int DordeRo_Converters_PdfToWordConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>default(int);
-internal static int DordeRo_Converters_PdfToWordConverterBase_ConvertToSwigExplicitPdfToWordConverterBase(HandleRef p0,string p1,bool p2)=>default(int);
+internal static int DordeRo_Converters_PdfToWordConverterBase_ConvertTo(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
+internal static int DordeRo_Converters_PdfToWordConverterBase_ConvertToSwigExplicitPdfToWordConverterBase(HandleRef p0,string p1,bool p2)=>C.To(p0,p1,p2);
 internal static bool DordeRo_Converters_PdfToWordConverterBase_DetectLanguage_get(HandleRef p0)=>S.G<bool>(p0,"DetectLanguage");
 internal static void DordeRo_Converters_PdfToWordConverterBase_DetectLanguage_set(HandleRef p0,bool p1)=>S.Set(p0,"DetectLanguage",p1);
 internal static bool DordeRo_Converters_PdfToWordConverterBase_DetectLists_get(HandleRef p0)=>S.G<bool>(p0,"DetectLists");
@@ -761,10 +762,10 @@ internal static void DordeRo_Converters_PdfToWordConverterBase_director_connect(
 internal static IntPtr DordeRo_Converters_PdfToWordConverterBase_DoConversion(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToWordConverterBase_DoConversionSwigExplicitPdfToWordConverterBase(HandleRef p0,HandleRef p1)=>S.New("IConversionResult");
 internal static IntPtr DordeRo_Converters_PdfToWordConverterBase_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfToWordConverterBase");
-internal static string DordeRo_Converters_PdfToWordConverterBase_GetOutputFileExtension(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToWordConverterBase_GetOutputFileExtensionSwigExplicitPdfToWordConverterBase(HandleRef p0)=>S.G<string>(p0,"OutputFileExtension");
-internal static string DordeRo_Converters_PdfToWordConverterBase_GetSourceFileExtension(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
-internal static string DordeRo_Converters_PdfToWordConverterBase_GetSourceFileExtensionSwigExplicitPdfToWordConverterBase(HandleRef p0)=>S.G<string>(p0,"SourceFileExtension");
+internal static string DordeRo_Converters_PdfToWordConverterBase_GetOutputFileExtension(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToWordConverterBase_GetOutputFileExtensionSwigExplicitPdfToWordConverterBase(HandleRef p0)=>C.Ext(p0);
+internal static string DordeRo_Converters_PdfToWordConverterBase_GetSourceFileExtension(HandleRef p0)=>".pdf";
+internal static string DordeRo_Converters_PdfToWordConverterBase_GetSourceFileExtensionSwigExplicitPdfToWordConverterBase(HandleRef p0)=>".pdf";
 internal static int DordeRo_Converters_PdfToWordConverterBase_HeaderAndFooterMode_get(HandleRef p0)=>S.G<int>(p0,"HeaderAndFooterMode");
 internal static void DordeRo_Converters_PdfToWordConverterBase_HeaderAndFooterMode_set(HandleRef p0,int p1)=>S.Set(p0,"HeaderAndFooterMode",p1);
 internal static int DordeRo_Converters_PdfToWordConverterBase_ImageAnchoringMode_get(HandleRef p0)=>S.G<int>(p0,"ImageAnchoringMode");
@@ -953,7 +954,7 @@ internal static string DordeRo_Converters_Plumbing_TextWatermark_ToString(Handle
 internal static IntPtr new_DordeRo_Converters_PdfToDataConverter()=>S.New("PdfToDataConverter");
 internal static IntPtr new_DordeRo_Converters_PdfToDataConverterBase()=>S.New("PdfToDataConverterBase");
 internal static IntPtr new_DordeRo_Converters_PdfToExcelConverter()=>S.Ref(new DordeRo.NativeStandIn.Obj("PdfToExcelConverter"){Props={["OutputType"]=1}});
-internal static IntPtr new_DordeRo_Converters_PdfToExcelConverterBase()=>S.New("PdfToExcelConverterBase");
+internal static IntPtr new_DordeRo_Converters_PdfToExcelConverterBase()=>S.Ref(new DordeRo.NativeStandIn.Obj("PdfToExcelConverterBase"){Props={["OutputType"]=1}});
 internal static IntPtr new_DordeRo_Converters_PdfToHtmlConverter()=>S.New("PdfToHtmlConverter");
 internal static IntPtr new_DordeRo_Converters_PdfToHtmlConverterBase()=>S.New("PdfToHtmlConverterBase");
 internal static IntPtr new_DordeRo_Converters_PdfToImageConverter()=>S.New("PdfToImageConverter");

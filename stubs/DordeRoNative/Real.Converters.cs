@@ -254,8 +254,9 @@ namespace DordeRo.NativeStandIn {
     static string Name(object s) => s as string ?? P<string>(s as Obj, "Path");
     static byte[] Bytes(object s) => (s as Obj)?.Props.TryGetValue("#bytes", out var b) == true ? (byte[])b : File.ReadAllBytes(Name(s));
 
+    /// <summary>The target format; an older PdfToXConverterBase class converts as its PdfToXConverter.</summary>
     static string Kind(Obj o) {
-      switch (o.Cls) {
+      switch (o.Cls.Replace("ConverterBase", "Converter")) {
         case "PdfToWordConverter": var t = P<int>(o, "OutputType"); return t == 1 ? "rtf" : t == 2 ? "txt" : t == 5 ? "json" : "docx";
         case "PdfToExcelConverter": return "xlsx";
         case "PdfToPowerPointConverter": return "pptx";
@@ -299,12 +300,12 @@ namespace DordeRo.NativeStandIn {
       var src = Src(o); var res = Sub(o, "Results", "IConversionResultsCollection");
       lock (res) res.Items.Clear();
       if (src.Count == 0) return 255;
-      int st = 0; var rep = o.Cls == "PdfToPdfAConverter" ? Report(src, P<int>(o, "ValidationMode"), P<string>(o, "Password")) : null;
+      int st = 0; var rep = Kind(o) == "pdfa" ? Report(src, P<int>(o, "ValidationMode"), P<string>(o, "Password")) : null;
       if (rep != null) lock (o) o.Props["Report"] = rep;
       for (int i = 0; i < src.Count; i++) {
         var name = Name(src[i]); var paths = new List<string>();
         int s = One(o, src[i], name == null ? null : target(i, name), overwrite, paths);
-        var r = new Obj(o.Cls == "PdfToPdfAConverter" ? "PdfAConversionResult" : "ConversionResult"); var pa = new Obj("StringsArray");
+        var r = new Obj(rep != null ? "PdfAConversionResult" : "ConversionResult"); var pa = new Obj("StringsArray");
         pa.Items.AddRange(paths); r.Props["Paths"] = pa; r.Props["Source"] = name; r.Props["Status"] = s;
         if (rep != null) { r.Props["PdfType"] = 3; r.Props["PdfAStatus"] = s != 0 ? 1 : Problems(rep, name) == 0 ? 0 : 2; }
         lock (res) res.Items.Add(r);
@@ -346,8 +347,9 @@ namespace DordeRo.NativeStandIn {
       return a?.Items.Select(System.Convert.ToInt32).ToList();
     }
 
+    /// <summary>Calls the director callback the wrapper connected: OnProgress/OnWarning, or the older classes' FireProgress/FireWarning.</summary>
     static void Fire(Obj o, string method, Obj args) {
-      var d = P<Delegate[]>(o, "#director")?.FirstOrDefault(x => x != null && x.Method.Name == method);
+      var d = P<Delegate[]>(o, "#director")?.FirstOrDefault(x => x != null && (x.Method.Name == method || x.Method.Name == method.Replace("MethodOn", "Fire")));
       try { d?.DynamicInvoke(Store.Ref(args)); } catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; }
     }
 

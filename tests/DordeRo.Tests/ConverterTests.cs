@@ -86,6 +86,46 @@ public class ConverterTests : IDisposable
         if (marker != null) Assert.Contains(marker, text);
     }
 
+    // Issue 17: each older PdfToXConverterBase class constructs and converts as its PdfToX converter does: the output in its format holding
+    // both pages (blank page images; PDF/A), Results naming it, and the same status for a missing source.
+    [Theory]
+    [InlineData(typeof(PdfToWordConverterBase), ".docx")]
+    [InlineData(typeof(PdfToExcelConverterBase), ".xlsx")]
+    [InlineData(typeof(PdfToPowerPointConverterBase), ".pptx")]
+    [InlineData(typeof(PdfToHtmlConverterBase), ".html")]
+    [InlineData(typeof(PdfToTextConverterBase), ".txt")]
+    [InlineData(typeof(PdfToDataConverterBase), ".csv")]
+    [InlineData(typeof(PdfToImageConverterBase), ".png")]
+    [InlineData(typeof(PdfToPdfConverterBase), ".pdf")]
+    [InlineData(typeof(PdfToPdfAConverterBase), ".pdf")]
+    public void OlderConverterBaseClasses_ConvertAsTheirPdfToXConverters(Type type, string ext)
+    {
+        string src = MakePdf("in.pdf", "Alpha page", "Beta page"), dst = P("out" + ext);
+        var statuses = new[] { type, type.Assembly.GetType(type.FullName.Replace("ConverterBase", "Converter")) }.Select(t =>
+        {
+            using (var c = (Converter)Activator.CreateInstance(t)) { c.AddSourceFile(P("missing.pdf")); return c.ConvertTo(P("missing" + ext), false); }
+        }).ToArray();
+        Assert.Equal(statuses[1], statuses[0]);
+        string[] paths;
+        using (var c = (Converter)Activator.CreateInstance(type))
+        {
+            c.AddSourceFile(src);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
+            paths = c.Results[0].Paths.ToArray();
+        }
+        if (ext == ".png")
+        {
+            Assert.Equal(new[] { P("out_1.png"), P("out_2.png") }, paths);
+            using (var i = new Bitmap(paths[1])) Assert.Equal(Color.White.ToArgb(), i.GetPixel(50, 50).ToArgb());
+            return;
+        }
+        Assert.Equal(new[] { dst }, paths);
+        string text = ext == ".pdf" ? string.Join("|", Texts(dst)) : Read(dst);
+        Assert.Contains("Alpha page", text);
+        Assert.Contains("Beta page", text);
+        if (ext == ".pdf") Assert.Equal(type == typeof(PdfToPdfAConverterBase), IsPdfA(dst));
+    }
+
     // Issue 5's acceptance, and job 1's events: PdfToTextConverter writes one text page per PDF page; progress per page and a warning for the blank page reach the caller.
     [Fact]
     public void TextConverter_WritesEachPage_ProgressAndWarningReachCaller()

@@ -337,6 +337,16 @@ public class Converter
     }
   }
 
+  /// <summary>
+  /// The engine's progress callback for the older PdfToXConverterBase classes: hands on to <see cref="OnProgress"/>.
+  /// </summary>
+  protected virtual void FireProgress(ProgressEventArgs args) => OnProgress(args);
+
+  /// <summary>
+  /// The engine's warning callback for the older PdfToXConverterBase classes: hands on to <see cref="OnWarning"/>.
+  /// </summary>
+  protected virtual void FireWarning(WarningEventArgs args) => OnWarning(args);
+
   internal ConverterType GetObjectType()
   {
     int ret = DordeRoNativePINVOKE.DordeRo_Converters_Converter_GetObjectType(swigCPtr);
