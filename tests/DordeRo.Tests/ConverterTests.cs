@@ -74,6 +74,7 @@ public class ConverterTests : IDisposable
         using (var c = (Converter)Activator.CreateInstance(type))
         {
             if (c is PdfToDataConverter data && ext == ".xlsx") data.ExportFormat = DataExportFormat.Excel;
+            if (c is PdfToExcelConverter excel) Assert.Equal(ExcelDocumentType.XlsX, excel.OutputType); // issue 16.2: the type the job names its output by
             c.AddSourceFile(src);
             Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
             Assert.Equal(ConversionStatus.Success, c.Results[0].Status);
@@ -83,6 +84,46 @@ public class ConverterTests : IDisposable
         Assert.Contains("Alpha page", text);
         Assert.Contains("Beta page", text);
         if (marker != null) Assert.Contains(marker, text);
+    }
+
+    // Issue 17: each older PdfToXConverterBase class constructs and converts as its PdfToX converter does: the output in its format holding
+    // both pages (blank page images; PDF/A), Results naming it, and the same status for a missing source.
+    [Theory]
+    [InlineData(typeof(PdfToWordConverterBase), ".docx")]
+    [InlineData(typeof(PdfToExcelConverterBase), ".xlsx")]
+    [InlineData(typeof(PdfToPowerPointConverterBase), ".pptx")]
+    [InlineData(typeof(PdfToHtmlConverterBase), ".html")]
+    [InlineData(typeof(PdfToTextConverterBase), ".txt")]
+    [InlineData(typeof(PdfToDataConverterBase), ".csv")]
+    [InlineData(typeof(PdfToImageConverterBase), ".png")]
+    [InlineData(typeof(PdfToPdfConverterBase), ".pdf")]
+    [InlineData(typeof(PdfToPdfAConverterBase), ".pdf")]
+    public void OlderConverterBaseClasses_ConvertAsTheirPdfToXConverters(Type type, string ext)
+    {
+        string src = MakePdf("in.pdf", "Alpha page", "Beta page"), dst = P("out" + ext);
+        var statuses = new[] { type, type.Assembly.GetType(type.FullName.Replace("ConverterBase", "Converter")) }.Select(t =>
+        {
+            using (var c = (Converter)Activator.CreateInstance(t)) { c.AddSourceFile(P("missing.pdf")); return c.ConvertTo(P("missing" + ext), false); }
+        }).ToArray();
+        Assert.Equal(statuses[1], statuses[0]);
+        string[] paths;
+        using (var c = (Converter)Activator.CreateInstance(type))
+        {
+            c.AddSourceFile(src);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
+            paths = c.Results[0].Paths.ToArray();
+        }
+        if (ext == ".png")
+        {
+            Assert.Equal(new[] { P("out_1.png"), P("out_2.png") }, paths);
+            using (var i = new Bitmap(paths[1])) Assert.Equal(Color.White.ToArgb(), i.GetPixel(50, 50).ToArgb());
+            return;
+        }
+        Assert.Equal(new[] { dst }, paths);
+        string text = ext == ".pdf" ? string.Join("|", Texts(dst)) : Read(dst);
+        Assert.Contains("Alpha page", text);
+        Assert.Contains("Beta page", text);
+        if (ext == ".pdf") Assert.Equal(type == typeof(PdfToPdfAConverterBase), IsPdfA(dst));
     }
 
     // Issue 5's acceptance, and job 1's events: PdfToTextConverter writes one text page per PDF page; progress per page and a warning for the blank page reach the caller.
@@ -117,6 +158,7 @@ public class ConverterTests : IDisposable
         Assert.Contains("Alpha page", Read(dst));
         Assert.Equal(ConversionStatus.CanceledExists, PdfToWordConverter.Convert(src, dst));
         Assert.Equal(ConversionStatus.Success, PdfToWordConverter.Convert(src, dst, true));
+        Assert.Equal(ConversionStatus.WrongPassword, PdfToPdfConverter.Convert(Resave(src, "locked.pdf", "user"), P("l.pdf"), false, "owner")); // issue 16.4: an OCR language is no password
         using (var c = new PdfToWordConverter())
         {
             Assert.Equal(ConversionStatus.InvalidArgument, c.ConvertTo(P("none.docx"), false));
@@ -146,6 +188,47 @@ public class ConverterTests : IDisposable
         Assert.Equal(new[] { P("img_1.jpg"), P("img_2.jpg") }, paths);
         var sizes = paths.Select(p => { using (var i = Image.FromFile(p)) return i.Size; }).ToArray();
         Assert.Equal(new[] { new Size(612, 792), new Size(595, 842) }, sizes);
+    }
+
+    // Issue 16.1: two 3-page sources converted to one target give six distinct page images; an existing page file is kept when overwrite is off.
+    [Fact]
+    public void ImageConverter_SeveralSourcesOwnNames_ExistingPageFileKept()
+    {
+        string a = MakePdf("a.pdf", "One", "Two", "Three"), b = MakePdf("b.pdf", "Four", "Five", "Six");
+        using (var c = new PdfToImageConverter())
+        {
+            c.AddSourceFile(a);
+            c.AddSourceFile(b);
+            Assert.Equal(ConversionStatus.Success, c.ConvertTo(P("both.png"), false));
+            var paths = c.Results.SelectMany(r => r.Paths.ToArray()).ToArray();
+            Assert.Equal(6, paths.Distinct().Count());
+            Assert.All(paths, p => Assert.True(File.Exists(p)));
+        }
+        File.WriteAllText(P("multi_1.png"), "keep");
+        using (var c = new PdfToImageConverter())
+        {
+            c.AddSourceFile(a);
+            Assert.Equal(ConversionStatus.CanceledExists, c.ConvertTo(P("multi.png"), false));
+        }
+        Assert.Equal("keep", File.ReadAllText(P("multi_1.png")));
+    }
+
+    // Issue 16.5: the HTML job's OutputFilename (OverrideOutputFileName, then Convert) names the output; RebaseHtml moves links into the new folder.
+    [Fact]
+    public void HtmlConverter_OverrideOutputFileNameAndRebaseHtml()
+    {
+        string src = MakePdf("in.pdf", "Alpha page"), page = P("page.html");
+        using (var c = new PdfToHtmlConverter())
+        {
+            c.AddSourceFile(src);
+            typeof(PdfToHtmlConverter).GetMethod("OverrideOutputFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { "report.htm" });
+            c.Convert();
+            Assert.Equal(new[] { P("report.htm") }, c.Results[0].Paths.ToArray());
+        }
+        Assert.Contains("Alpha page", File.ReadAllText(P("report.htm")));
+        File.WriteAllText(page, "<img src=\"old_files/a.png\"><a href='old_files/b.css'>old_files</a>");
+        PdfToHtmlConverter.RebaseHtml(page, "old_files", "new_files");
+        Assert.Equal("<img src=\"new_files/a.png\"><a href='new_files/b.css'>old_files</a>", File.ReadAllText(page));
     }
 
     // Job 3: PDF to PDF with a text watermark on every page.
@@ -191,6 +274,93 @@ public class ConverterTests : IDisposable
             Assert.True(v.Report.TryGetValue(dst, out var result));
             Assert.Equal(0, result.Count);
         }
+    }
+
+    /// <summary>The source re-saved by PDFsharp with viewer preferences and, if given, a user password.</summary>
+    string Resave(string src, string name, string userPassword = null)
+    {
+        using (var d = PdfSharp.Pdf.IO.PdfReader.Open(src, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+        {
+            d.ViewerPreferences.DisplayDocTitle = true;
+            if (userPassword != null) { d.SecuritySettings.UserPassword = userPassword; d.SecuritySettings.OwnerPassword = "owner"; }
+            d.Save(P(name));
+        }
+        return P(name);
+    }
+    static bool IsPdfA(string pdf) { using (var d = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import)) return d.Internals.Catalog.Elements.ContainsKey("/OutputIntents") && d.Internals.Catalog.Elements.ContainsKey("/Metadata"); }
+    static double[][] Sizes(string pdf) { using (var d = Pig.Open(pdf)) return d.GetPages().Select(p => new[] { p.Width, p.Height }).ToArray(); }
+
+    // Issue 15, fault 1: a source with ViewerPreferences, and one that is PDF/A already, convert to PDF/A keeping texts and page sizes.
+    [Fact]
+    public void PdfAConverter_ConvertsSourcesWithViewerPreferencesOrPdfAAlready()
+    {
+        string src = Resave(MakePdf("in.pdf", "Alpha page", "Beta page"), "vp.pdf"), once = P("once.pdf"), twice = P("twice.pdf");
+        foreach (var (from, to) in new[] { (src, once), (once, twice) })
+            using (var c = new PdfToPdfAConverter())
+            {
+                c.AddSourceFile(from);
+                Assert.Equal(ConversionStatus.Success, c.ConvertTo(to, false));
+                Assert.True(IsPdfA(to));
+                Assert.Equal(Texts(src), Texts(to));
+                Assert.Equal(Sizes(src), Sizes(to));
+            }
+    }
+
+    // Issue 15, faults 2 and 3: the converter called as ToPdfAJobEnvelope.Execute calls it (Convert() onto a working copy's own name)
+    // leaves a PDF/A copy beside the untouched source, and a report; an encrypted source fails with PdfAStatus Failure and a report that says Encrypted.
+    [Fact]
+    public void PdfAConverter_AsToPdfAEnvelopeCallsIt_LeavesCopyAndReport()
+    {
+        string plain = MakePdf("work.pdf", "Alpha page", "Beta page"), locked = Resave(plain, "locked.pdf", "user"), before = File.ReadAllText(plain);
+        foreach (var src in new[] { plain, locked })
+            using (var c = new PdfToPdfAConverter())
+            {
+                c.AddSourceFile(src);
+                c.ValidationMode = DordeRo.Plumbing.ValidationMode.PdfA2B;
+                c.ShowWarnings = false;
+                c.OcrEngine = TextRecoveryEngine.SolidOCR;
+                c.OcrType = OcrType.None;
+                c.TextWatermark = null;
+                c.Convert();
+                var r = Assert.IsType<PdfAConversionResult>(Assert.Single(c.Results));
+                using (var report = c.Report)
+                {
+                    report.Save(P("report.xml"));
+                    Assert.Equal(src == locked, report.Encrypted);
+                }
+                if (src == locked) { Assert.Equal(PdfAConversionStatus.Failure, r.PdfAStatus); continue; }
+                Assert.Equal(PdfAConversionStatus.ErrorsFixed, r.PdfAStatus);
+                Assert.NotEqual(src, r.Paths[0]);
+                Assert.True(IsPdfA(r.Paths[0]));
+                Assert.Equal(Texts(src), Texts(r.Paths[0]));
+            }
+        Assert.Equal(before, File.ReadAllText(plain));
+    }
+
+    // Issue 15, faults 4 and 5: validating two files as ValidatePdfAJobEnvelope does gives one result each, and the saved report reads as XML.
+    [Fact]
+    public void PdfAConverter_AsValidatePdfAEnvelopeCallsIt_OneResultPerFileAndXmlReport()
+    {
+        string plain = MakePdf("a.pdf", "Alpha page"), pdfa = P("b.pdf"), xml = P("report.xml");
+        using (var c = new PdfToPdfAConverter()) { c.AddSourceFile(plain); Assert.Equal(ConversionStatus.Success, c.ConvertTo(pdfa, false)); }
+        using (var c = new PdfToPdfAConverter())
+        {
+            c.AddSourceFile(plain);
+            c.AddSourceFile(pdfa);
+            c.ShowWarnings = false;
+            c.ValidationMode = DordeRo.Plumbing.ValidationMode.PdfA2B;
+            c.Validate();
+            var results = c.Results.Cast<PdfAConversionResult>().ToArray();
+            Assert.Equal(new[] { PdfAConversionStatus.ErrorsNotFixed, PdfAConversionStatus.Compliant }, results.Select(r => r.PdfAStatus).ToArray());
+            Assert.Equal(new[] { DordeRo.Plumbing.ValidationMode.Pdf, DordeRo.Plumbing.ValidationMode.PdfA2B }, results.Select(r => r.PdfType).ToArray());
+            using (var report = c.Report) report.Save(xml);
+        }
+        var doc = new XmlDocument();
+        doc.Load(xml);
+        var nodes = doc.SelectNodes("compliance/results").Cast<XmlNode>().ToArray();
+        Assert.Equal(new[] { plain, pdfa }, nodes.Select(n => n.Attributes[0].Value));
+        Assert.Equal(new[] { "6.7.2", "6.2.2" }, nodes[0].SelectNodes("problem/@clause").Cast<XmlNode>().Select(a => a.Value));
+        Assert.Empty(nodes[1].ChildNodes);
     }
 
     // Job 7: PagesModelBase's operations, with the page order checked after each step; the transactions; undo and redo; Save in model order.
@@ -274,5 +444,20 @@ public class ConverterTests : IDisposable
         string text = Read(dst);
         Assert.Contains("Alpha page", text);
         Assert.Contains("Beta page", text);
+    }
+
+    // Issue 16.3: CoreModel.Create with PdfOptions opens with their Password, holds their PageRange's pages, and says how many.
+    [Fact]
+    public void CoreModel_CreateWithPdfOptions_HonoursPasswordAndPageRange()
+    {
+        string src = Resave(MakePdf("in.pdf", "Alpha page", "Beta page"), "locked.pdf", "user"), dst = P("model.txt");
+        using (var m = CoreModel.Create(src, new PdfOptions { Password = "user" }))
+            Assert.Equal(2, m.PageCount);
+        using (var m = CoreModel.Create(src, new PdfOptions { Password = "user", PageRange = PageRange.Parse("2") }))
+        {
+            Assert.Equal(1, m.PageCount);
+            m.Export(dst, new E.TxtOptions());
+        }
+        Assert.Equal("Beta page", File.ReadAllText(dst).Trim());
     }
 }
