@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Json;
@@ -14,6 +15,9 @@ using DordeRo.Model;
 using DordeRo.Model.Pdf.Pages;
 using DordeRo.Model.Pdf.Pages.Operations;
 using DordeRo.Model.Pdf.Pages.Plumbing;
+using DordeRo.Pdf;
+using DordeRo.Pdf.Printing;
+using UglyToad.PdfPig;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
@@ -22,7 +26,7 @@ using Xunit;
 using E = DordeRo.Model.Export;
 using Pig = UglyToad.PdfPig.PdfDocument;
 
-/// <summary>Issue 8, jobs 1, 2, 3, 4, 7 and 11 (converters, page model, model export), their error statuses and overwrite rule; issue 5's converter acceptance.</summary>
+/// <summary>Issue 8, jobs 1, 2, 3, 4, 7 and 11 (converters, page model, model export), their error statuses and overwrite rule; issue 5's converter acceptance; issue 14: image pages and security in the page model.</summary>
 public class ConverterTests : IDisposable
 {
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "conv-" + Guid.NewGuid())).FullName;
@@ -426,6 +430,81 @@ public class ConverterTests : IDisposable
     public void PagesModel_RefusesWithoutLicence()
     {
         Assert.Equal(OfficeToPdfTests.R("LicenseViolation"), Assert.Throws<InvalidOperationException>(() => new PagesModel()).Message);
+    }
+
+    /// <summary>A model opened on a 2-page PDF.</summary>
+    PagesModelBase TwoPages()
+    {
+        var m = new PagesModelBase();
+        m.OpenPDF(MakePdf("in.pdf", "", ""));
+        return m;
+    }
+
+    /// <summary>The 2-page model with a red 80x40 PNG inserted as page 3.</summary>
+    PagesModelBase PdfAndImage(out string png)
+    {
+        png = P("red.png");
+        using (var bmp = new Bitmap(80, 40)) { using (var g = Graphics.FromImage(bmp)) g.Clear(Color.Red); bmp.Save(png, ImageFormat.Png); }
+        var m = TwoPages();
+        using (var files = new StringsArray()) { files.Add(png); m.InsertRange(2, files, false); }
+        return m;
+    }
+
+    // Issue 14: an image file becomes one image page of its size: printing draws it, Save writes a page holding it.
+    [Fact]
+    public void ImagePage_IsInsertedPrintedAndSaved()
+    {
+        string outp = P("out.pdf");
+        using (var m = PdfAndImage(out var png))
+        using (var target = new Bitmap(200, 200))
+        {
+            Assert.Equal(3, m.PageCount);
+            var page = Assert.IsType<ImagePageHolder>(m.GetAllPages()[2]);
+            Assert.Equal(png, page.Path);
+            using (var img = PdfSharp.Drawing.XImage.FromFile(png)) Assert.Equal(new SizeF((float)img.PointWidth, (float)img.PointHeight), new SizeF(page.Width, page.Height));
+            using (var g = Graphics.FromImage(target)) { g.Clear(Color.White); PdfPagePrinting.FitAndPrintPage(g, page, new SizeF(200, 200), false, true); }
+            Assert.Equal(Color.Red.ToArgb(), target.GetPixel(100, 100).ToArgb());
+            m.Save(outp);
+            using (var d = Pig.Open(outp))
+            {
+                Assert.Equal(3, d.NumberOfPages);
+                var p3 = d.GetPage(3);
+                Assert.Single(p3.GetImages());
+                Assert.Equal(page.Width, p3.Width, 1);
+                Assert.Equal(page.Height, p3.Height, 1);
+            }
+        }
+    }
+
+    // Issue 14: an image page counts as scanned, among the selected and the visible pages; its Clone is an image page of the same file.
+    [Fact]
+    public void ImagePage_CountsAsScannedAndClones()
+    {
+        using (var m = PdfAndImage(out var png))
+        {
+            Assert.True(m.HasVisibleScannedPages());
+            m.Selection = new PagesArray { 0, 2 };
+            Assert.True(m.HasSelectedScannedPages());
+            m.Selection = new PagesArray { 0, 1 };
+            Assert.False(m.HasSelectedScannedPages());
+            var copy = Assert.IsType<ImagePageHolder>(m.GetAllPages()[2].Clone());
+            Assert.Equal(png, copy.Path);
+            Assert.Equal(m.GetAllPages()[2].Width, copy.Width);
+        }
+    }
+
+    // Issue 14: ModifySecurity (as the security editor calls it), then Save: the file needs the user password.
+    [Fact]
+    public void ModifySecurity_SavedFileNeedsTheUserPassword()
+    {
+        string outp = P("secured.pdf");
+        using (var m = TwoPages())
+        {
+            m.ModifySecurity(EncryptionAlgorithm.Aes128Bits, AccessPermissions.All, "", "user", "");
+            m.Save(outp);
+        }
+        Assert.ThrowsAny<Exception>(() => Pig.Open(outp).Dispose());
+        using (var d = Pig.Open(outp, new ParsingOptions { Password = "user" })) Assert.Equal(2, d.NumberOfPages);
     }
 
     // Job 11: CoreModel.Create, then Export with each option type writes the PDF's text in that type's format.

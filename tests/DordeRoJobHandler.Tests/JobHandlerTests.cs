@@ -293,8 +293,7 @@ namespace DordeRoJobHandler.Tests
             var pdf = new PdfSharp.Pdf.PdfDocument();
             pdf.AddPage();
             pdf.Save(Path.Combine(dir, "in.pdf"));
-            var job = (PdfToDataJobEnvelope)FormatterServices.GetUninitializedObject(typeof(PdfToDataJobEnvelope));
-            typeof(JobEnvelope).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(job, null);
+            var job = AfterCheck<PdfToDataJobEnvelope>();
             job.SourcePath = Path.Combine(dir, "in.pdf");
             job.OutputFolder = dir;
             job.ExportFormat = DordeRo.Converters.Plumbing.DataExportFormat.Excel;
@@ -302,6 +301,32 @@ namespace DordeRoJobHandler.Tests
             Assert.Equal(JobStatus.Success, job.Status);
             Assert.Equal(Path.Combine(dir, "in.xlsx"), Assert.Single(job.OutputPaths));
             using (var xlsx = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(job.OutputPaths[0], false)) Assert.NotNull(xlsx.WorkbookPart);
+        }
+
+        static T AfterCheck<T>() where T : JobEnvelope
+        {
+            var job = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            typeof(JobEnvelope).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(job, null);
+            return job;
+        }
+
+        // Issue 15: the ToPdfA envelope, run from the first call after its licence check, gets the converter's PDF/A copy
+        // and saves the report beside it, not over it.
+        [Fact]
+        public void ToPdfAEnvelopeKeepsThePdfACopyAndItsReport()
+        {
+            var pdf = new PdfSharp.Pdf.PdfDocument();
+            pdf.AddPage();
+            pdf.Save(Path.Combine(dir, "a.pdf"));
+            var job = AfterCheck<ToPdfAJobEnvelope>();
+            job.SourcePath = Path.Combine(dir, "a.pdf");
+            job.OutputFolder = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+            job.Execute();
+            Assert.Equal(JobStatus.Success, job.Status);
+            Assert.Equal(new[] { "a.pdf", "a.xml" }, job.OutputPaths.Select(Path.GetFileName));
+            using (var a = PdfSharp.Pdf.IO.PdfReader.Open(job.OutputPaths[0], PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                Assert.NotNull(a.Internals.Catalog.Elements.GetArray("/OutputIntents"));
+            new System.Xml.XmlDocument().Load(job.OutputPaths[1]);
         }
 
         [Theory]

@@ -333,15 +333,15 @@ namespace DordeRo.Services
                                 Message = pdfaResult.PdfAStatus.ToString();
                             }
                             // Any status other than Compliant, including ErrorsFixed, also saves a
-                            // validation report. It goes to the same outputPath, so after a
-                            // success the report overwrites the copied PDF just added to
-                            // OutputPaths.
+                            // validation report beside the output, under the output's name with
+                            // an .xml extension.
                             if (pdfaResult.PdfAStatus != PdfAConversionStatus.Compliant)
                             {
                                 using (PdfAReport report = converter.Report)
                                 {
-                                    report.Save(outputPath);
-                                    OutputPaths.Add(outputPath);
+                                    string reportPath = Path.ChangeExtension(outputPath, ".xml");
+                                    report.Save(reportPath);
+                                    OutputPaths.Add(reportPath);
                                     // An encrypted report marks the job as a password failure,
                                     // whatever status was set just above.
                                     if (report.Encrypted)
