@@ -703,7 +703,6 @@ internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_director_connect(Han
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_get(HandleRef p0)=>S.G<bool>(p0,"EmptyModelAllowed");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_set(HandleRef p0,bool p1)=>S.Set(p0,"EmptyModelAllowed",p1);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EnterOwnerAuthenticationMode(HandleRef p0)=>default(bool);
-internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_FindPageIndex(HandleRef p0,int p1)=>default(int);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetDescription(HandleRef p0)=>S.G<IntPtr>(p0,"Description","Description");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetFonts(HandleRef p0)=>S.G<IntPtr>(p0,"Fonts","PdfFontsCollection");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetInitialView(HandleRef p0)=>S.G<IntPtr>(p0,"InitialView","InitialView");
@@ -779,12 +778,10 @@ internal static void DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_OnMemorySi
 internal static void DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_SetPassword(HandleRef p0,string p1)=>S.Set(p0,"Password",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfPageHolder");
 internal static void DordeRo_Model_Pdf_Pages_PdfPageHolder_GenerateThumbnail(HandleRef p0){}
-internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetLink(HandleRef p0,int p1)=>S.New("Link");
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_GetOriginalIndex(HandleRef p0)=>S.G<int>(p0,"OriginalIndex");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetPdfVisibleBox(HandleRef p0)=>S.G<IntPtr>(p0,"PdfVisibleBox","RectangleF");
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_GetRotation(HandleRef p0)=>S.G<int>(p0,"Rotation");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetSource(HandleRef p0)=>S.G<IntPtr>(p0,"Source","PdfPageSource");
-internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_LinkCount_get(HandleRef p0)=>S.G<int>(p0,"LinkCount");
 internal static void DordeRo_Model_Pdf_Pages_PdfPageHolder_SetRotation(HandleRef p0,int p1)=>S.Set(p0,"Rotation",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static void DordeRo_Model_Pdf_Pages_PdfPageHoldersCollection_Add(HandleRef p0,HandleRef p1)=>S.Add(p0,p1);
@@ -843,7 +840,6 @@ internal static void DordeRo_Model_Pdf_Pages_PdfPageSourcesCollection_SetRange(H
 internal static uint DordeRo_Model_Pdf_Pages_PdfPageSourcesCollection_size(HandleRef p0)=>(uint)S.Count(p0);
 internal static int DordeRo_Model_Pdf_Pages_Plumbing_Annotation_BorderStyle_get(HandleRef p0)=>S.G<int>(p0,"BorderStyle");
 internal static void DordeRo_Model_Pdf_Pages_Plumbing_Annotation_Draw(HandleRef p0,IntPtr p1,HandleRef p2){}
-internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetCanvasRectangle(HandleRef p0,HandleRef p1)=>S.New("RectangleF");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetColor(HandleRef p0)=>S.G<IntPtr>(p0,"Color","Color");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetIPageHolder(HandleRef p0)=>S.G<IntPtr>(p0,"IPageHolder","IPageHolder");
 internal static int DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
@@ -851,7 +847,6 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetModificati
 internal static int DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static int DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Model.Pdf.Pages.Plumbing.AnnotationType));
 internal static string DordeRo_Model_Pdf_Pages_Plumbing_Annotation_GetText(HandleRef p0)=>S.G<string>(p0,"Text");
-internal static bool DordeRo_Model_Pdf_Pages_Plumbing_Annotation_IsActive(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Model_Pdf_Pages_Plumbing_Annotation_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static double DordeRo_Model_Pdf_Pages_Plumbing_Annotation_LineWidth_get(HandleRef p0)=>S.G<double>(p0,"LineWidth");
 internal static void DordeRo_Model_Pdf_Pages_Plumbing_Annotation_OnMemorySizeChanged(HandleRef p0){}
@@ -922,7 +917,6 @@ internal static void DordeRo_Model_Pdf_Pages_Plumbing_Description_SetKeywords(Ha
 internal static void DordeRo_Model_Pdf_Pages_Plumbing_Description_SetSubject(HandleRef p0,string p1)=>S.Set(p0,"Subject",p1);
 internal static void DordeRo_Model_Pdf_Pages_Plumbing_Description_SetTitle(HandleRef p0,string p1)=>S.Set(p0,"Title",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_GoToLink_DynamicCast(HandleRef p0)=>S.Cast(p0,"GoToLink");
-internal static int DordeRo_Model_Pdf_Pages_Plumbing_GoToLink_Index_get(HandleRef p0)=>S.G<int>(p0,"Index");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_GoToLink_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_HighlightComment_DynamicCast(HandleRef p0)=>S.Cast(p0,"HighlightComment");
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_HighlightComment_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -1100,7 +1094,6 @@ internal static void DordeRo_Model_Pdf_Pages_Plumbing_UnderlineCommentsCollectio
 internal static uint DordeRo_Model_Pdf_Pages_Plumbing_UnderlineCommentsCollection_size(HandleRef p0)=>(uint)S.Count(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_URILink_DynamicCast(HandleRef p0)=>S.Cast(p0,"URILink");
 internal static string DordeRo_Model_Pdf_Pages_Plumbing_URILink_GetURI(HandleRef p0)=>S.G<string>(p0,"URI");
-internal static bool DordeRo_Model_Pdf_Pages_Plumbing_URILink_IsSafe_get(HandleRef p0)=>S.G<bool>(p0,"IsSafe");
 internal static void DordeRo_Model_Pdf_Pages_Plumbing_URILink_SetURI(HandleRef p0,string p1)=>S.Set(p0,"URI",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_Plumbing_URILink_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_RepairFailedEventArgs_GetCustomData(HandleRef p0)=>S.G<IntPtr>(p0,"CustomData");

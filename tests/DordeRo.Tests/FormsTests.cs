@@ -361,5 +361,31 @@ namespace DordeRo.Tests
             Assert.Equal(DialogResult.OK, Modal(() => folder.ShowDialog(), f => Click(f, "OK")));
             Assert.Equal(dir, folder.SelectedPath.TrimEnd('/'));
         }
+
+        [Fact]
+        public void PagesModel_Open_PagesHoldLinks()
+        {
+            var path = Path.Combine(dir, "links.pdf");
+            var b = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            var one = b.AddPage(200, 400); b.AddPage(200, 400);
+            one.AddLink("http://example.org/a", new UglyToad.PdfPig.Core.PdfRectangle(50, 300, 150, 350));
+            one.AddLink(new UglyToad.PdfPig.Outline.Destinations.ExplicitDestination(2, UglyToad.PdfPig.Outline.Destinations.ExplicitDestinationType.FitPage,
+                UglyToad.PdfPig.Outline.Destinations.ExplicitDestinationCoordinates.Empty), new UglyToad.PdfPig.Core.PdfRectangle(0, 0, 20, 20));
+            File.WriteAllBytes(path, b.Build());
+            var second = PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages[1].Reference.ObjectNumber;
+            var m = ModelAfterCheck();
+            m.OpenPDF(path);
+            using (var page = (PdfPageHolder)m.GetPageHolder(0))
+            {
+                Assert.Equal(2, page.LinkCount);
+                var uri = Assert.IsType<URILink>(page.GetLink(0));
+                Assert.True(uri.IsActive() && uri.IsSafe);
+                Assert.Equal("http://example.org/a", uri.URI);
+                Assert.Equal(RectangleF.FromLTRB(35, 45, 85, 70), uri.GetCanvasRectangle(new RectangleF(10, 20, 100, 200))); // half size, y downwards
+                Assert.Equal(1, Assert.IsType<GoToLink>(page.GetLink(1)).Index);
+            }
+            Assert.Equal(1, m.FindPageIndex(second));
+            Assert.Equal(-1, m.FindPageIndex(second + 1000));
+        }
     }
 }
