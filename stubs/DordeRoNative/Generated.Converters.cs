@@ -3,6 +3,7 @@
 // folder is left out here.
 using System;
 using System.Runtime.InteropServices;
+using DordeRo.NativeStandIn;
 using S = DordeRo.NativeStandIn.Store;
 using C = DordeRo.NativeStandIn.Conv;
 
@@ -883,19 +884,19 @@ internal static IntPtr DordeRo_Converters_Plumbing_PdfAConversionResult_DynamicC
 internal static int DordeRo_Converters_Plumbing_PdfAConversionResult_PdfAStatus_get(HandleRef p0)=>S.G<int>(p0,"PdfAStatus");
 internal static int DordeRo_Converters_Plumbing_PdfAConversionResult_PdfType_get(HandleRef p0)=>S.G<int>(p0,"PdfType");
 internal static IntPtr DordeRo_Converters_Plumbing_PdfAConversionResult_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static IntPtr DordeRo_Converters_Plumbing_SelectedArea_GetArea(HandleRef p0)=>S.G<IntPtr>(p0,"Area","Rectangle");
-internal static IntPtr DordeRo_Converters_Plumbing_SelectedArea_GetLocation(HandleRef p0)=>S.G<IntPtr>(p0,"Location","Point");
+internal static IntPtr DordeRo_Converters_Plumbing_SelectedArea_GetArea(HandleRef p0)=>S.Ref(Tools.Put(new Obj("Rectangle"),p0,"Left,Top,Right,Bottom"));
+internal static IntPtr DordeRo_Converters_Plumbing_SelectedArea_GetLocation(HandleRef p0)=>S.Ref(Tools.Val("Point","X,Y",S.G<int>(p0,"Left"),S.G<int>(p0,"Top")));
 internal static int DordeRo_Converters_Plumbing_SelectedArea_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Converters_Plumbing_SelectedArea_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
-internal static int DordeRo_Converters_Plumbing_SelectedArea_Height_get(HandleRef p0)=>S.G<int>(p0,"Height");
+internal static int DordeRo_Converters_Plumbing_SelectedArea_Height_get(HandleRef p0)=>S.G<int>(p0,"Bottom")-S.G<int>(p0,"Top");
 internal static bool DordeRo_Converters_Plumbing_SelectedArea_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Converters_Plumbing_SelectedArea_OnMemorySizeChanged(HandleRef p0){}
 internal static int DordeRo_Converters_Plumbing_SelectedArea_Page_get(HandleRef p0)=>S.G<int>(p0,"Page");
 internal static void DordeRo_Converters_Plumbing_SelectedArea_Page_set(HandleRef p0,int p1)=>S.Set(p0,"Page",p1);
 internal static IntPtr DordeRo_Converters_Plumbing_SelectedArea_Parse(string p0)=>default(IntPtr);
-internal static void DordeRo_Converters_Plumbing_SelectedArea_SetArea(HandleRef p0,HandleRef p1)=>S.Set(p0,"Area",p1);
+internal static void DordeRo_Converters_Plumbing_SelectedArea_SetArea(HandleRef p0,HandleRef p1)=>Tools.Put(S.O(p0),p1);
 internal static string DordeRo_Converters_Plumbing_SelectedArea_ToString(HandleRef p0)=>default(string);
-internal static int DordeRo_Converters_Plumbing_SelectedArea_Width_get(HandleRef p0)=>S.G<int>(p0,"Width");
+internal static int DordeRo_Converters_Plumbing_SelectedArea_Width_get(HandleRef p0)=>S.G<int>(p0,"Right")-S.G<int>(p0,"Left");
 internal static void DordeRo_Converters_Plumbing_SelectedAreas_Add(HandleRef p0,HandleRef p1){}
 internal static int DordeRo_Converters_Plumbing_SelectedAreas_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
 internal static int DordeRo_Converters_Plumbing_SelectedAreas_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
@@ -978,12 +979,12 @@ internal static IntPtr new_DordeRo_Converters_Plumbing_IConversionResultsCollect
 internal static IntPtr new_DordeRo_Converters_Plumbing_ImageWatermark()=>S.New("ImageWatermark");
 internal static IntPtr new_DordeRo_Converters_Plumbing_IPdfToWordConverter()=>S.New("IPdfToWordConverter");
 internal static IntPtr new_DordeRo_Converters_Plumbing_PdfAConversionResult(string p0,int p1,int p2,int p3)=>S.New("PdfAConversionResult");
-internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_0(int p0,int p1,int p2,int p3,int p4)=>S.New("SelectedArea");
-internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_1(int p0,HandleRef p1,int p2,int p3)=>S.New("SelectedArea");
-internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_2(int p0,HandleRef p1)=>S.New("SelectedArea");
+internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_0(int p0,int p1,int p2,int p3,int p4)=>S.Ref(Tools.Val("SelectedArea","Page,Left,Top,Right,Bottom",p0,p1,p2,p1+p3,p2+p4));
+internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_1(int p0,HandleRef p1,int p2,int p3)=>new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_0(p0,S.G<int>(p1,"X"),S.G<int>(p1,"Y"),p2,p3);
+internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedArea__SWIG_2(int p0,HandleRef p1)=>S.Ref(Tools.Put(Tools.Val("SelectedArea","Page",p0),p1));
 internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedAreas()=>S.New("SelectedAreas");
 internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedAreasCollection__SWIG_0()=>S.New("SelectedAreasCollection");
 internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedAreasCollection__SWIG_1(HandleRef p0)=>S.Copy("SelectedAreasCollection",p0);
 internal static IntPtr new_DordeRo_Converters_Plumbing_SelectedAreasCollection__SWIG_2(int p0)=>S.New("SelectedAreasCollection");
-internal static IntPtr new_DordeRo_Converters_Plumbing_TextWatermark()=>S.New("TextWatermark");
+internal static IntPtr new_DordeRo_Converters_Plumbing_TextWatermark()=>S.Ref(Tools.Val("TextWatermark","Color",Tools.Grey()));
 }

@@ -1,6 +1,7 @@
 // Stand-in for the native engine (libDordeRoNative): xref repair, the transformers (watermarks,
 // password and certificate security, OCR), the image-to-PDF creator, image files and the platform settings, done
-// through PDFsharp and PdfPig. OCR is an engine that is not rebuilt: it recognises nothing.
+// through PDFsharp and PdfPig, and the value objects (colours, points, rectangles, matrices) that keep their values.
+// OCR is an engine that is not rebuilt: it recognises nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -70,7 +71,7 @@ namespace DordeRo.NativeStandIn {
       switch (t.Cls) {
         case "TextWatermarkTransformer":
           if (w != null) D.Edit(d, p => D.Watermark(p, S.Out<string>(D.P(w, "Text")), S.Out<bool>(D.P(w, "SerifFont")), S.Out<int>(D.P(w, "Angle")),
-            D.P(w, "Fill") == null || S.Out<bool>(D.P(w, "Fill")), 0x808080, S.Out<bool>(D.P(w, "Stroke")), S.Out<float>(D.P(w, "LineWeight")), S.Out<bool>(D.P(w, "Background"))));
+            D.P(w, "Fill") == null || S.Out<bool>(D.P(w, "Fill")), Rgb(D.P(w, "Color") as Obj), S.Out<bool>(D.P(w, "Stroke")), S.Out<float>(D.P(w, "LineWeight")), S.Out<bool>(D.P(w, "Background"))));
           break;
         case "ImageWatermarkTransformer":
           var path = w == null ? null : S.Out<string>(D.P(w, "Path"));
@@ -93,6 +94,36 @@ namespace DordeRo.NativeStandIn {
       }
       return r;
     }
+
+    // value objects: a Color keeps Red/Green/Blue/Alpha, a Point or Size X/Y, a Rectangle Left/Top/Right/Bottom (edges),
+    // a Matrix A/B/C/D/Tx/Ty (a point maps to x*A + y*C + Tx, x*B + y*D + Ty), a TimeSpan its Seconds, a Uri its text.
+    /// <summary>A new object of class cls holding the values under the comma-separated names.</summary>
+    public static Obj Val(string cls, string names, params object[] v) { var o = new Obj(cls); var n = names.Split(','); for (int i = 0; i < n.Length; i++) o.Props[n[i]] = v[i]; return o; }
+    /// <summary>Copies src's values (only the named ones, when names are given) into o; gives o.</summary>
+    public static Obj Put(Obj o, HandleRef src, string names = null) {
+      var s = S.O(src);
+      if (o != null && s != null) lock (s) foreach (var kv in s.Props.ToList()) if (names == null || names.Split(',').Contains(kv.Key)) o.Props[kv.Key] = kv.Value;
+      return o;
+    }
+    /// <summary>Orders two value objects by the named values in turn; a null one comes first.</summary>
+    public static int Cmp(HandleRef a, HandleRef b, string names) {
+      if (S.O(a) == null || S.O(b) == null) return (S.O(a) != null ? 1 : 0) - (S.O(b) != null ? 1 : 0);
+      foreach (var n in names.Split(',')) { int c = S.G<double>(a, n).CompareTo(S.G<double>(b, n)); if (c != 0) return c; }
+      return 0;
+    }
+    static readonly string[] Mx = { "A", "B", "C", "D", "Tx", "Ty" };
+    static double[] M(HandleRef h) => Mx.Select(n => S.G<double>(h, n)).ToArray();
+    /// <summary>Matrix h becomes l x r: a point goes through l, then r (Concat puts the given matrix first, ConcatRight after).</summary>
+    public static void Mul(HandleRef h, HandleRef l, HandleRef r) {
+      double[] a = M(l), b = M(r), m = { a[0] * b[0] + a[1] * b[2], a[0] * b[1] + a[1] * b[3], a[2] * b[0] + a[3] * b[2], a[2] * b[1] + a[3] * b[3], a[4] * b[0] + a[5] * b[2] + b[4], a[4] * b[1] + a[5] * b[3] + b[5] };
+      for (int i = 0; i < 6; i++) S.Set(h, Mx[i], m[i]);
+    }
+    /// <summary>Scales the matrix's A, B, C and D by the factors given.</summary>
+    public static void Scale(HandleRef h, params double[] f) { for (int i = 0; i < 4; i++) S.Set(h, Mx[i], S.G<double>(h, Mx[i]) * f[i]); }
+    /// <summary>A text watermark's colour until one is set: opaque grey.</summary>
+    public static Obj Grey() => Val("Color", "Red,Green,Blue,Alpha", (byte)128, (byte)128, (byte)128, (byte)255);
+    /// <summary>A Color (grey when none is set) as the 0x00BBGGRR value that the drawing takes.</summary>
+    static int Rgb(Obj c) { c = c ?? Grey(); return S.Out<int>(D.P(c, "Red")) | S.Out<int>(D.P(c, "Green")) << 8 | S.Out<int>(D.P(c, "Blue")) << 16; }
 
     public static readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
     public static string Get(string k, string dflt) { lock (Settings) return Settings.TryGetValue(k, out var v) ? v : dflt; }

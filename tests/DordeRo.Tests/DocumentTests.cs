@@ -270,14 +270,20 @@ public class DocumentTests : IDisposable
         string src = MakePdf("in.pdf", "hello world"), png = P("w.png"), outp = P("out.pdf");
         using (var bmp = new Bitmap(40, 40)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
         using (var doc = Open(src))
-        using (var text = new TextWatermarkTransformer { TextWatermark = new TextWatermark { Text = "SECRET" } })
+        using (var text = new TextWatermarkTransformer { TextWatermark = new TextWatermark { Text = "SECRET", Color = Color.Red } })
         using (var image = new ImageWatermarkTransformer { ImageWatermark = new ImageWatermark { Path = png } })
         {
+            Assert.Equal(Color.Red.ToArgb(), text.TextWatermark.Color.ToArgb());
             Assert.Equal(NativeError.Success, PdfTransformer.Transform(doc, text).Status);
             Assert.Equal(NativeError.Success, PdfTransformer.Transform(doc, image).Status);
             doc.SaveAs(outp);
         }
-        using (var pig = Pig.Open(outp)) { Assert.Contains("SECRET", pig.GetPage(1).Text); Assert.Equal(1, pig.GetPage(1).NumberOfImages); }
+        using (var pig = Pig.Open(outp))
+        {
+            Assert.Contains("SECRET", pig.GetPage(1).Text);
+            Assert.Equal(1, pig.GetPage(1).NumberOfImages);
+            Assert.Contains("1 0 0 rg", pig.GetPage(1).Operations.Select(o => o.ToString())); // the watermark is drawn in its colour
+        }
 
         string pwDir = Directory.CreateDirectory(P("pw")).FullName, certDir = Directory.CreateDirectory(P("cert")).FullName;
         using (var pw = new PasswordSecurityTransformer("owner", "user", EncryptionAlgorithm.Aes128Bits, AccessPermissions.LimitedPrinting) { OutputFolder = pwDir })

@@ -171,6 +171,54 @@ namespace DordeRo.Tests
             Assert.Equal(3, Call(d, "GetId", "c"));
         }
 
+        // ---- issue 21: the engine's value objects keep what they are made or set with; Matrix composes, comparisons order ----
+        [Fact]
+        public void ValueObjects_KeepTheirValuesComposeAndOrder()
+        {
+            using (var c = new Interop.Color(200, 10, 20, 255))
+            using (var packed = new Interop.Color(0xFF0A0B0Cu))
+            {
+                c.setGreen(77);
+                Assert.Equal(new byte[] { 200, 77, 20, 255, 10, 11, 12, 255 }, new[] { c.getRed(), c.getGreen(), c.getBlue(), c.getAlpha(), packed.getRed(), packed.getGreen(), packed.getBlue(), packed.getAlpha() });
+                Assert.Equal(new[] { -1, 1, 0 }, new[] { Interop.Color.Compare(packed, c), c.CompareTo(packed), c.CompareTo(c) });
+            }
+            using (var r = new Interop.Rectangle(1, 2, 30, 40))
+            using (var p = new Interop.Point(new System.Drawing.Point(3, 4)))
+            using (var s = new Interop.Size(new System.Drawing.Size(5, 6)))
+            using (var t = new Interop.TimeSpan(1, 2, 3))
+            {
+                r.setRight(31); p.setY(7); s.setX(8);
+                Assert.Equal(new[] { 1, 2, 31, 40, 30, 38, 3, 7, 8, 6, 1, 2, 3, 62, 3723 }, new[] { r.getLeft(), r.getTop(), r.getRight(), r.getBottom(), r.getWidth(), r.getHeight(),
+                    p.getX(), p.getY(), s.getX(), s.getY(), t.getHour(), t.getMinute(), t.getSecond(), t.getTotalMinutes(), t.getTotalSeconds() });
+            }
+            using (var a = new Interop.PointF(1.5f, 2)) using (var b = new Interop.PointF(1.5f, 3)) using (var f = new Interop.SizeF(2.5f, 4))
+            {
+                Assert.Equal(new[] { -1, 1 }, new[] { a.CompareTo(b), b.CompareTo(a) });
+                b.setY(2);
+                Assert.Equal(0, a.CompareTo(b));
+                Assert.Equal(new[] { 1.5f, 2, 2.5f, 4 }, new[] { b.getX(), b.getY(), f.getX(), f.getY() });
+            }
+            using (var u = new Interop.Uri("http://example.org/")) Assert.Equal("http://example.org/", u.getUri());
+            using (var d = new DordeRo.Pdf.Plumbing.PdfDate()) { d.SetUtcOffset(TimeSpan.FromMinutes(-330)); Assert.Equal(TimeSpan.FromMinutes(-330), d.GetUtcOffset()); }
+            // Concat puts the given matrix first, ConcatRight after: identity scaled (2, 3), moved 5 along x first, then doubled.
+            using (var m = new Interop.Matrix())
+            using (var move = new System.Drawing.Drawing2D.Matrix(1, 0, 0, 1, 5, 0))
+            using (var twice = new System.Drawing.Drawing2D.Matrix(2, 0, 0, 2, 0, 0))
+            {
+                m.Multi(2, 1, 1, 3); m.Concat(move); m.ConcatRight(twice);
+                Assert.Equal(new float[] { 4, 0, 0, 6, 20, 0 }, new[] { m.A(), m.B(), m.C(), m.D(), m.Tx(), m.Ty() });
+            }
+            // SelectedArea keeps its page and area, made from a rectangle, a location and a size, or set.
+            using (var area = new DordeRo.Converters.Plumbing.SelectedArea(2, new System.Drawing.Rectangle(10, 20, 30, 40)))
+            using (var at = new DordeRo.Converters.Plumbing.SelectedArea(3, new System.Drawing.Point(1, 2), 5, 6))
+            {
+                Assert.Equal((2, new System.Drawing.Rectangle(10, 20, 30, 40), new System.Drawing.Point(10, 20), 30, 40), (area.Page, area.Area, area.Location, area.Width, area.Height));
+                area.SetArea(new System.Drawing.Rectangle(0, 0, 7, 8)); area.Page = 4;
+                Assert.Equal((4, new System.Drawing.Rectangle(0, 0, 7, 8)), (area.Page, area.Area));
+                Assert.Equal((3, new System.Drawing.Rectangle(1, 2, 5, 6)), (at.Page, at.Area));
+            }
+        }
+
         // ---- engine errors reach the caller as the mapped exception types ----
         [Theory]
         [InlineData("licence", typeof(InvalidLicenseException), "InvalidLicense")]
