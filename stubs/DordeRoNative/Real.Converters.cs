@@ -484,7 +484,7 @@ namespace DordeRo.NativeStandIn {
           using (var g = XGraphics.FromPdfPage(pg)) {
             double w = pg.Width.Point, h = pg.Height.Point;
             g.TranslateTransform(w / 2, h / 2); g.RotateTransform(-P<int>(wm, "Angle"));
-            g.DrawString(text, new XFont("Watermark", Math.Max(12, Math.Min(72, w / Math.Max(4, text.Length)))), XBrushes.Gray, 0, 0, XStringFormats.Center);
+            g.DrawString(text, new XFont("Watermark", Math.Max(12, Math.Min(72, w / Math.Max(4, text.Length)))), PO(wm, "Color") is Obj c ? new XSolidBrush(XColor.FromArgb(P<int>(c, "Alpha"), P<int>(c, "Red"), P<int>(c, "Green"), P<int>(c, "Blue"))) : XBrushes.Gray, 0, 0, XStringFormats.Center);
           }
       }
       if (pdfa) {

@@ -243,6 +243,7 @@ public class ConverterTests : IDisposable
         using (var c = new PdfToPdfConverter())
         {
             c.TextWatermark.Text = "DRAFT";
+            c.TextWatermark.Color = System.Drawing.Color.Red;
             c.AddSourceFile(src);
             Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
         }
@@ -250,6 +251,7 @@ public class ConverterTests : IDisposable
         Assert.Equal(2, texts.Length);
         Assert.Contains("Alpha", texts[0]);
         Assert.All(texts, t => Assert.Contains("DRAFT", t));
+        using (var pig = Pig.Open(dst)) Assert.Contains("1 0 0 rg", pig.GetPage(2).Operations.Select(o => o.ToString())); // drawn in its colour
     }
 
     // Job 4: Validate reports the source's problems through PdfAReport; ConvertTo fixes them; Verify finds none in the output.
