@@ -124,20 +124,20 @@ internal static void DordeRo_Imaging_IOcrRegionsCollection_SetRange(HandleRef p0
 internal static uint DordeRo_Imaging_IOcrRegionsCollection_size(HandleRef p0)=>(uint)S.Count(p0);
 internal static void DordeRo_Imaging_Ocr_AddWord(HandleRef p0,string p1){}
 internal static int DordeRo_Imaging_Ocr_Count_get(HandleRef p0)=>S.G<int>(p0,"Count");
-internal static string DordeRo_Imaging_Ocr_GetIRISBinaryDirectoryLocation()=>default(string);
-internal static string DordeRo_Imaging_Ocr_GetIRISLicenseFileFullPath()=>default(string);
-internal static IntPtr DordeRo_Imaging_Ocr_GetLanguages()=>S.New("StringsArray");
+internal static string DordeRo_Imaging_Ocr_GetIRISBinaryDirectoryLocation()=>DordeRo.NativeStandIn.Tools.Get("IRISBinaryDirectoryLocation",null);
+internal static string DordeRo_Imaging_Ocr_GetIRISLicenseFileFullPath()=>DordeRo.NativeStandIn.Tools.Get("IRISLicenseFileFullPath",null);
+internal static IntPtr DordeRo_Imaging_Ocr_GetLanguages(){var o=new DordeRo.NativeStandIn.Obj("StringsArray");var d=DordeRo_Imaging_Ocr_GetTesseractDataDirectoryLocation();if(System.IO.Directory.Exists(d))foreach(var f in System.Linq.Enumerable.OrderBy(System.IO.Directory.GetFiles(d,"*.traineddata"),f=>f))o.Items.Add(System.IO.Path.GetFileNameWithoutExtension(f));return S.Ref(o);}
 internal static int DordeRo_Imaging_Ocr_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Imaging_Ocr_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static IntPtr DordeRo_Imaging_Ocr_GetOcrEngine(HandleRef p0)=>S.G<IntPtr>(p0,"OcrEngine");
-internal static string DordeRo_Imaging_Ocr_GetTesseractDataDirectoryLocation()=>default(string);
+internal static string DordeRo_Imaging_Ocr_GetTesseractDataDirectoryLocation()=>DordeRo.NativeStandIn.Tools.Get("TesseractDataDirectoryLocation",null);
 internal static bool DordeRo_Imaging_Ocr_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
-internal static string DordeRo_Imaging_Ocr_NormalizeOcrLanguage(string p0)=>default(string);
+internal static string DordeRo_Imaging_Ocr_NormalizeOcrLanguage(string p0)=>p0?.Trim().ToLowerInvariant();
 internal static void DordeRo_Imaging_Ocr_OnMemorySizeChanged(HandleRef p0){}
 internal static IntPtr DordeRo_Imaging_Ocr_Process(HandleRef p0,HandleRef p1)=>S.New("OcrResults");
-internal static void DordeRo_Imaging_Ocr_SetIRISBinaryDirectoryLocation(string p0){}
-internal static void DordeRo_Imaging_Ocr_SetIRISLicenseFileFullPath(string p0){}
-internal static void DordeRo_Imaging_Ocr_SetTesseractDataDirectoryLocation(string p0){}
+internal static void DordeRo_Imaging_Ocr_SetIRISBinaryDirectoryLocation(string p0)=>DordeRo.NativeStandIn.Tools.Set("IRISBinaryDirectoryLocation",p0);
+internal static void DordeRo_Imaging_Ocr_SetIRISLicenseFileFullPath(string p0)=>DordeRo.NativeStandIn.Tools.Set("IRISLicenseFileFullPath",p0);
+internal static void DordeRo_Imaging_Ocr_SetTesseractDataDirectoryLocation(string p0)=>DordeRo.NativeStandIn.Tools.Set("TesseractDataDirectoryLocation",p0);
 internal static bool DordeRo_Imaging_Ocr_TextRecoverySuspects_get(HandleRef p0)=>S.G<bool>(p0,"TextRecoverySuspects");
 internal static void DordeRo_Imaging_Ocr_TextRecoverySuspects_set(HandleRef p0,bool p1)=>S.Set(p0,"TextRecoverySuspects",p1);
 internal static IntPtr DordeRo_Imaging_OcrGraphicRegion_DynamicCast(HandleRef p0)=>S.Cast(p0,"OcrGraphicRegion");

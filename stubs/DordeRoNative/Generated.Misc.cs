@@ -2,6 +2,8 @@
 // Each line delegates to the object store in Store.cs; a member declared by hand in another file of this
 // folder is left out here.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using S = DordeRo.NativeStandIn.Store;
 
@@ -67,9 +69,19 @@ internal static void DordeRo_FloatsArray_Reverse__SWIG_1(HandleRef p0,int p1,int
 internal static void DordeRo_FloatsArray_setitem(HandleRef p0,int p1,float p2)=>S.SetItem(p0,p1,p2);
 internal static void DordeRo_FloatsArray_SetRange(HandleRef p0,int p1,HandleRef p2)=>S.SetRange(p0,p1,p2);
 internal static uint DordeRo_FloatsArray_size(HandleRef p0)=>(uint)S.Count(p0);
-internal static string DordeRo_Language_Language_Detect__SWIG_0(HandleRef p0,string p1,bool p2)=>default(string);
-internal static string DordeRo_Language_Language_Detect__SWIG_1(HandleRef p0,string p1)=>default(string);
-internal static void DordeRo_Language_Language_DetectLanguages(HandleRef p0,string p1,bool p2,HandleRef p3,HandleRef p4){}
+// Language detection, a plain stand-in: each language scores the share of the text's words (its first 256 characters unless useEntireText) that are among its most common words.
+static readonly Dictionary<string,string[]> CommonWords=new Dictionary<string,string[]>{
+{"en","the of and to in is it that was for on are with as be at by this not have from or an they you he she we his her but".Split(' ')},
+{"de","der die das und ist nicht ein eine zu den von mit sich des auf im dem es auch als an wie er sie ich wir aber noch wird sind".Split(' ')},
+{"fr","le la les de des et est un une du en que qui dans pour pas sur ne au il elle avec ce se plus par je nous vous sont".Split(' ')},
+{"es","el la los las de del y es en un una que no por con para se su al lo como pero sus le ya o este son muy".Split(' ')},
+{"it","il la le di che e un una per non in del della con sono si lo gli da al ma come anche ho nel questo".Split(' ')},
+{"nl","de het een en van is dat niet in op te zijn met voor er die maar ook als aan bij ze hij wij nog wordt".Split(' ')}};
+static List<KeyValuePair<string,float>> LanguageScores(string t,bool all){t=t??"";var w=System.Text.RegularExpressions.Regex.Matches(all||t.Length<=256?t:t.Substring(0,256),@"\p{L}+").Cast<System.Text.RegularExpressions.Match>().Select(m=>m.Value.ToLowerInvariant()).ToList();
+  return CommonWords.Select(c=>new KeyValuePair<string,float>(c.Key,w.Count==0?0:(float)w.Count(c.Value.Contains)/w.Count)).Where(c=>c.Value>0).OrderByDescending(c=>c.Value).ToList();}
+internal static string DordeRo_Language_Language_Detect__SWIG_0(HandleRef p0,string p1,bool p2)=>LanguageScores(p1,p2).Select(c=>c.Key).FirstOrDefault();
+internal static string DordeRo_Language_Language_Detect__SWIG_1(HandleRef p0,string p1)=>DordeRo_Language_Language_Detect__SWIG_0(p0,p1,true);
+internal static void DordeRo_Language_Language_DetectLanguages(HandleRef p0,string p1,bool p2,HandleRef p3,HandleRef p4){S.Clear(p3);S.Clear(p4);foreach(var c in LanguageScores(p1,p2)){S.Add(p3,c.Key);S.Add(p4,c.Value);}}
 internal static int DordeRo_Language_Language_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Language_Language_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static bool DordeRo_Language_Language_HarvestWords(HandleRef p0,string p1,string p2)=>default(bool);

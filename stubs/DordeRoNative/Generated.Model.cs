@@ -705,7 +705,6 @@ internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_se
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EnterOwnerAuthenticationMode(HandleRef p0)=>default(bool);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_FindPageIndex(HandleRef p0,int p1)=>default(int);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetDescription(HandleRef p0)=>S.G<IntPtr>(p0,"Description","Description");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetFonts(HandleRef p0)=>S.G<IntPtr>(p0,"Fonts","PdfFontsCollection");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetInitialView(HandleRef p0)=>S.G<IntPtr>(p0,"InitialView","InitialView");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetInstance()=>default(int);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");

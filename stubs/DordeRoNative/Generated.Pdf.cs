@@ -145,7 +145,6 @@ internal static int DordeRo_Pdf_PdfDocument_EncryptionAlgorithm_get(HandleRef p0
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetCatalog(HandleRef p0)=>S.G<IntPtr>(p0,"Catalog","ICatalog");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetCatalogDictionary(HandleRef p0)=>S.G<IntPtr>(p0,"CatalogDictionary","PdfDictionary");
 internal static string DordeRo_Pdf_PdfDocument_GetExtension(HandleRef p0)=>S.G<string>(p0,"Extension");
-internal static IntPtr DordeRo_Pdf_PdfDocument_GetFonts(HandleRef p0)=>S.G<IntPtr>(p0,"Fonts","PdfFontsCollection");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetID(HandleRef p0)=>S.G<IntPtr>(p0,"ID","PdfArray");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetIDArray(HandleRef p0)=>S.G<IntPtr>(p0,"IDArray","PdfArray");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetInfo(HandleRef p0)=>S.G<IntPtr>(p0,"Info","Info");
@@ -154,7 +153,6 @@ internal static IntPtr DordeRo_Pdf_PdfDocument_GetPages__SWIG_0(HandleRef p0)=>S
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetRoot(HandleRef p0)=>S.G<IntPtr>(p0,"Root","PdfDictionary");
 internal static IntPtr DordeRo_Pdf_PdfDocument_GetTrailer(HandleRef p0)=>S.G<IntPtr>(p0,"Trailer","PdfDictionary");
 internal static string DordeRo_Pdf_PdfDocument_GetVersion(HandleRef p0)=>S.G<string>(p0,"Version");
-internal static string DordeRo_Pdf_PdfDocument_InquireUserPasswordByOwnerPassword(HandleRef p0,string p1)=>default(string);
 internal static bool DordeRo_Pdf_PdfDocument_IsLinearized_get(HandleRef p0)=>S.G<bool>(p0,"IsLinearized");
 internal static bool DordeRo_Pdf_PdfDocument_IsModified_get(HandleRef p0)=>S.G<bool>(p0,"IsModified");
 internal static IntPtr DordeRo_Pdf_PdfDocument_NativeDataBase(HandleRef p0)=>default(IntPtr);
@@ -204,7 +202,7 @@ internal static bool DordeRo_Pdf_PdfSecurityHandler_IsOwner_get(HandleRef p0)=>S
 internal static void DordeRo_Pdf_PdfSecurityHandler_OnMemorySizeChanged(HandleRef p0){}
 internal static int DordeRo_Pdf_PdfSecurityHandler_Permissions_get(HandleRef p0)=>S.G<int>(p0,"Permissions");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfAction");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_GetD(HandleRef p0)=>S.G<IntPtr>(p0,"D","PdfItem");
+internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_GetD(HandleRef p0)=>DordeRo_Pdf_Plumbing_PdfDictionary_GetDictionaryValue(p0,"D");
 internal static string DordeRo_Pdf_Plumbing_PdfAction_GetS(HandleRef p0)=>S.G<string>(p0,"S");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAction_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfAnnot");
@@ -219,7 +217,6 @@ internal static bool DordeRo_Pdf_Plumbing_PdfArray_IsFixedSize(HandleRef p0)=>de
 internal static bool DordeRo_Pdf_Plumbing_PdfArray_IsReadOnly(HandleRef p0)=>default(bool);
 internal static bool DordeRo_Pdf_Plumbing_PdfArray_IsSynchronized(HandleRef p0)=>default(bool);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfArray_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfArray_ToString(HandleRef p0)=>default(string);
 internal static void DordeRo_Pdf_Plumbing_PdfArrayItemsCollection_Add(HandleRef p0,HandleRef p1)=>S.Add(p0,p1);
 internal static void DordeRo_Pdf_Plumbing_PdfArrayItemsCollection_AddRange(HandleRef p0,HandleRef p1)=>S.InsertRange(p0,-1,p1);
 internal static uint DordeRo_Pdf_Plumbing_PdfArrayItemsCollection_capacity(HandleRef p0)=>(uint)S.Count(p0);
@@ -273,7 +270,6 @@ internal static bool DordeRo_Pdf_Plumbing_PdfDictionary_ContainsKey(HandleRef p0
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfDictionary");
 internal static string DordeRo_Pdf_Plumbing_PdfDictionary_GetType(HandleRef p0)=>S.G<string>(p0,"Type");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfDictionary_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfDictionary_ToString(HandleRef p0)=>default(string);
 internal static void DordeRo_Pdf_Plumbing_PdfDictionaryItemsCollection_Add(HandleRef p0,string p1,HandleRef p2)=>S.MAdd(p0,p1,p2);
 internal static void DordeRo_Pdf_Plumbing_PdfDictionaryItemsCollection_Clear(HandleRef p0)=>S.Clear(p0);
 internal static bool DordeRo_Pdf_Plumbing_PdfDictionaryItemsCollection_ContainsKey(HandleRef p0,string p1)=>S.MHas(p0,p1);
@@ -289,12 +285,12 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfFileAttachmentAnnot_DynamicCast(H
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfFileAttachmentAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfFont_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfFont");
 internal static string DordeRo_Pdf_Plumbing_PdfFont_GetBaseFontName(HandleRef p0)=>S.G<string>(p0,"BaseFontName");
-internal static bool DordeRo_Pdf_Plumbing_PdfFont_HasToUnicode(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsBuiltIn(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsEmbedded(HandleRef p0)=>default(bool);
+internal static bool DordeRo_Pdf_Plumbing_PdfFont_HasToUnicode(HandleRef p0)=>S.G<bool>(p0,"HasToUnicode");
+internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsBuiltIn(HandleRef p0)=>S.G<int>(p0,"PdfFontStatus")==(int)global::DordeRo.Pdf.Plumbing.FontStatus.BuiltIn;
+internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsEmbedded(HandleRef p0)=>(global::DordeRo.Pdf.Plumbing.FontStatus)S.G<int>(p0,"PdfFontStatus") is global::DordeRo.Pdf.Plumbing.FontStatus.Subset or global::DordeRo.Pdf.Plumbing.FontStatus.Embedded;
 internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsPredefinedEncoding(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsSubset(HandleRef p0)=>default(bool);
-internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsSymbolic(HandleRef p0)=>default(bool);
+internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsSubset(HandleRef p0)=>S.G<int>(p0,"PdfFontStatus")==(int)global::DordeRo.Pdf.Plumbing.FontStatus.Subset;
+internal static bool DordeRo_Pdf_Plumbing_PdfFont_IsSymbolic(HandleRef p0)=>S.G<bool>(p0,"IsSymbolic");
 internal static int DordeRo_Pdf_Plumbing_PdfFont_PdfFontStatus_get(HandleRef p0)=>S.G<int>(p0,"PdfFontStatus");
 internal static int DordeRo_Pdf_Plumbing_PdfFont_PdfFontType_get(HandleRef p0)=>S.G<int>(p0,"PdfFontType");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfFont_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
@@ -329,16 +325,11 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfHighlightAnnot_SWIGSmartPtrUpcast
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfInkAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfInkAnnot");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfInkAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetHandle(HandleRef p0)=>S.G<IntPtr>(p0,"Handle");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_0(HandleRef p0)=>S.G<IntPtr>(p0,"IndirectionItem","PdfItem");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_1(HandleRef p0,string p1)=>S.New("PdfItem");
-internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionObject(HandleRef p0)=>S.G<IntPtr>(p0,"IndirectionObject","PdfObject");
 internal static int DordeRo_Pdf_Plumbing_PdfItem_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static int DordeRo_Pdf_Plumbing_PdfItem_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static int DordeRo_Pdf_Plumbing_PdfItem_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Pdf.Plumbing.PdfObjectType));
 internal static bool DordeRo_Pdf_Plumbing_PdfItem_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Pdf_Plumbing_PdfItem_OnMemorySizeChanged(HandleRef p0){}
-internal static int DordeRo_Pdf_Plumbing_PdfItem_PdfObjectType_get(HandleRef p0)=>S.G<int>(p0,"PdfObjectType");
-internal static string DordeRo_Pdf_Plumbing_PdfItem_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfKids_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfKids");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfKids_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfLineAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfLineAnnot");
@@ -380,7 +371,6 @@ internal static int DordeRo_Pdf_Plumbing_PdfObject_GenerationId_get(HandleRef p0
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfObject_GetItem(HandleRef p0)=>S.G<IntPtr>(p0,"Item","PdfItem");
 internal static int DordeRo_Pdf_Plumbing_PdfObject_ObjectId_get(HandleRef p0)=>S.G<int>(p0,"ObjectId");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfObject_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static string DordeRo_Pdf_Plumbing_PdfObject_ToString(HandleRef p0)=>default(string);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfOutlineItem");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_GetA(HandleRef p0)=>S.G<IntPtr>(p0,"A","PdfAction");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfOutlineItem_GetDest(HandleRef p0)=>S.G<IntPtr>(p0,"Dest","PdfItem");
@@ -492,7 +482,6 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfStampAnnot_SWIGSmartPtrUpcast(Int
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfStreamObject_Data_get(HandleRef p0)=>S.G<IntPtr>(p0,"Data");
 internal static int DordeRo_Pdf_Plumbing_PdfStreamObject_DataLength_get(HandleRef p0)=>S.G<int>(p0,"DataLength");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfStreamObject_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfStreamObject");
-internal static string DordeRo_Pdf_Plumbing_PdfStreamObject_GetDataAsString(HandleRef p0)=>S.G<string>(p0,"DataAsString");
 internal static int DordeRo_Pdf_Plumbing_PdfStreamObject_Length_get(HandleRef p0)=>S.G<int>(p0,"Length");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfStreamObject_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfStreamObject_ToBitmap(HandleRef p0,HandleRef p1)=>S.New("Bitmap");
@@ -509,7 +498,7 @@ internal static IntPtr DordeRo_Pdf_Plumbing_PdfTextAnnot_SWIGSmartPtrUpcast(IntP
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfUnderlineAnnot_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfUnderlineAnnot");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfUnderlineAnnot_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfUriDictionary_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfUriDictionary");
-internal static string DordeRo_Pdf_Plumbing_PdfUriDictionary_GetUri(HandleRef p0)=>S.G<string>(p0,"Uri");
+internal static string DordeRo_Pdf_Plumbing_PdfUriDictionary_GetUri(HandleRef p0)=>S.G<string>(p0,"URI");
 internal static IntPtr DordeRo_Pdf_Plumbing_PdfUriDictionary_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Pdf_Repair_RepairXRef_GetBytes(HandleRef p0)=>S.G<IntPtr>(p0,"Bytes","BytesArray");
 internal static int DordeRo_Pdf_Repair_RepairXRef_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");

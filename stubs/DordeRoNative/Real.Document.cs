@@ -1,5 +1,5 @@
 // Stand-in for the native engine (libDordeRoNative): PDF documents, their pages and object tree, done
-// for real through PDFsharp (open, passwords, save, protect, append, info, rotation, sizes, watermark).
+// for real through PDFsharp (open, passwords, save, protect, append, info, rotation, sizes, watermark, fonts, references followed).
 // A document object keeps its current PDF as plain bytes ("#bytes"); the wrappers' getters read the
 // store, which Sync fills from the PDF, and Save writes what the setters stored, and what was changed through
 // the object tree, back through PDFsharp.
@@ -8,9 +8,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using DordeRo.NativeStandIn;
 using PdfSharp.Pdf.IO;
 using X = PdfSharp.Pdf;
+using PT = DordeRo.Pdf.Plumbing;
 using S = DordeRo.NativeStandIn.Store;
 using D = DordeRo.NativeStandIn.Doc;
 
@@ -64,6 +66,9 @@ namespace DordeRo.NativeStandIn {
       } catch (PdfReaderException) { S.Fail(1, "NoUserAndNoOwner"); return; }
       catch (Exception) { S.Fail(1, "BadDataOpeningFile"); return; }
       d.Props.Remove("#pig"); d.Props["IsLoaded"] = true; d.Props["Extension"] = ".pdf"; d.Props["IsModified"] = false;
+      // fast web view: a /Linearized dictionary in the file's first object
+      var first = Regex.Match(Latin1.GetString(b, 0, Math.Min(b.Length, 1024)), @"\bobj\b[\s\S]*?\bendobj\b");
+      d.Props["IsLinearized"] = first.Success && first.Value.Contains("/Linearized");
       Sync(d);
     }
 
@@ -78,6 +83,7 @@ namespace DordeRo.NativeStandIn {
       info.Props["ModificationDate"] = p.Info.Elements.ContainsKey("/ModDate") ? Dates.Pdf(p.Info.ModificationDate) : null;
       var cat = Sub(d, "Catalog", "Catalog"); cat.Props["Version"] = d.Props["Version"]; cat.Props["Type"] = "Catalog";
       cat.Props["PageMode"] = (int)p.PageMode; cat.Props["PageLayout"] = (int)p.PageLayout;
+      cat.Props["IsTagged"] = p.Internals.Catalog.Elements.GetDictionary("/MarkInfo")?.Elements.GetBoolean("/Marked") == true;
       var pages = Sub(d, "Pages", "PdfPagesCollection"); cat.Props["Pages"] = pages; pages.Props["PageCount"] = p.PageCount;
       var vp = Sub(cat, "ViewerPreferences", "ViewerPreferences");
       var vd = p.Internals.Catalog.Elements.GetDictionary("/ViewerPreferences");
@@ -135,7 +141,10 @@ namespace DordeRo.NativeStandIn {
           var o = new Obj("PdfReference"); o.Props["ObjectId"] = r.ObjectNumber; o.Props["GenerationId"] = r.GenerationNumber; o.Props["#ref"] = r; return o; }
         case X.PdfDictionary dict: {
           var sub = dict.Elements.GetName("/Subtype").TrimStart('/'); var ty = dict.Elements.GetName("/Type").TrimStart('/');
-          string cls = ty == "Annot" || sub == "Link" ? "Pdf" + (sub == "Link" ? "Link" : sub + "Annot") : ty == "Page" ? "PdfDictionary" : dict.Stream != null ? "PdfStreamObject" : "PdfDictionary";
+          var act = dict.Elements.GetName("/S").TrimStart('/'); // an action's type
+          string cls = ty == "Annot" || sub == "Link" ? "Pdf" + (sub == "Link" ? "Link" : sub + "Annot") : ty == "Font" ? "PdfFont"
+            : ty == "Action" || (ty == "" && Actions.IsMatch(act)) ? (act == "URI" ? "PdfUriDictionary" : act == "GoTo" ? "PdfGoTo" : "PdfAction")
+            : ty == "Page" ? "PdfDictionary" : dict.Stream != null ? "PdfStreamObject" : "PdfDictionary";
           if (typeof(DordeRoNativePINVOKE).Assembly.GetType("DordeRo.Pdf.Plumbing." + cls) == null) cls = ty == "Annot" ? "PdfAnnot" : "PdfDictionary";
           var o = new Obj(cls); o.Props["Type"] = ty; o.Props["Subtype"] = sub;
           foreach (var k in dict.Elements.Keys) {
@@ -143,8 +152,9 @@ namespace DordeRo.NativeStandIn {
             if (v != null && (v.Cls == "PdfString" || v.Cls == "PdfName")) o.Props[k.TrimStart('/')] = v.Props["Value"];
           }
           if (dict.Elements.GetArray("/Rect") is X.PdfArray ra && ra.Elements.Count == 4) o.Props["Rect"] = RectF(ra.Elements.GetReal(0), ra.Elements.GetReal(3), ra.Elements.GetReal(2), ra.Elements.GetReal(1));
-          if (dict.Stream != null) { o.Props["Length"] = o.Props["DataLength"] = dict.Stream.Length; o.Props["DataAsString"] = dict.Stream.ToString(); }
+          if (dict.Stream != null) { o.Props["Length"] = o.Props["DataLength"] = dict.Stream.Length; o.Props["#stream"] = dict.Stream; }
           return o; }
+        case X.PdfRectangle rc: return Rect(rc);
         case X.PdfArray a: { var o = new Obj("PdfArray"); foreach (var e in a.Elements) o.Items.Add(Conv(e)); return o; }
         case X.PdfName n: { var o = new Obj("PdfName"); o.Props["Value"] = n.Value.TrimStart('/'); return o; }
         case X.PdfString s: return Str(s.Value);
@@ -156,6 +166,95 @@ namespace DordeRo.NativeStandIn {
         default: return new Obj("PdfItem");
       }
     }
+    static readonly Regex Actions = new Regex("^(GoTo|GoToR|GoToE|Launch|Thread|URI|Sound|Movie|Hide|Named|SubmitForm|ResetForm|ImportData|JavaScript|SetOCGState|Rendition|Trans|GoTo3DView)$");
+    static readonly System.Text.Encoding Latin1 = System.Text.Encoding.GetEncoding(28591);
+
+    /// <summary>The item a reference names (converted once, then kept with the reference; null when the file has no such object),
+    /// the item an indirect object holds, or a direct item itself.</summary>
+    public static Obj Target(Obj o) {
+      if (o?.Cls == "PdfObject") return P(o, "Item") as Obj;
+      if (o?.Cls != "PdfReference") return o;
+      lock (o) {
+        if (!(o.Props.TryGetValue("#target", out var v) && v is Obj t)) o.Props["#target"] = t = Conv((P(o, "#ref") as X.Advanced.PdfReference)?.Value, true) ?? new Obj("PdfNull");
+        return t;
+      }
+    }
+    /// <summary>A stream's data decoded by its filters, as text (a character a byte); a filter PDFsharp does not decode (an image's) leaves the data as it is.</summary>
+    public static string StreamText(Obj o) {
+      var s = P(o, "#stream") as X.PdfDictionary.PdfStream;
+      try { return s?.ToString(); } catch (NotImplementedException) { return Latin1.GetString(s.Value); }
+    }
+    /// <summary>An item's PDF text: 4 0 R, [4 0 R /XYZ 0 400 0], &lt;&lt; /Type /Annot ... &gt;&gt;, 4 0 obj ... endobj.</summary>
+    public static string Text(Obj o) {
+      var ci = System.Globalization.CultureInfo.InvariantCulture; var v = P(o, "Value");
+      switch (o?.Cls) {
+        case null: return null;
+        case "PdfName": return "/" + v;
+        case "PdfString": return "(" + Esc(S.Out<string>(v)) + ")";
+        case "PdfNumber": return S.Out<double>(v).ToString(ci);
+        case "PdfBoolean": return S.Out<bool>(v) ? "true" : "false";
+        case "PdfNull": return "null";
+        case "PdfReference": return S.Out<int>(P(o, "ObjectId")) + " " + S.Out<int>(P(o, "GenerationId")) + " R";
+        case "PdfObject": return S.Out<int>(P(o, "ObjectId")) + " " + S.Out<int>(P(o, "GenerationId")) + " obj " + Text(P(o, "Item") as Obj) + " endobj";
+        case "PdfRectangle": return "[" + string.Join(" ", new[] { "Left", "Bottom", "Right", "Top" }.Select(k => S.Out<double>(P(o, k)).ToString(ci))) + "]";
+      }
+      if (S.Is(o.Cls, "PdfArray")) return "[" + string.Join(" ", o.Items.Select(i => Text(i as Obj))) + "]";
+      return S.Is(o.Cls, "PdfDictionary") ? "<< " + string.Concat(o.Map.Select(kv => "/" + kv.Key + " " + Text(kv.Value as Obj) + " ")) + ">>" : null;
+    }
+    static string Esc(string s) => s?.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+    /// <summary>PdfObjectType as the object explorer reads it: Stream, Dictionary or Array for each kind of those (a page, a link, a rectangle), else the item's own type.</summary>
+    public static int Basic(HandleRef h) {
+      var c = S.O(h)?.Cls;
+      foreach (var (cls, t) in new[] { ("PdfStreamObject", PT.PdfObjectType.Stream), ("PdfDictionary", PT.PdfObjectType.Dictionary), ("PdfArray", PT.PdfObjectType.Array) })
+        if (c != null && S.Is(c, cls)) return (int)t;
+      return S.Kind(h, typeof(PT.PdfObjectType));
+    }
+
+    static readonly Regex Std14 = new Regex("^(Times-(Roman|Bold|Italic|BoldItalic)|(Helvetica|Courier)(-Bold|-Oblique|-BoldOblique)?|Symbol|ZapfDingbats)$");
+    /// <summary>The fonts that the given pages' resources use (document, page index), each font object once: its name, type (from /Subtype), status
+    /// (BuiltIn: a standard 14 font not embedded; Subset: embedded under an ABCDEF+ name; Embedded; NonEmbedded), symbolic flag and ToUnicode.</summary>
+    public static Obj Fonts(IEnumerable<KeyValuePair<Obj, int>> pages) {
+      var r = new Obj("PdfFontsCollection"); var seen = new HashSet<X.PdfDictionary>();
+      foreach (var g in pages.Where(x => x.Key != null).GroupBy(x => x.Key)) {
+        var p = Read(g.Key, PdfDocumentOpenMode.Import);
+        foreach (var i in g) if (p?.Pages[i.Value].Resources.Elements.GetDictionary("/Font") is X.PdfDictionary fd)
+          foreach (var f in fd.Elements.Keys.Select(k => fd.Elements.GetDictionary(k)).Where(f => f != null && seen.Add(f))) {
+            var desc = (f.Elements.GetArray("/DescendantFonts")?.Elements.GetDictionary(0) ?? f).Elements.GetDictionary("/FontDescriptor");
+            string name = f.Elements.GetName("/BaseFont").TrimStart('/');
+            bool emb = desc != null && new[] { "/FontFile", "/FontFile2", "/FontFile3" }.Any(desc.Elements.ContainsKey);
+            var o = Conv(f, true); o.Props["BaseFontName"] = name;
+            o.Props["PdfFontType"] = Enum.TryParse(f.Elements.GetName("/Subtype").TrimStart('/'), out PT.FontType t) ? (int)t : 0;
+            o.Props["PdfFontStatus"] = (int)(!emb ? (Std14.IsMatch(name) ? PT.FontStatus.BuiltIn : PT.FontStatus.NonEmbedded) : Regex.IsMatch(name, "^[A-Z]{6}\\+") ? PT.FontStatus.Subset : PT.FontStatus.Embedded);
+            o.Props["IsSymbolic"] = desc != null && (desc.Elements.GetInteger("/Flags") & 4) != 0; o.Props["HasToUnicode"] = f.Elements.ContainsKey("/ToUnicode");
+            r.Items.Add(o);
+          }
+      }
+      return r;
+    }
+
+    static readonly byte[] Padding = { 0x28, 0xBF, 0x4E, 0x5E, 0x4E, 0x75, 0x8A, 0x41, 0x64, 0x00, 0x4E, 0x56, 0xFF, 0xFA, 0x01, 0x08, 0x2E, 0x2E, 0x00, 0xB6, 0xD0, 0x68, 0x3E, 0x80, 0x2F, 0x0C, 0xA9, 0xFE, 0x64, 0x53, 0x69, 0x7A };
+    /// <summary>The user password that the file's /O entry holds, read with the owner password (standard security handler, revisions 2 to 4: RC4 keys made
+    /// from the padded owner password undo /O); null when the owner password is wrong or the revision keeps no user password (AES-256).</summary>
+    public static string UserPassword(string path, string owner) {
+      X.PdfDocument p;
+      try { p = PdfReader.Open(path, owner, PdfDocumentOpenMode.Modify); } catch (Exception) { return null; }
+      var e = p.SecurityHandler.Elements; int r = e.GetInteger("/R"), len = e.GetInteger("/Length"), n = r == 2 ? 5 : (len > 0 ? len : e.GetInteger("/V") == 4 ? 128 : 40) / 8;
+      if (r < 2 || r > 4) return null;
+      using (var md5 = System.Security.Cryptography.MD5.Create()) {
+        var key = md5.ComputeHash(Latin1.GetBytes(owner ?? "").Concat(Padding).Take(32).ToArray());
+        if (r > 2) for (int i = 0; i < 50; i++) key = md5.ComputeHash(key, 0, n);
+        var u = Latin1.GetBytes(e.GetString("/O"));
+        for (int i = r == 2 ? 0 : 19; i >= 0; i--) u = Rc4(key.Take(n).Select(b => (byte)(b ^ i)).ToArray(), u);
+        return Latin1.GetString(u, 0, Enumerable.Range(0, 33).First(k => u.Skip(k).SequenceEqual(Padding.Take(32 - k))));
+      }
+    }
+    static byte[] Rc4(byte[] key, byte[] data) {
+      var s = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray(); var r = new byte[data.Length];
+      for (int i = 0, j = 0; i < 256; i++) { j = (j + s[i] + key[i % key.Length]) & 255; var t = s[i]; s[i] = s[j]; s[j] = t; }
+      for (int k = 0, i = 0, j = 0; k < data.Length; k++) { i = (i + 1) & 255; j = (j + s[i]) & 255; var t = s[i]; s[i] = s[j]; s[j] = t; r[k] = (byte)(data[k] ^ s[(s[i] + s[j]) & 255]); }
+      return r;
+    }
+
     public static Obj RectF(double l, double t, double r, double b) {
       var o = new Obj("RectangleF"); o.Props["L"] = l; o.Props["T"] = t; o.Props["R"] = r; o.Props["B"] = b; return o;
     }
@@ -237,7 +336,7 @@ namespace DordeRo.NativeStandIn {
     /// <summary>A text watermark on every page, drawn with a standard font in a content stream of its own.</summary>
     public static void Watermark(X.PdfDocument p, string text, bool serif, double angle, bool fill, int color, bool stroke, double weight, bool behind) {
       if (string.IsNullOrEmpty(text)) return;
-      var esc = new string(text.Select(c => c < 256 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+      var esc = Esc(new string(text.Select(c => c < 256 ? c : '?').ToArray()));
       double a = angle * Math.PI / 180, cs = Math.Cos(a), sn = Math.Sin(a);
       var ci = System.Globalization.CultureInfo.InvariantCulture;
       foreach (var pg in p.Pages) {
@@ -252,7 +351,7 @@ namespace DordeRo.NativeStandIn {
         string rgb = string.Format(ci, "{0:0.###} {1:0.###} {2:0.###}", (color & 255) / 255.0, (color >> 8 & 255) / 255.0, (color >> 16 & 255) / 255.0);
         var ops = string.Format(ci, "q {0} rg {0} RG {1:0.##} w BT /FWm {2:0.##} Tf {3} Tr {4:0.####} {5:0.####} {6:0.####} {4:0.####} {7:0.##} {8:0.##} Tm ({9}) Tj ET Q\n",
           rgb, weight, size, fill && stroke ? 2 : stroke ? 1 : 0, cs, sn, -sn, x, y, esc);
-        (behind ? pg.Contents.PrependContent() : pg.Contents.AppendContent()).CreateStream(System.Text.Encoding.GetEncoding(28591).GetBytes(ops));
+        (behind ? pg.Contents.PrependContent() : pg.Contents.AppendContent()).CreateStream(Latin1.GetBytes(ops));
       }
     }
 
@@ -360,16 +459,32 @@ partial class DordeRoNativePINVOKE {
   internal static IntPtr DordeRo_Pdf_Plumbing_PdfReference_GetObject(HandleRef p0) {
     var o = S.O(p0); if (o == null) return IntPtr.Zero;
     if (!(D.P(o, "Object") is Obj r) && D.P(o, "#ref") is X.Advanced.PdfReference x) {
-      o.Props["Object"] = r = new Obj("PdfObject"); r.Props["ObjectId"] = x.ObjectNumber; r.Props["GenerationId"] = x.GenerationNumber; r.Props["Item"] = D.Conv(x.Value, true);
+      o.Props["Object"] = r = new Obj("PdfObject"); r.Props["ObjectId"] = x.ObjectNumber; r.Props["GenerationId"] = x.GenerationNumber; r.Props["Item"] = D.Target(o);
     }
     return S.G<IntPtr>(p0, "Object", "PdfObject");
   }
-  internal static string DordeRo_Pdf_Plumbing_PdfName_ToString(HandleRef p0) => "/" + S.G<string>(p0, "Value");
+  // references followed: the item a reference names (typed as makePdfItem expects), a direct item itself; the indirect object a reference names
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_0(HandleRef p0) => S.Ref(D.Target(S.O(p0)));
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_1(HandleRef p0, string p1) => DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionItem__SWIG_0(p0);
+  internal static IntPtr DordeRo_Pdf_Plumbing_PdfItem_GetIndirectionObject(HandleRef p0) => S.O(p0)?.Cls == "PdfReference" ? DordeRo_Pdf_Plumbing_PdfReference_GetObject(p0) : S.Cast(p0, "PdfObject");
+  internal static int DordeRo_Pdf_Plumbing_PdfItem_PdfObjectType_get(HandleRef p0) => D.Basic(p0);
+  internal static string DordeRo_Pdf_Plumbing_PdfStreamObject_GetDataAsString(HandleRef p0) => D.StreamText(S.O(p0));
+  // an item's PDF text (a string's own ToString is its value)
   internal static string DordeRo_Pdf_Plumbing_PdfString_ToString(HandleRef p0) => S.G<string>(p0, "Value");
-  internal static string DordeRo_Pdf_Plumbing_PdfNumber_ToString(HandleRef p0) => S.G<double>(p0, "Value").ToString(System.Globalization.CultureInfo.InvariantCulture);
-  internal static string DordeRo_Pdf_Plumbing_PdfBoolean_ToString(HandleRef p0) => S.G<bool>(p0, "Value") ? "true" : "false";
-  internal static string DordeRo_Pdf_Plumbing_PdfNull_ToString(HandleRef p0) => "null";
-  internal static string DordeRo_Pdf_Plumbing_PdfReference_ToString(HandleRef p0) => S.G<int>(p0, "ObjectId") + " " + S.G<int>(p0, "GenerationId") + " R";
+  internal static string DordeRo_Pdf_Plumbing_PdfName_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfNumber_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfBoolean_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfNull_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfReference_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfArray_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfDictionary_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfItem_ToString(HandleRef p0) => D.Text(S.O(p0));
+  internal static string DordeRo_Pdf_Plumbing_PdfObject_ToString(HandleRef p0) => D.Text(S.O(p0));
+  // fonts, passwords
+  internal static IntPtr DordeRo_Pdf_PdfDocument_GetFonts(HandleRef p0) => S.Ref(D.Fonts(Enumerable.Range(0, S.G<int>(p0, "PageCount")).Select(i => new KeyValuePair<Obj, int>(S.O(p0), i))));
+  internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetFonts(HandleRef p0) => S.Ref(D.Fonts(PageModel.Pages(S.O(p0)).Cast<Obj>().Where(h => h.Cls == "PdfPageHolder")
+    .Select(h => new KeyValuePair<Obj, int>(D.P(D.P(h, "Source") as Obj, "Document") as Obj, S.Out<int>(D.P(h, "OriginalIndex"))))));
+  internal static string DordeRo_Pdf_PdfDocument_InquireUserPasswordByOwnerPassword(HandleRef p0, string p1) => D.UserPassword(S.G<string>(p0, "Path"), p1);
   internal static IntPtr new_DordeRo_Interop_RectangleF__SWIG_1(double p0, double p1, double p2, double p3) => S.Ref(D.RectF(p0, p1, p2, p3));
   internal static double DordeRo_Interop_RectangleF_getLeft(HandleRef p0) => S.G<double>(p0, "L");
   internal static double DordeRo_Interop_RectangleF_getTop(HandleRef p0) => S.G<double>(p0, "T");

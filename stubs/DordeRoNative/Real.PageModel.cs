@@ -173,7 +173,7 @@ namespace DordeRo.NativeStandIn {
       With(m, "ClaimedValidationMode", src.Props["#claim"], "ReadOnlyInfo", With(new Obj("ReadOnlyInfo"), "Version", Doc.P(d, "Version"), "Producer", Doc.P(i, "Producer"), "Creator", Doc.P(i, "Creator"),
         "CreationDate", Doc.P(Doc.P(i, "CreationDate") as Obj, "DateTime"), "ModificationDate", Doc.P(Doc.P(i, "ModificationDate") as Obj, "DateTime"),
         "OpenPassword", Doc.P(src, "Password"), "AuthenticationMode", Doc.P(d, "AuthenticationMode"), "EncryptionAlgorithm", Doc.P(d, "EncryptionAlgorithm"),
-        "AccessPermissions", Doc.P(d, "Permissions"), "SizeInBytes", ((byte[])src.Props["#bytes"]).Length, "FirstPageWidth", first?[0], "FirstPageHeight", first?[1]),
+        "AccessPermissions", Doc.P(d, "Permissions"), "SizeInBytes", ((byte[])src.Props["#bytes"]).Length, "FirstPageWidth", first?[0], "FirstPageHeight", first?[1], "IsLinearized", Doc.P(d, "IsLinearized"), "IsTagged", Doc.P(Doc.P(d, "Catalog") as Obj, "IsTagged")),
         "Description", With(new Obj("Description"), "Title", Doc.P(i, "Title"), "Author", Doc.P(i, "Author"), "Subject", Doc.P(i, "Subject"), "Keywords", Doc.P(i, "Keywords")));
     }
     /// <summary>The one source every page comes from, else null.</summary>

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Xml;
 using DordeRo;
 using DordeRo.Converters.Plumbing;
@@ -16,6 +18,8 @@ using DordeRo.Pdf.Search;
 using DordeRo.Pdf.TextSelect;
 using DordeRo.Pdf.Transformers;
 using DordeRo.Plumbing;
+using DordeRo.Services;
+using DordeRo.Services.Plumbing;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Outline;
 using UglyToad.PdfPig.Outline.Destinations;
@@ -113,6 +117,8 @@ public class DocumentTests : IDisposable
         {
             Assert.Equal(AuthenticationModeType.Owner, owner.AuthenticationMode);
             Assert.Equal(AccessPermissions.All, owner.Permissions);
+            Assert.Equal("user", owner.InquireUserPasswordByOwnerPassword("owner")); // issue 21: recovered from the owner password
+            Assert.Null(owner.InquireUserPasswordByOwnerPassword("wrong"));
             using (var h = new PdfPasswordSecurityHandler { OpenPassword = "new", Permissions = AccessPermissions.All }) owner.SaveProtected(h);
         }
         Assert.Throws<PasswordRequiredException>(() => Open(prot, "user"));
@@ -151,6 +157,9 @@ public class DocumentTests : IDisposable
             var p2 = x.AddPage();
             p2.MediaBox = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(0, 0, 500, 200));
             p2.TrimBox = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(10, 10, 480, 180));
+            var mark = new PdfSharp.Pdf.PdfDictionary(x);
+            mark.Elements.SetBoolean("/Marked", true);
+            x.Internals.Catalog.Elements["/MarkInfo"] = mark;
             x.Save(src);
         }
         using (var doc = Open(src))
@@ -175,6 +184,7 @@ public class DocumentTests : IDisposable
             Assert.Equal(new[] { 10.0, 10, 490, 190 }, new[] { trim.Left, trim.Bottom, trim.Right, trim.Top });
             Assert.Equal(300, back.GetPages()[0].TrimBox.Right);
             Assert.Equal(PageMode.UseOutlines, ((Catalog)back.Catalog).PageMode);
+            Assert.True(((Catalog)back.Catalog).IsTagged);
         }
     }
 
@@ -216,6 +226,20 @@ public class DocumentTests : IDisposable
             Assert.Equal("Link", link.Subtype);
             Assert.Equal(RectangleF.FromLTRB(20, 365, 120, 340), link.Rect);
             Assert.Equal("Intro", ((Catalog)doc.Catalog).Outlines.First.Title);
+            // issue 21: an object's PDF text; references followed from the trailer to the page and its content stream; a plain file is not tagged
+            Assert.Equal("[<< /A << /S /URI /URI (http://example.org/) >> /Rect [20 340 120 365] /Subtype /Link /Type /Annot >>]", page.Annots.ToString());
+            using (var cat = (PdfDictionary)PdfItem.GetIndirectionItem(doc.Trailer["Root"]))
+            using (var pages = (PdfDictionary)PdfItem.GetIndirectionItem(cat["Pages"]))
+            using (var first = (PdfDictionary)PdfItem.GetIndirectionItem(((PdfArray)pages["Kids"])[0]))
+            using (var contents = (PdfStreamObject)PdfItem.GetIndirectionItem(first["Contents"]))
+            {
+                Assert.Equal("/Catalog", cat["Type"].ToString());
+                Assert.Equal(new[] { "/Page", "[0 0 300 400]" }, new[] { first["Type"].ToString(), first["MediaBox"].ToString() });
+                Assert.Contains("<68656C6C6F> Tj", contents.GetDataAsString()); // "hello", as PdfPig writes it
+                Assert.Equal(doc.Trailer["Root"].ToString().Replace(" R", " obj " + cat + " endobj"), PdfItem.GetIndirectionObject(doc.Trailer["Root"]).ToString());
+            }
+            Assert.False(((Catalog)doc.Catalog).IsTagged);
+            Assert.False(doc.IsLinearized);
             var sw = new StringWriter();
             new XmlView { PdfDocument = doc, XmlTextWriter = new XmlTextWriter(sw) }.Write();
             var xml = new XmlDocument();
@@ -260,6 +284,63 @@ public class DocumentTests : IDisposable
             Assert.Equal(NativeError.Success, r.Status);
             Assert.Equal(2, r.GetOCRPageDetailsPageCount());
             Assert.Equal(0, r.GetDocumentWordCount());
+        }
+    }
+
+    // Issue 21: the OCR settings an envelope hands to its worker: the Tesseract folder (whose *.traineddata files name the languages) and the
+    // language, which the worker normalises. The envelope is built from the first call after its licence check and read as JobEnvelope.Parse reads it.
+    [Fact]
+    public void OcrSettings_ReachTheWorkerThroughTheEnvelopeOptions()
+    {
+        string tess = Directory.CreateDirectory(P("tessdata")).FullName;
+        File.WriteAllText(Path.Combine(tess, "x.traineddata"), "");
+        Ocr.TesseractDataDirectoryLocation = tess;
+        try
+        {
+            Assert.Equal(tess, Ocr.TesseractDataDirectoryLocation);
+            Assert.Equal(new[] { "x" }, Ocr.Languages);
+            ToTextJobEnvelope AfterCheck() { var j = (ToTextJobEnvelope)FormatterServices.GetUninitializedObject(typeof(ToTextJobEnvelope)); typeof(JobEnvelope).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(j, null); return j; }
+            ToTextJobEnvelope client = AfterCheck(), worker = AfterCheck();
+            client.OcrLanguage = " ENG ";
+            var options = (System.Collections.Generic.List<JobEnvelope.JobEnvelopeData>)typeof(JobEnvelope).GetMethod("ParseOptions", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { client.GetJobDescription() });
+            Assert.Equal(tess, options.Single(o => o.Key == "TessDataLocation").Value);
+            foreach (var o in options.Where(o => o.Key != "Name")) typeof(JobEnvelope).GetMethod("ReadOption", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(worker, new object[] { o });
+            Assert.Equal("eng", worker.OcrLanguage);
+        }
+        finally { Ocr.TesseractDataDirectoryLocation = null; }
+    }
+
+    // Issue 21: the fonts the pages use, each once, with their type and status, from the document and from the page model.
+    [Fact]
+    public void Fonts_ListedOnceWithTypeAndStatus()
+    {
+        using (var doc = Open(MakePdf("in.pdf", "hello world", "second page")))
+        {
+            var f = Assert.Single(doc.GetFonts());
+            Assert.Equal(("Helvetica", FontType.Type1, FontStatus.BuiltIn), (f.BaseFontName, f.PdfFontType, f.PdfFontStatus));
+            Assert.Equal(new[] { true, false, false, false }, new[] { f.IsBuiltIn(), f.IsEmbedded(), f.IsSubset(), f.HasToUnicode() });
+        }
+        string src = P("fonts.pdf");
+        using (var x = new PdfSharp.Pdf.PdfDocument())
+        {
+            var fonts = new PdfSharp.Pdf.PdfDictionary(x);
+            x.AddPage().Resources.Elements["/Font"] = fonts;
+            foreach (var (key, name, sub, file) in new[] { ("/F1", "/ABCDEF+Foo", "/TrueType", "/FontFile2"), ("/F2", "/Bar", "/Type0", null) })
+            {
+                PdfSharp.Pdf.PdfDictionary font = new PdfSharp.Pdf.PdfDictionary(x), desc = new PdfSharp.Pdf.PdfDictionary(x), data = new PdfSharp.Pdf.PdfDictionary(x);
+                font.Elements["/Type"] = new PdfSharp.Pdf.PdfName("/Font"); font.Elements["/BaseFont"] = new PdfSharp.Pdf.PdfName(name); font.Elements["/Subtype"] = new PdfSharp.Pdf.PdfName(sub);
+                data.CreateStream(new byte[] { 0 }); x.Internals.AddObject(data); // a font file, and a ToUnicode map
+                if (file != null) { desc.Elements.SetInteger("/Flags", 4); desc.Elements[file] = data.Reference; font.Elements["/FontDescriptor"] = desc; font.Elements["/ToUnicode"] = data.Reference; }
+                fonts.Elements[key] = font;
+            }
+            x.Save(src);
+        }
+        using (var model = new PagesModelBase())
+        {
+            model.OpenPDF(src);
+            var fs = model.GetFonts().ToList();
+            Assert.Equal(new[] { "ABCDEF+Foo TrueType Subset True True True", "Bar Type0 NonEmbedded False False False" },
+                fs.Select(f => $"{f.BaseFontName} {f.PdfFontType} {f.PdfFontStatus} {f.IsEmbedded()} {f.IsSymbolic()} {f.HasToUnicode()}"));
         }
     }
 
@@ -329,6 +410,17 @@ public class DocumentTests : IDisposable
             Assert.True(page.SelectText(new RectangleF(0, 40, 300, 30), true));
             Assert.Equal("footer", page.GetSelectedText());
             Assert.False(page.SelectText(new RectangleF(0, 150, 300, 30), true));
+        }
+        // issue 21: the language of a text, from the share of its words among each language's most common words; none when no word is known
+        using (var lang = new DordeRo.Language.Language())
+        {
+            Assert.Equal("en", lang.Detect("the cat is on the table and it is not happy"));
+            Assert.Equal("de", lang.Detect("der Hund ist nicht im Garten und die Katze schläft auch", false));
+            Assert.Null(lang.Detect("footer"));
+            StringsArray codes = new StringsArray(); FloatsArray scores = new FloatsArray();
+            lang.DetectLanguages("de kat is op de tafel en het is niet blij", true, codes, scores);
+            Assert.Equal("nl", codes[0]);
+            Assert.True(codes.Count > 1 && scores[0] > scores[1]);
         }
     }
 

@@ -168,9 +168,17 @@ namespace DordeRo.Tests
                 var root = tree.Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("a.pdf", root.Text);
                 Assert.Equal(new[] { "Catalog", "Info" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Contains("Root", root.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                var list = (ListView)Find(panel, "listView");
+                Assert.Null(Reported(() => tree.SelectedNode = root.Nodes[0]));
+                var row = list.Items.Cast<ListViewItem>().Single(i => i.Text == "Root"); // issue 21: typed, with its PDF text
+                Assert.Equal("Reference", row.SubItems[1].Text);
+                Assert.Matches(@"^\d+ 0 R$", row.SubItems[2].Text);
+                var reference = root.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Root");
+                Assert.Null(Reported(() => reference.Expand())); // the reference followed to the catalog, a dictionary node
+                var catalog = Assert.Single(reference.Nodes.Cast<TreeNode>());
+                Assert.Equal(("Root", 1), (catalog.Text, catalog.ImageIndex));
                 Assert.Null(Reported(() => tree.SelectedNode = root.Nodes[1]));
-                Assert.NotEmpty(((ListView)Find(panel, "listView")).Items);
+                Assert.NotEmpty(list.Items);
             }
         }
 
