@@ -160,7 +160,12 @@ namespace DordeRo.Tests
             var tree = new ExplorerTree { Dock = DockStyle.Fill };
             host.Controls.Add(tree); host.Controls.Add(panel);
             tree.SetupPanel(panel);
-            using (var doc = new PdfDocument(Pdf()))
+            var path = Path.Combine(dir, "text.pdf");
+            var b = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            b.AddPage(300, 400).AddText("hello", 12, new UglyToad.PdfPig.Core.PdfPoint(20, 350), b.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
+            File.WriteAllBytes(path, b.Build());
+            TreeNode Child(TreeNode n, string text) { Assert.Null(Reported(() => n.Expand())); return n.Nodes.Cast<TreeNode>().Single(c => c.Text == text); }
+            using (var doc = new PdfDocument(path))
             {
                 doc.Open();
                 tree.SetDocument(doc, "a.pdf");
@@ -177,6 +182,12 @@ namespace DordeRo.Tests
                 Assert.Null(Reported(() => reference.Expand())); // the reference followed to the catalog, a dictionary node
                 var catalog = Assert.Single(reference.Nodes.Cast<TreeNode>());
                 Assert.Equal(("Root", 1), (catalog.Text, catalog.ImageIndex));
+                var page = Child(Child(Child(Child(Child(catalog, "Pages"), "Pages"), "Kids"), "[0]"), "[0]"); // Kids' reference followed to the page
+                Assert.Null(Reported(() => tree.SelectedNode = page));
+                var rows = list.Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => i.SubItems[2].Text);
+                Assert.Equal(("/Page", "[0 0 300 400]"), (rows["Type"], rows["MediaBox"]));
+                Assert.Null(Reported(() => tree.SelectedNode = Child(Child(page, "Contents"), "Contents")));
+                Assert.Contains("68656C6C6F> Tj", Find(panel, "streamTextBox").Text); // the content stream, with its text ("hello")
                 Assert.Null(Reported(() => tree.SelectedNode = root.Nodes[1]));
                 Assert.NotEmpty(list.Items);
             }

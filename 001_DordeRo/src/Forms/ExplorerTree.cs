@@ -270,7 +270,8 @@ namespace DordeRo.Forms
       {
          TreeNode node = null;
          PdfReference reference = (PdfReference)item;
-         using (PdfItem indirectionItem = PdfItem.GetIndirectionItem(item))
+         // Not disposed here: the node below keeps the resolved wrapper.
+         PdfItem indirectionItem = PdfItem.GetIndirectionItem(item);
          {
             PdfObjectType itemType = indirectionItem.PdfObjectType;
             node = AddNodeFromType(name, itemType);
@@ -353,7 +354,7 @@ namespace DordeRo.Forms
             {
                parentNode.Nodes.Add(node);
             }
-         }//end of using
+         }//end of scope
       }
 
       /// <summary>
