@@ -468,7 +468,6 @@ internal static IntPtr DordeRo_Model_ListStylesCollection_SWIGSmartPtrUpcast(Int
 internal static IntPtr DordeRo_Model_ParagraphStylesCollection_DynamicCast(HandleRef p0)=>S.Cast(p0,"ParagraphStylesCollection");
 internal static IntPtr DordeRo_Model_ParagraphStylesCollection_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
 internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageHolder_DynamicCast(HandleRef p0)=>S.Cast(p0,"ImagePageHolder");
-internal static void DordeRo_Model_Pdf_Pages_ImagePageHolder_GenerateThumbnail(HandleRef p0){}
 internal static string DordeRo_Model_Pdf_Pages_ImagePageHolder_GetPath(HandleRef p0)=>S.G<string>(p0,"Path");
 internal static int DordeRo_Model_Pdf_Pages_ImagePageHolder_GetRotation(HandleRef p0)=>S.G<int>(p0,"Rotation");
 internal static void DordeRo_Model_Pdf_Pages_ImagePageHolder_SetRotation(HandleRef p0,int p1)=>S.Set(p0,"Rotation",p1);
@@ -500,14 +499,12 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageSource_GetImagePages(Han
 internal static int DordeRo_Model_Pdf_Pages_ImagePageSource_RepairIssue_get(HandleRef p0)=>S.G<int>(p0,"RepairIssue");
 internal static void DordeRo_Model_Pdf_Pages_ImagePageSource_RepairIssue_set(HandleRef p0,int p1)=>S.Set(p0,"RepairIssue",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_ImagePageSource_SWIGSmartPtrUpcast(IntPtr p0)=>S.Up(p0);
-internal static void DordeRo_Model_Pdf_Pages_IPageHolder_GenerateThumbnail(HandleRef p0){}
 internal static int DordeRo_Model_Pdf_Pages_IPageHolder_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
 internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_GetModel(HandleRef p0)=>S.G<IntPtr>(p0,"Model","PagesModelBase");
 internal static int DordeRo_Model_Pdf_Pages_IPageHolder_GetNativeHashCode(HandleRef p0)=>S.Hash(p0);
 internal static int DordeRo_Model_Pdf_Pages_IPageHolder_GetObjectType(HandleRef p0)=>S.Kind(p0,typeof(global::DordeRo.Model.Pdf.Pages.PageHolderType));
 internal static int DordeRo_Model_Pdf_Pages_IPageHolder_GetRotation(HandleRef p0)=>S.G<int>(p0,"Rotation");
 internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_GetSize(HandleRef p0)=>S.G<IntPtr>(p0,"Size","SizeF");
-internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_GetThumbnail(HandleRef p0)=>S.G<IntPtr>(p0,"Thumbnail","Bitmap");
 internal static float DordeRo_Model_Pdf_Pages_IPageHolder_Height_get(HandleRef p0)=>S.G<float>(p0,"Height");
 internal static bool DordeRo_Model_Pdf_Pages_IPageHolder_IsEqual(HandleRef p0,HandleRef p1)=>S.Eq(p0,p1);
 internal static void DordeRo_Model_Pdf_Pages_IPageHolder_OnMemorySizeChanged(HandleRef p0){}
@@ -702,7 +699,6 @@ internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_CurrentPage_set(Hand
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_director_connect(HandleRef p0,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_0 p1,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_1 p2,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_2 p3,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_3 p4,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_4 p5,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_5 p6,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_6 p7,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_7 p8,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_8 p9,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_9 p10,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_10 p11,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_11 p12,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_12 p13,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_13 p14,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_14 p15,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_15 p16,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_16 p17,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_17 p18,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_18 p19,global::DordeRo.Model.Pdf.Pages.PagesModelBase.SwigDelegatePagesModelBase_19 p20)=>S.Dir(p0,p1,p2,p3,p4,p5,p6,p7,p8,p9,p10,p11,p12,p13,p14,p15,p16,p17,p18,p19,p20);
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_get(HandleRef p0)=>S.G<bool>(p0,"EmptyModelAllowed");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_set(HandleRef p0,bool p1)=>S.Set(p0,"EmptyModelAllowed",p1);
-internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EnterOwnerAuthenticationMode(HandleRef p0)=>default(bool);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_FindPageIndex(HandleRef p0,int p1)=>default(int);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetDescription(HandleRef p0)=>S.G<IntPtr>(p0,"Description","Description");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetFonts(HandleRef p0)=>S.G<IntPtr>(p0,"Fonts","PdfFontsCollection");
@@ -778,7 +774,6 @@ internal static bool DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_IsEqual(Ha
 internal static void DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_OnMemorySizeChanged(HandleRef p0){}
 internal static void DordeRo_Model_Pdf_Pages_PasswordEnteredEventArgs_SetPassword(HandleRef p0,string p1)=>S.Set(p0,"Password",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_DynamicCast(HandleRef p0)=>S.Cast(p0,"PdfPageHolder");
-internal static void DordeRo_Model_Pdf_Pages_PdfPageHolder_GenerateThumbnail(HandleRef p0){}
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetLink(HandleRef p0,int p1)=>S.New("Link");
 internal static int DordeRo_Model_Pdf_Pages_PdfPageHolder_GetOriginalIndex(HandleRef p0)=>S.G<int>(p0,"OriginalIndex");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_GetPdfVisibleBox(HandleRef p0)=>S.G<IntPtr>(p0,"PdfVisibleBox","RectangleF");

@@ -4,7 +4,9 @@
 // image's size); each operation changes that list and records an undo entry (a snapshot of the state
 // before it); Save writes the pages in their order through PDFsharp (an image page as a page holding
 // the image), encrypted as ModifySecurity last set.
-// Changes are announced through the director callbacks the wrapper connected (ModelChanged, PagesChanged).
+// Changes are announced through the director callbacks the wrapper connected (ModelChanged, PagesChanged), and so
+// are the engine's other calls: Initialize after an open, the password prompts and the entered password, save
+// progress, thumbnails (blank, of the page's shape at the thumbnail DPI: rendering is not rebuilt) and a failed repair.
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -97,6 +99,11 @@ internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddHighlightComment
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddStrikeOutComment(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.Ref(M.Comment(S.O(p0),"StrikeOutComment",S.O(p1),S.O(p2),p3,p4));
 internal static IntPtr DordeRo_Model_Pdf_Pages_PdfPageHolder_AddUnderlineComment(HandleRef p0,HandleRef p1,HandleRef p2,string p3,string p4)=>S.Ref(M.Comment(S.O(p0),"UnderlineComment",S.O(p1),S.O(p2),p3,p4));
 internal static bool DordeRo_Model_Pdf_Pages_PdfPageHolder_ModifyComment(HandleRef p0,HandleRef p1,HandleRef p2,HandleRef p3,string p4,string p5)=>M.Modify(S.O(p1),S.O(p2),S.O(p3),p4,p5);
+internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EnterOwnerAuthenticationMode(HandleRef p0)=>M.Owner(S.O(p0));
+internal static void DordeRo_Model_Pdf_Pages_IPageHolder_GenerateThumbnail(HandleRef p0)=>M.Thumb(S.O(p0),true);
+internal static void DordeRo_Model_Pdf_Pages_PdfPageHolder_GenerateThumbnail(HandleRef p0)=>M.Thumb(S.O(p0),true);
+internal static void DordeRo_Model_Pdf_Pages_ImagePageHolder_GenerateThumbnail(HandleRef p0)=>M.Thumb(S.O(p0),true);
+internal static IntPtr DordeRo_Model_Pdf_Pages_IPageHolder_GetThumbnail(HandleRef p0)=>S.Ref(M.Thumb(S.O(p0),false));
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_IntParameter(int p0)=>M.Param("IntParameter","Value",p0);
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_InsertParameter__SWIG_0(int p0,HandleRef p1)=>M.Param("InsertParameter","Position",p0,"#sources",new System.Collections.Generic.List<object>{S.O(p1)});
 internal static IntPtr new_DordeRo_Model_Pdf_Pages_Operations_InsertParameter__SWIG_1(int p0,HandleRef p1)=>M.Param("InsertParameter","Position",p0,"#sources",S.O(p1)?.Items.ToList());
@@ -133,7 +140,10 @@ namespace DordeRo.NativeStandIn {
         var b = File.ReadAllBytes(path);
         if (!Tools.IsPdf(path)) using (var img = PdfSharp.Drawing.XImage.FromStream(new MemoryStream(b)))
           return With(new Obj("ImagePageSource"), "TempPath", path, "OriginalPath", original, "#bytes", b, "PageCount", 1, "#info", new List<double[]> { new[] { img.PointWidth, img.PointHeight, 0 } });
-        var d = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
+        PdfSharp.Pdf.PdfDocument d = null;
+        try { d = PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import); } catch (PdfReaderException) { if ((pw = Ask(m, original, "PasswordPrompt")) == null) throw; }
+        d = d ?? PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
+        if (d.PageCount == 0) throw new InvalidDataException();
         var doc = new Obj("PdfDocument"); doc.Props["Path"] = path; Doc.Load(doc, b, pw);
         // the PDF/A level the XMP metadata claims (pdfaid part and conformance), else plain PDF
         var xmp = d.Internals.Catalog.Elements.GetDictionary("/Metadata")?.Stream?.ToString() ?? "";
@@ -141,8 +151,18 @@ namespace DordeRo.NativeStandIn {
         int at = claim.Success ? "1B1A2B2A2U3B3A3U".IndexOf(claim.Groups[1].Value + claim.Groups[2].Value.ToUpperInvariant()) : -1;
         return With(new Obj("PdfPageSource"), "TempPath", path, "OriginalPath", original, "Password", pw, "#bytes", b, "PageCount", d.PageCount, "Document", doc, "#claim", at < 0 ? 1 : at / 2 + 2,
           "#info", d.Pages.Cast<PdfSharp.Pdf.PdfPage>().Select(p => new[] { p.Width.Point, p.Height.Point, p.Rotate }).ToList());
-      } catch (PdfReaderException) { Store.Fail(1, "WrongPassword"); } catch (Exception) { Store.Fail(1, "BadDataOpeningFile"); }
+      } catch (PdfReaderException) { Store.Fail(1, "WrongPassword"); }
+      catch (Exception e) {
+        Fire(m, "SwigDirectorMethodOnRepairFailed", With(new Obj("RepairFailedEventArgs"), "Path", original, "Reason", !Tools.IsPdf(path) ? "RepairNotPDF" : e is InvalidDataException ? "RepairPDFNoPages" : "RepairPDFDamaged"));
+        Store.Fail(1, "BadDataOpeningFile");
+      }
       return null;
+    }
+    /// <summary>Asks through OnOfferPasswordPrompt; the prompt is a resource id, as PasswordForm takes it. Null when cancelled or nobody answers.</summary>
+    static string Ask(Obj m, string path, string prompt) {
+      var a = With(new Obj("OfferPasswordEventArgs"), "Path", path, "Prompt", prompt);
+      Fire(m, "SwigDirectorMethodOnOfferPasswordPrompt", a);
+      return Conv.P<bool>(a, "PasswordWasEntered") ? Conv.P<string>(a, "Password") : null;
     }
     static IEnumerable<Obj> Holders(Obj m, Obj src) => ((List<double[]>)src.Props["#info"]).Select((x, i) => With(new Obj(src.Cls == "ImagePageSource" ? "ImagePageHolder" : "PdfPageHolder"), "Source", src, "OriginalIndex", i,
       "Path", src.Cls == "ImagePageSource" ? src.Props["TempPath"] : null,
@@ -155,7 +175,53 @@ namespace DordeRo.NativeStandIn {
       return c;
     }
 
-    public static void Open(HandleRef h, string path, string pw) { var m = Store.O(h); var s = m == null ? null : Source(m, path, pw, path); if (s != null) Reset(m, s, 4); }
+    /// <summary>Opens the file as the model's only source; then the model's Initialize gets its document, and a password the prompt gave is reported.</summary>
+    public static void Open(HandleRef h, string path, string pw) {
+      var m = Store.O(h); var s = m == null ? null : Source(m, path, pw, path); if (s == null) return;
+      Reset(m, s, 4); Named(m, Conv.PO(s, "Document"));
+      if (Conv.PO(s, "Document") is Obj d) Fire(m, "SwigDirectorMethodInitialize", d);
+      if (Conv.P<string>(s, "Password") != pw) Fire(m, "SwigDirectorMethodOnPasswordEntered", With(new Obj("PasswordEnteredEventArgs"), "Password", s.Props["Password"]));
+    }
+    /// <summary>GetNamedDestinations: the catalog's /Dests (by name) and its /Names /Dests tree (by string), each with its destination array.</summary>
+    static void Named(Obj m, Obj doc) {
+      var r = Conv.Sub(m, "NamedDestinations", "PdfNamedDestinationsCollection"); r.Map.Clear();
+      if (Doc.P(doc, "#bytes") == null) return;
+      var cat = Doc.Read(doc, PdfDocumentOpenMode.Import).Internals.Catalog;
+      PdfSharp.Pdf.PdfItem Deref(PdfSharp.Pdf.PdfItem v) => v is PdfSharp.Pdf.Advanced.PdfReference x ? x.Value : v;
+      void Add(string k, PdfSharp.Pdf.PdfItem v) {
+        v = Deref(v); if (v is PdfSharp.Pdf.PdfDictionary dd) v = dd.Elements.GetArray("/D");
+        if (v is PdfSharp.Pdf.PdfArray a) r.Map[k] = Doc.Conv(a);
+      }
+      void Tree(PdfSharp.Pdf.PdfDictionary n) {
+        var names = n?.Elements.GetArray("/Names");
+        for (int i = 0; names != null && i + 1 < names.Elements.Count; i += 2) Add((Deref(names.Elements[i]) as PdfSharp.Pdf.PdfString)?.Value ?? "", names.Elements[i + 1]);
+        foreach (var kid in n?.Elements.GetArray("/Kids")?.Elements ?? Enumerable.Empty<PdfSharp.Pdf.PdfItem>()) Tree(Deref(kid) as PdfSharp.Pdf.PdfDictionary);
+      }
+      var dests = cat.Elements.GetDictionary("/Dests");
+      foreach (var k in dests?.Elements.Keys ?? new string[0]) Add(k, dests.Elements[k]);
+      Tree(cat.Elements.GetDictionary("/Names")?.Elements.GetDictionary("/Dests"));
+    }
+    /// <summary>EnterOwnerAuthenticationMode: a file opened with its user password asks for the owner password; when it is right, the document and ReadOnlyInfo are in Owner mode.</summary>
+    public static bool Owner(Obj m) {
+      var s = Single(m); var d = Conv.PO(s, "Document"); if (d == null) return false;
+      if (Conv.P<int>(d, "AuthenticationMode") != 1) return true;
+      var pw = Ask(m, Conv.P<string>(s, "OriginalPath"), "NeedOwnerPasswordPrompt");
+      if (pw == null || DordeRoNativePINVOKE.DordeRo_Pdf_PdfDocument_EnterOwnerAuthenticationMode(new HandleRef(null, Store.Ref(d)), pw) != 0) return false;
+      if (Conv.PO(m, "ReadOnlyInfo") is Obj ri) With(ri, "AuthenticationMode", 2, "AccessPermissions", Doc.P(d, "Permissions"));
+      return true;
+    }
+    /// <summary>The page's thumbnail: blank (white), of the page's shape at the model's thumbnail DPI (72 when unset). Generating makes it anew and announces it through OnThumbnailChanged.</summary>
+    public static Obj Thumb(Obj x, bool generate) {
+      if (x == null) return null;
+      var t = Conv.PO(x, "Thumbnail"); var m = Conv.PO(x, "Model");
+      if (t == null || generate) {
+        int dpi = Conv.P<int>(m, "ThumbnailDpi"); if (dpi <= 0) dpi = 72;
+        bool turn = Conv.P<int>(x, "Rotation") % 180 != 0; float w = Conv.P<float>(x, turn ? "Height" : "Width"), ht = Conv.P<float>(x, turn ? "Width" : "Height");
+        x.Props["Thumbnail"] = t = Store.O(Bitmaps.New(Math.Max(1, (int)Math.Round(w * dpi / 72)), Math.Max(1, (int)Math.Round(ht * dpi / 72)), 4, dpi));
+      }
+      if (generate) { x.Props["ThumbnailGenerated"] = true; Fire(m, "SwigDirectorMethodOnThumbnailChanged", With(new Obj("ThumbnailChangedEventArgs"), "PageHolder", x)); }
+      return t;
+    }
     public static void Reset(Obj m, Obj src, int ev) {
       if (m == null) return;
       Pages(m).Clear(); Sel(m).Clear(); Stack(m, "#undo").Clear(); Stack(m, "#redo").Clear();
@@ -310,6 +376,7 @@ namespace DordeRo.NativeStandIn {
         foreach (Obj c in Comments(x))
           pg.Annotations.Add(new PdfSharp.Pdf.Annotations.PdfTextAnnotation { Title = Conv.P<string>(c, "Label") ?? "", Contents = Conv.P<string>(c, "Text") ?? "",
             Rectangle = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(36 + 24 * k++, pg.Height.Point - 56, 20, 20)) });
+        Fire(m, "SwigDirectorMethodOnSaveProgress", With(new Obj("SaveProgressEventArgs"), "Tick", doc.PageCount, "Maximum", list.Count, "Phase", 1));
       }
       var sec = Conv.PO(m, "#security");
       if (sec != null) Doc.Protect(doc, Conv.P<string>(sec, "OpenPassword"), Conv.P<string>(sec, "OwnerPassword"), Conv.P<int>(sec, "Permissions"), Conv.P<int>(sec, "EncryptionAlgorithm"));

@@ -361,5 +361,75 @@ namespace DordeRo.Tests
             Assert.Equal(DialogResult.OK, Modal(() => folder.ShowDialog(), f => Click(f, "OK")));
             Assert.Equal(dir, folder.SelectedPath.TrimEnd('/'));
         }
+
+        [Fact]
+        public void PagesModel_Open_InitializesBookmarkTree()
+        {
+            var path = Path.Combine(dir, "outlined.pdf");
+            var pdf = new PdfSharp.Pdf.PdfDocument(); var p1 = pdf.AddPage(); var p2 = pdf.AddPage();
+            pdf.Outlines.Add("First chapter", p1);
+            pdf.Outlines.Add("Second chapter", null).Elements["/Dest"] = new PdfSharp.Pdf.PdfString("ch2"); // a named destination, in the catalog's /Names /Dests tree
+            var dests = new PdfSharp.Pdf.PdfDictionary(pdf); dests.Elements["/Names"] = new PdfSharp.Pdf.PdfArray(pdf, new PdfSharp.Pdf.PdfString("ch2"), new PdfSharp.Pdf.PdfArray(pdf, p2.Reference, new PdfSharp.Pdf.PdfName("/Fit")));
+            var names = new PdfSharp.Pdf.PdfDictionary(pdf); names.Elements["/Dests"] = dests; pdf.Internals.Catalog.Elements["/Names"] = names;
+            pdf.Save(path);
+            var model = ModelAfterCheck();
+            model.OpenPDF(path);
+            Assert.Equal(new[] { "First chapter", "Second chapter" }, model.Bookmarks.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            model.OpenPDF(Pdf());
+            Assert.Null(model.Bookmarks);
+        }
+
+        [Fact]
+        public void PagesModel_PasswordPrompts_UserOnOpen_OwnerOnDemand_CancelLeavesClosed()
+        {
+            var path = Path.Combine(dir, "locked.pdf");
+            var pdf = new PdfSharp.Pdf.PdfDocument(); pdf.AddPage(); pdf.AddPage();
+            pdf.SecuritySettings.UserPassword = "user-31"; pdf.SecuritySettings.OwnerPassword = "owner-31"; pdf.Save(path);
+            var model = ModelAfterCheck(); var asked = new List<string>(); string entered = null;
+            model.OfferPassword += (s, e) => { asked.Add(e.Prompt); Assert.Equal(path, e.Path); e.Password = asked.Count == 1 ? "user-31" : "owner-31"; };
+            model.PasswordEnteredEvent += (s, e) => entered = e.Password;
+            model.OpenPDF(path);
+            Assert.Equal(("PasswordPrompt", 2, "user-31"), (asked.Single(), model.PageCount, entered));
+            using (var info = model.ReadOnlyInfo) Assert.Equal(AuthenticationModeType.User, info.AuthenticationMode);
+            Assert.True(model.EnterOwnerAuthenticationMode());
+            Assert.Equal(new[] { "PasswordPrompt", "NeedOwnerPasswordPrompt" }, asked);
+            using (var info = model.ReadOnlyInfo) Assert.Equal(AuthenticationModeType.Owner, info.AuthenticationMode);
+
+            var cancelled = ModelAfterCheck(); int prompts = 0;
+            cancelled.OfferPassword += (s, e) => { prompts++; e.Password = null; };
+            cancelled.OpenPDF(path);
+            Assert.Equal((1, 0), (prompts, cancelled.PageCount));
+        }
+
+        [Fact]
+        public void PagesModel_SaveReportsEachPage_ThumbnailBlankOfPageShape()
+        {
+            var model = ModelAfterCheck();
+            model.OpenPDF(Pdf());
+            model.Insert(1, model.CreateSource(Pdf("b.pdf")));
+            var ticks = new List<string>(); int announced = -1;
+            model.Progress += (s, e) => ticks.Add(e.Tick + "/" + e.Maximum);
+            model.Save(Path.Combine(dir, "saved.pdf"));
+            Assert.Equal(new[] { "1/2", "2/2" }, ticks);
+            model.ThumbnailChanged += (s, e) => announced = e.PageHolder.CurrentIndex;
+            using (var page = model.GetPageHolder(0))
+            {
+                page.GenerateThumbnail();
+                Assert.Equal(0, announced);
+                using (var thumb = page.Thumbnail) // A4 at the default 72 dpi, white
+                    Assert.Equal((595, 842, Color.White.ToArgb()), (thumb.Width, thumb.Height, thumb.GetPixel(10, 10).ToArgb()));
+            }
+        }
+
+        [Fact]
+        public void PagesModel_OpenTextFileNamedPdf_RepairFailedNotPdf()
+        {
+            var path = Path.Combine(dir, "notes.pdf");
+            File.WriteAllText(path, "just some text");
+            var model = ModelAfterCheck(); string reason = null, at = null;
+            model.RepairFailed += (s, e) => { reason = e.Reason; at = e.Path; };
+            model.OpenPDF(path);
+            Assert.Equal(("RepairNotPDF", path, 0), (reason, at, model.PageCount));
+        }
     }
 }
