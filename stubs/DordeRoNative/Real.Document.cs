@@ -106,7 +106,7 @@ namespace DordeRo.NativeStandIn {
       { "FitWindow", "/FitWindow" }, { "CenterWindow", "/CenterWindow" }, { "DisplayDocumentTitle", "/DisplayDocTitle" } };
 
     /// <summary>The outline items under o, each with its title, open count, Dest, action A (typed by its S) and the object numbers of its First, Last, Next and Prev.</summary>
-    static void Outline(Obj o, X.PdfOutlineCollection c, Obj parent) {
+    public static void Outline(Obj o, X.PdfOutlineCollection c, Obj parent) {
       Obj prev = null; o.Props.Remove("First"); o.Props.Remove("Last");
       foreach (var it in c) {
         var n = new Obj("PdfOutlineItem"); n.Props["Title"] = it.Title; n.Props["OpenItems"] = it.Outlines.Count;

@@ -145,6 +145,7 @@ namespace DordeRo.NativeStandIn {
         d = d ?? PdfReader.Open(new MemoryStream(b), pw, PdfDocumentOpenMode.Import);
         if (d.PageCount == 0) throw new InvalidDataException();
         var doc = new Obj("PdfDocument"); doc.Props["Path"] = path; Doc.Load(doc, b, pw);
+        Doc.Outline(Conv.Sub(Conv.Sub(doc, "Catalog", "Catalog"), "Outlines", "PdfOutlines"), d.Outlines, null); // numbered as the file is (as FindPageIndex reads it), also when a user password opened it
         // the PDF/A level the XMP metadata claims (pdfaid part and conformance), else plain PDF
         var xmp = d.Internals.Catalog.Elements.GetDictionary("/Metadata")?.Stream?.ToString() ?? "";
         var claim = System.Text.RegularExpressions.Regex.Match(xmp, @"pdfaid:part\W*(\d)[\s\S]*?pdfaid:conformance\W*([ABU])", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -178,15 +179,15 @@ namespace DordeRo.NativeStandIn {
     /// <summary>Opens the file as the model's only source; then the model's Initialize gets its document, and a password the prompt gave is reported.</summary>
     public static void Open(HandleRef h, string path, string pw) {
       var m = Store.O(h); var s = m == null ? null : Source(m, path, pw, path); if (s == null) return;
-      Reset(m, s, 4); Named(m, Conv.PO(s, "Document"));
+      Reset(m, s, 4); Named(m, s);
       if (Conv.PO(s, "Document") is Obj d) Fire(m, "SwigDirectorMethodInitialize", d);
       if (Conv.P<string>(s, "Password") != pw) Fire(m, "SwigDirectorMethodOnPasswordEntered", With(new Obj("PasswordEnteredEventArgs"), "Password", s.Props["Password"]));
     }
     /// <summary>GetNamedDestinations: the catalog's /Dests (by name) and its /Names /Dests tree (by string), each with its destination array.</summary>
-    static void Named(Obj m, Obj doc) {
+    static void Named(Obj m, Obj src) {
       var r = Conv.Sub(m, "NamedDestinations", "PdfNamedDestinationsCollection"); r.Map.Clear();
-      if (Doc.P(doc, "#bytes") == null) return;
-      var cat = Doc.Read(doc, PdfDocumentOpenMode.Import).Internals.Catalog;
+      if (src.Cls != "PdfPageSource") return;
+      var cat = PdfReader.Open(new MemoryStream((byte[])src.Props["#bytes"]), Conv.P<string>(src, "Password"), PdfDocumentOpenMode.Import).Internals.Catalog;
       PdfSharp.Pdf.PdfItem Deref(PdfSharp.Pdf.PdfItem v) => v is PdfSharp.Pdf.Advanced.PdfReference x ? x.Value : v;
       void Add(string k, PdfSharp.Pdf.PdfItem v) {
         v = Deref(v); if (v is PdfSharp.Pdf.PdfDictionary dd) v = dd.Elements.GetArray("/D");

@@ -363,20 +363,40 @@ namespace DordeRo.Tests
         }
 
         [Fact]
-        public void PagesModel_Open_InitializesBookmarkTree()
+        public void PagesModel_Open_BookmarkTree_PagesHoldLinks()
         {
-            var path = Path.Combine(dir, "outlined.pdf");
+            var outlined = Path.Combine(dir, "outlined.pdf");
             var pdf = new PdfSharp.Pdf.PdfDocument(); var p1 = pdf.AddPage(); var p2 = pdf.AddPage();
             pdf.Outlines.Add("First chapter", p1);
             pdf.Outlines.Add("Second chapter", null).Elements["/Dest"] = new PdfSharp.Pdf.PdfString("ch2"); // a named destination, in the catalog's /Names /Dests tree
             var dests = new PdfSharp.Pdf.PdfDictionary(pdf); dests.Elements["/Names"] = new PdfSharp.Pdf.PdfArray(pdf, new PdfSharp.Pdf.PdfString("ch2"), new PdfSharp.Pdf.PdfArray(pdf, p2.Reference, new PdfSharp.Pdf.PdfName("/Fit")));
             var names = new PdfSharp.Pdf.PdfDictionary(pdf); names.Elements["/Dests"] = dests; pdf.Internals.Catalog.Elements["/Names"] = names;
-            pdf.Save(path);
-            var model = ModelAfterCheck();
-            model.OpenPDF(path);
-            Assert.Equal(new[] { "First chapter", "Second chapter" }, model.Bookmarks.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            model.OpenPDF(Pdf());
-            Assert.Null(model.Bookmarks);
+            pdf.Save(outlined);
+            var m = ModelAfterCheck();
+            m.OpenPDF(outlined);
+            Assert.Equal(new[] { "First chapter", "Second chapter" }, m.Bookmarks.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            var path = Path.Combine(dir, "links.pdf");
+            var b = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            var one = b.AddPage(200, 400); b.AddPage(200, 400);
+            one.AddLink("http://example.org/a", new UglyToad.PdfPig.Core.PdfRectangle(50, 300, 150, 350));
+            one.AddLink(new UglyToad.PdfPig.Outline.Destinations.ExplicitDestination(2, UglyToad.PdfPig.Outline.Destinations.ExplicitDestinationType.FitPage,
+                UglyToad.PdfPig.Outline.Destinations.ExplicitDestinationCoordinates.Empty), new UglyToad.PdfPig.Core.PdfRectangle(0, 0, 20, 20));
+            File.WriteAllBytes(path, b.Build());
+            var second = PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages[1].Reference.ObjectNumber;
+            m.OpenPDF(path);
+            Assert.Null(m.Bookmarks); // no outline
+            using (var page = (PdfPageHolder)m.GetPageHolder(0))
+            {
+                Assert.Equal(2, page.LinkCount);
+                var uri = Assert.IsType<URILink>(page.GetLink(0));
+                Assert.True(uri.IsActive() && uri.IsSafe);
+                Assert.Equal("http://example.org/a", uri.URI);
+                Assert.Equal(RectangleF.FromLTRB(35, 45, 85, 70), uri.GetCanvasRectangle(new RectangleF(10, 20, 100, 200))); // half size, y downwards
+                Assert.Equal(1, Assert.IsType<GoToLink>(page.GetLink(1)).Index);
+            }
+            Assert.Equal(1, m.FindPageIndex(second));
+            Assert.Equal(-1, m.FindPageIndex(second + 1000));
         }
 
         [Fact]
