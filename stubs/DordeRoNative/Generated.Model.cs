@@ -700,7 +700,6 @@ internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_director_connect(Han
 internal static bool DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_get(HandleRef p0)=>S.G<bool>(p0,"EmptyModelAllowed");
 internal static void DordeRo_Model_Pdf_Pages_PagesModelBase_EmptyModelAllowed_set(HandleRef p0,bool p1)=>S.Set(p0,"EmptyModelAllowed",p1);
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetDescription(HandleRef p0)=>S.G<IntPtr>(p0,"Description","Description");
-internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetFonts(HandleRef p0)=>S.G<IntPtr>(p0,"Fonts","PdfFontsCollection");
 internal static IntPtr DordeRo_Model_Pdf_Pages_PagesModelBase_GetInitialView(HandleRef p0)=>S.G<IntPtr>(p0,"InitialView","InitialView");
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetInstance()=>default(int);
 internal static int DordeRo_Model_Pdf_Pages_PagesModelBase_GetMemorySize(HandleRef p0)=>S.G<int>(p0,"MemorySize");
