@@ -111,18 +111,13 @@ namespace DordeRo.NativeStandIn {
       { "HideToolBar", "/HideToolbar" }, { "HideMenuBar", "/HideMenubar" }, { "HideWindowUI", "/HideWindowUI" },
       { "FitWindow", "/FitWindow" }, { "CenterWindow", "/CenterWindow" }, { "DisplayDocumentTitle", "/DisplayDocTitle" } };
 
-    /// <summary>The outline items under o, each with its title, open count, Dest, action A (typed by its S) and the object numbers of its First, Last, Next and Prev.</summary>
+    /// <summary>The outline items under o, each with its title, open count, Dest, action A and the object numbers of its First, Last, Next and Prev.</summary>
     public static void Outline(Obj o, X.PdfOutlineCollection c, Obj parent) {
       Obj prev = null; o.Props.Remove("First"); o.Props.Remove("Last");
       foreach (var it in c) {
         var n = new Obj("PdfOutlineItem"); n.Props["Title"] = it.Title; n.Props["OpenItems"] = it.Outlines.Count;
         foreach (var k in new[] { "First", "Last", "Next", "Prev" }) n.Props[k + "ID"] = (it.Elements["/" + k] as X.Advanced.PdfReference)?.ObjectNumber ?? 0;
-        if (Conv(it.Elements["/Dest"]) is Obj dest) n.Props["Dest"] = dest;
-        if (Conv(it.Elements["/A"], true) is Obj a) {
-          var s = P(a, "S") as string; var act = new Obj(s == "GoTo" ? "PdfGoTo" : s == "URI" ? "PdfUriDictionary" : "PdfAction");
-          foreach (var kv in a.Props) act.Props[kv.Key] = kv.Value; foreach (var kv in a.Map) act.Map[kv.Key] = kv.Value;
-          n.Props["A"] = act;
-        }
+        foreach (var k in new[] { "Dest", "A" }) if (Conv(it.Elements["/" + k], k == "A") is Obj v) n.Props[k] = v; // the action as its class (Conv types it by its S)
         if (parent != null) n.Props["Parent"] = parent;
         if (prev == null) o.Props["First"] = n; else { prev.Props["Next"] = n; n.Props["Prev"] = prev; }
         o.Props["Last"] = prev = n;

@@ -382,7 +382,7 @@ namespace DordeRo.Tests
             pdf.Save(outlined);
             var m = ModelAfterCheck();
             m.OpenPDF(outlined);
-            Assert.Equal(new[] { "First chapter", "Second chapter" }, m.Bookmarks.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { ("First chapter", 0), ("Second chapter", 1) }, m.Bookmarks.Nodes.Cast<TreeNode>().Select(n => (n.Text, ((KeyValuePair<int, string>)n.Tag).Key)));
 
             var path = Path.Combine(dir, "links.pdf");
             var b = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
