@@ -213,8 +213,7 @@ namespace DordeRo.Configuration
             string directory = string.Empty;
             // The folder layout depends on the platform. Only Windows adds the version and bitness
             // subfolders. On OSX and Linux one folder is shared by every version, so
-            // FrameworkNeedsUnpacking must catch a version change through the hash. Linux32 with
-            // embedded DLLs gets an empty path here, which makes Directory.CreateDirectory throw.
+            // FrameworkNeedsUnpacking must catch a version change through the hash.
             if (platformDllsEmbedded)
             {
                 // unpack to an application folder
@@ -235,7 +234,7 @@ namespace DordeRo.Configuration
                     directory = Path.Combine(directory, "BelsaTra");
                     directory = Path.Combine(directory, "DordeRo");
                 }
-                else if (np == NativePlatform.Linux64 || np == NativePlatform.LinuxARM)
+                else if (np == NativePlatform.Linux64 || np == NativePlatform.LinuxARM || np == NativePlatform.Linux32)
                 {
                     directory = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                     directory = Path.Combine(directory, "BelsaTra");
@@ -1142,9 +1141,9 @@ namespace DordeRo.Configuration
                     {
                         Process p = new Process();
 
-                        // Mode 777 gives every user read, write and execute on SolidScript. The
-                        // call runs only on Linux and only when the archive holds that file.
-                        var args = "777 " + QuoteArgument(file);
+                        // Mode 755 gives every user read and execute on SolidScript, and only the
+                        // owner write. The call runs only on Linux and only when the archive holds that file.
+                        var args = "755 " + QuoteArgument(file);
                         var psi = new ProcessStartInfo("chmod", args)
                         {
                             UseShellExecute = false,
