@@ -37,8 +37,10 @@ namespace DordeRo.Converters.Interop
         private static extern IntPtr dlopen([MarshalAs(UnmanagedType.LPStr)] string lpLibFunckName, int openmode);
 
         // https://man7.org/linux/man-pages/man3/dlopen.3.html
-        [DllImport("libc", EntryPoint = "dlopen", CharSet = CharSet.Ansi)]
-        public static extern IntPtr LoadLibraryLINUX([MarshalAs(UnmanagedType.LPStr)] string lpLibFunckName);
+        public static IntPtr LoadLibraryLINUX(string lpLibFunckName)
+        {
+            return dlopen(lpLibFunckName, 2);
+        }
 
         #endregion
 
@@ -47,8 +49,8 @@ namespace DordeRo.Converters.Interop
         // https://developer.apple.com/library/archive/documentation/System/Conceptual/ManPages_iPhoneOS/man3/dlopen.3.html#//apple_ref/doc/man/3/dlopen
         public static IntPtr LoadLibraryOSX(string lpLibFunckName)
         {
-            // The mode is passed straight through to dlopen. It is used only for macOS loads,
-            // whereas LoadLibraryLINUX binds to dlopen with no mode argument.
+            // The mode is passed straight through to dlopen. LoadLibraryLINUX passes the same
+            // mode for Linux loads.
             return dlopen(lpLibFunckName, 2);
         }
 
