@@ -232,11 +232,14 @@ namespace DordeRo.Forms
 
             // Initial View
 
-            this.ComboBoxNavigation.Items.Add(Resources.PageOnly);
-            this.ComboBoxNavigation.Items.Add(Resources.BookmarksPanelandPage);
-            this.ComboBoxNavigation.Items.Add(Resources.ThumbnailsPanelandPage);
-            this.ComboBoxNavigation.Items.Add(Resources.AttachmentsPanelandPage);
-            this.ComboBoxNavigation.Items.Add(Resources.LayersPanelandPage);
+            if (this.ComboBoxNavigation.Items.Count == 0)
+            {
+                this.ComboBoxNavigation.Items.Add(Resources.PageOnly);
+                this.ComboBoxNavigation.Items.Add(Resources.BookmarksPanelandPage);
+                this.ComboBoxNavigation.Items.Add(Resources.ThumbnailsPanelandPage);
+                this.ComboBoxNavigation.Items.Add(Resources.AttachmentsPanelandPage);
+                this.ComboBoxNavigation.Items.Add(Resources.LayersPanelandPage);
+            }
 
             if (!keepEdits)
             {
@@ -260,12 +263,15 @@ namespace DordeRo.Forms
             this.ComboBoxNavigation.Enabled = enableControls;
 
             // Item order must match the PageLayout switches here and in ButtonOk_Click.
-            this.ComboBoxPageLayout.Items.Add(Resources.SinglePage);
-            this.ComboBoxPageLayout.Items.Add(Resources.SinglePageContinuous);
-            this.ComboBoxPageLayout.Items.Add(Resources.TwoUpFacing);
-            this.ComboBoxPageLayout.Items.Add(Resources.TwoUpContinuousFacing);
-            this.ComboBoxPageLayout.Items.Add(Resources.TwoUpCoverPage);
-            this.ComboBoxPageLayout.Items.Add(Resources.TwoUpContinuousCoverPage);
+            if (this.ComboBoxPageLayout.Items.Count == 0)
+            {
+                this.ComboBoxPageLayout.Items.Add(Resources.SinglePage);
+                this.ComboBoxPageLayout.Items.Add(Resources.SinglePageContinuous);
+                this.ComboBoxPageLayout.Items.Add(Resources.TwoUpFacing);
+                this.ComboBoxPageLayout.Items.Add(Resources.TwoUpContinuousFacing);
+                this.ComboBoxPageLayout.Items.Add(Resources.TwoUpCoverPage);
+                this.ComboBoxPageLayout.Items.Add(Resources.TwoUpContinuousCoverPage);
+            }
 
             if (!keepEdits)
             {
@@ -291,22 +297,25 @@ namespace DordeRo.Forms
             // Indices 0-5 are named modes and 6-15 are fixed percentages. ButtonOk_Click maps 0-5
             // by index and parses everything else from the text, so the order of these items must
             // stay in step with it.
-            this.ComboBoxMagnification.Items.Add(Resources.Default);
-            this.ComboBoxMagnification.Items.Add(Resources.ActualSize);
-            this.ComboBoxMagnification.Items.Add(Resources.FitPage);
-            this.ComboBoxMagnification.Items.Add(Resources.FitWidth);
-            this.ComboBoxMagnification.Items.Add(Resources.FitHeight);
-            this.ComboBoxMagnification.Items.Add(Resources.FitVisible);
-            this.ComboBoxMagnification.Items.Add("25%");
-            this.ComboBoxMagnification.Items.Add("50%");
-            this.ComboBoxMagnification.Items.Add("75%");
-            this.ComboBoxMagnification.Items.Add("100%");
-            this.ComboBoxMagnification.Items.Add("200%");
-            this.ComboBoxMagnification.Items.Add("400%");
-            this.ComboBoxMagnification.Items.Add("800%");
-            this.ComboBoxMagnification.Items.Add("1600%");
-            this.ComboBoxMagnification.Items.Add("3200%");
-            this.ComboBoxMagnification.Items.Add("6400%");
+            if (this.ComboBoxMagnification.Items.Count == 0)
+            {
+                this.ComboBoxMagnification.Items.Add(Resources.Default);
+                this.ComboBoxMagnification.Items.Add(Resources.ActualSize);
+                this.ComboBoxMagnification.Items.Add(Resources.FitPage);
+                this.ComboBoxMagnification.Items.Add(Resources.FitWidth);
+                this.ComboBoxMagnification.Items.Add(Resources.FitHeight);
+                this.ComboBoxMagnification.Items.Add(Resources.FitVisible);
+                this.ComboBoxMagnification.Items.Add("25%");
+                this.ComboBoxMagnification.Items.Add("50%");
+                this.ComboBoxMagnification.Items.Add("75%");
+                this.ComboBoxMagnification.Items.Add("100%");
+                this.ComboBoxMagnification.Items.Add("200%");
+                this.ComboBoxMagnification.Items.Add("400%");
+                this.ComboBoxMagnification.Items.Add("800%");
+                this.ComboBoxMagnification.Items.Add("1600%");
+                this.ComboBoxMagnification.Items.Add("3200%");
+                this.ComboBoxMagnification.Items.Add("6400%");
+            }
 
             if (!keepEdits)
             {
@@ -372,6 +381,7 @@ namespace DordeRo.Forms
                                 }
                                 else
                                 {
+                                    this.ComboBoxMagnification.SelectedIndex = -1;
                                     this.ComboBoxMagnification.Text = initialView.Percent.ToString("N2") + "%";
                                 }
                                 
@@ -1983,7 +1993,7 @@ namespace DordeRo.Forms
             // 
             // ComboBoxMagnification
             // 
-            this.ComboBoxMagnification.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ComboBoxMagnification.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.ComboBoxMagnification.FormattingEnabled = true;
             resources.ApplyResources(this.ComboBoxMagnification, "ComboBoxMagnification");
             this.ComboBoxMagnification.Name = "ComboBoxMagnification";
