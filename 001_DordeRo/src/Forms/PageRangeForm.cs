@@ -247,6 +247,8 @@ namespace DordeRo.Forms
 				// raises SelectedIndexChanged, which refills the text box.
 				if (ComboBoxPages.SelectedIndex == -1)
 					ComboBoxPages.SelectedIndex = 0;
+
+				TextBoxPageRange_TextChanged(TextBoxPageRange, EventArgs.Empty);
 			}
 		}
 
@@ -263,6 +265,8 @@ namespace DordeRo.Forms
 				ComboBoxPages.Enabled = false;
 				TextBoxPageRange.Enabled = true;
 				this.UseSelectedArea = false;
+
+				TextBoxPageRange_TextChanged(TextBoxPageRange, EventArgs.Empty);
 			}
 		}
 
