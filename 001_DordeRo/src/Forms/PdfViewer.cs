@@ -2016,7 +2016,7 @@ namespace DordeRo.Forms
                 this.BeginInvoke(new MethodStringArgument(SetLabelStatusText), new object[] { status });
                 return;
             }
-            throw new InvalidOperationException();
+            this.BeginInvoke(new MethodStringArgument(SetLabelStatusText), new object[] { Properties.Resources.UnknownFrameworkError });
         }
 
         /// <summary>
@@ -2032,7 +2032,8 @@ namespace DordeRo.Forms
             status = PdfAConversionStatus.Failure;
             var path = (FileList.Items[GetCurrentFile()].Tag as FileListData).Path;
 
-            using (var jobProcessor = new JobProcessor())
+            var jobProcessor = new JobProcessor();
+            using (null != progressForm ? jobProcessor : null)
             {
                 var job = new ValidatePdfAJobEnvelope();
                 if (null != progressForm)
@@ -3427,7 +3428,7 @@ namespace DordeRo.Forms
                 }
                 else
                 {
-                    newPage = Convert.ToInt32(ComboBoxZoomScale.Text.TrimEnd('%') + e.KeyChar);
+                    int.TryParse(ComboBoxZoomScale.Text.TrimEnd('%') + e.KeyChar, NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out newPage);
                 }
                 if ((1 > newPage) || (newPage > 6400))
                 {
@@ -3780,7 +3781,7 @@ namespace DordeRo.Forms
                 int newPage = 1;
                 if (TextBoxPage.Text.Length > 0)
                 {
-                    newPage = Convert.ToInt32(TextBoxPage.Text);
+                    int.TryParse(TextBoxPage.Text, out newPage);
                 }
                 if (newPage < 1 || newPage > Model.PageCount)
                 {
