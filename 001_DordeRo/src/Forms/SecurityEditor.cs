@@ -478,8 +478,8 @@ namespace DordeRo.Forms
 			if (false == this.bDoingInit)
 			{
 				bool bEnable = true;
-				// Index 4, present only for Acrobat9, has no case, so the algorithm keeps its
-				// Acrobat9 value while the groups stay enabled.
+				// Index 4, present only for Acrobat9, selects Acrobat9 and keeps the groups
+				// enabled.
 				switch (this.ComboBoxEncryptionLevel.SelectedIndex)
 				{
 					case 0:
@@ -494,6 +494,9 @@ namespace DordeRo.Forms
 						break;
 					case 3:
 						this.EncryptionAlgorithm = EncryptionAlgorithm.AcrobatX;
+						break;
+					case 4:
+						this.EncryptionAlgorithm = EncryptionAlgorithm.Acrobat9;
 						break;
 				}
 
@@ -533,7 +536,11 @@ namespace DordeRo.Forms
 			{
 				this.permissionsPassword1 = this.TextBoxOwnerPassword1.Text;
 				if (UpdateIcons())
+				{
 					this.PermissionsPassword = this.permissionsPassword1;
+					if (this.UsingDocumentPassword)
+						this.DocumentPassword = this.documentPassword1;
+				}
 			}
 		}
 
@@ -545,7 +552,11 @@ namespace DordeRo.Forms
 				// When UpdateIcons passes, both entries are equal, so storing the first is the
 				// same as storing the second.
 				if (UpdateIcons())
+				{
 					this.PermissionsPassword = this.permissionsPassword1;
+					if (this.UsingDocumentPassword)
+						this.DocumentPassword = this.documentPassword1;
+				}
 			}
 		}
 
@@ -678,9 +689,11 @@ namespace DordeRo.Forms
 					this.CheckBoxEnableReader.Enabled = false;
 					this.CheckBoxEnableReader.Checked = true;
 
-					// Selecting index 0 runs ComboBoxEncryptionLevel_SelectedIndexChanged, which
-					// sets Undefined and disables both group boxes.
-					this.ComboBoxEncryptionLevel.SelectedIndex = 0;
+					// Without a document password, selecting index 0 runs
+					// ComboBoxEncryptionLevel_SelectedIndexChanged, which sets Undefined and
+					// disables both group boxes.
+					if (false == this.UsingDocumentPassword)
+						this.ComboBoxEncryptionLevel.SelectedIndex = 0;
 				}
 				UpdateIcons();
 			}
