@@ -333,9 +333,13 @@ namespace DordeRo.Tests
         }
 
         [Fact]
-        public void SolidMessageBox_DoForAllChecked_NoOwnerRefused()
+        public void SolidMessageBox_DoForAllChecked_NoOwnerShownTopMost()
         {
-            Assert.Throws<InvalidOperationException>(() => SolidMessageBox.Show(null, "text", "caption", MessageBoxButtons.OK, MessageBoxIcon.Information));
+            Assert.Equal(DialogResult.OK, Modal(() => SolidMessageBox.Show(null, "text", "caption", MessageBoxButtons.OK, MessageBoxIcon.Information), f =>
+            {
+                Assert.True(f.TopMost);
+                f.Controls.Find("ButtonOK", true).Cast<Button>().Single().PerformClick();
+            }));
             var box = new SolidMessageBox(host) { Content = "Skip?", CheckBoxText = "Do for all", Buttons = MessageBoxButtons.YesNo, MessageIcon = MessageBoxIcon.Question };
             var result = Modal(() => box.Execute(), f =>
             {

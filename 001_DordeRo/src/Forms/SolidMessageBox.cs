@@ -103,8 +103,9 @@ namespace DordeRo.Forms {
             }
 
             // throw if null owner form
-            if (this.OwnerForm == null) {
-                // The box is shown modal to OwnerForm, so it must be set before Execute.
+            if (this.OwnerForm == null && !this.TopMost) {
+                // The box is shown modal to OwnerForm, so it must be set before Execute unless the
+                // box is top-most.
                 throw new InvalidOperationException();
             }
 
