@@ -125,11 +125,11 @@ namespace DordeRo.Forms {
                                 return System.Windows.Forms.DialogResult.Cancel;
                             }
                         }
-                        if (OverwritePrompt && File.Exists(dialog.FileName)) {
+                        if (OverwritePrompt && File.Exists(filename)) {
                             string confirmmessage =
                               Plumbing.Utilities.ProcessResourceTags(
                                 DordeRo.Properties.Resources.AlreadyExists_Question,
-                                dialog.FileName
+                                filename
                               );
                             result = SolidMessageBox.Show(
                               owner,
@@ -140,7 +140,7 @@ namespace DordeRo.Forms {
                             );
                             switch (result) {
                                 case DialogResult.No:
-                                    break;
+                                    return DialogResult.Cancel;
                                 case DialogResult.Yes:
                                     return DialogResult.OK;
                                 case DialogResult.Cancel:
