@@ -495,6 +495,7 @@ namespace DordeRo.Forms
             {
                 int insertAt;
                 bool placeAfterSelection = false;
+                bool inserted = false;
                 // With a selection, pages are inserted at the first selected index, and that item
                 // is unselected first. Without a selection, they are appended after the last page.
                 if (model.Selection.Count > 0)
@@ -514,6 +515,7 @@ namespace DordeRo.Forms
                     if (op.Execute(param))
                     {
                         ReloadItems();
+                        inserted = true;
                         // After a successful insert, the list must hold every pasted page from
                         // insertAt onward. If it does not, this throws instead of letting the
                         // selection loop below index past the end.
@@ -526,7 +528,7 @@ namespace DordeRo.Forms
 
                 // The pasted pages are selected and the view scrolls to the last one. For example,
                 // 3 pages pasted at index 2 select items 2 to 4 and show item 4.
-                if (placeAfterSelection == true)
+                if (inserted && placeAfterSelection == true)
                 {
                     for (int i = 0; i < clipboard.PageCount; i++)
                     {
@@ -535,7 +537,7 @@ namespace DordeRo.Forms
                     listView1.Update();
                     EnsureVisible(insertAt + clipboard.PageCount - 1);
                 }
-                rv = true;
+                rv = inserted;
             }
             return rv;
         }
@@ -1058,6 +1060,12 @@ namespace DordeRo.Forms
                         ++index;
 
                     int count = model.Selection.Count;
+                    int movedBefore = 0;
+                    foreach (int s in model.Selection)
+                    {
+                        if (s < index)
+                            ++movedBefore;
+                    }
                     // Bit 8 of KeyState is the Ctrl key. A Ctrl-drag copies the selected pages to
                     // the drop index, and a plain drag moves them.
                     if ((e.KeyState & 0x8) == 0x8)
@@ -1080,10 +1088,11 @@ namespace DordeRo.Forms
                             }
                         }
                         // Move shifts the moved pages out from before the drop point, so the drop
-                        // index is reduced by the moved count to find where they now start. For
+                        // index is reduced by the number of moved pages that were before it to
+                        // find where they now start. For
                         // example, moving 2 pages with a drop index of 5 leaves them at indexes 3
                         // and 4. The result is clamped to 0.
-                        index = index - count;
+                        index = index - movedBefore;
 
                         if (index < 0)
                             index = 0;
@@ -1115,6 +1124,8 @@ namespace DordeRo.Forms
         private void Thumbnails_DragEnter(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.None;
+            if (this.model == null)
+                return;
             bool insertEnabled = false;
             using (Operation op = Model.GetOperation(ModelOperation.Insert))
             {
