@@ -770,7 +770,7 @@ namespace DordeRo.Imaging
 
                 if (parts.Length > 16)
                 {
-                    string[] dpis = parts[16].Split(new char[] { ':' });
+                    string[] dpis = parts[16].Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string d in dpis)
                     {
                         int dpi = Convert.ToInt32(d);
