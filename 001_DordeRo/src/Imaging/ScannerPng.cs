@@ -50,8 +50,8 @@ namespace DordeRo.Imaging
                     scannerName = scannerName.Substring(6);
                 }
 
-                // Split the string into parts by space
-                var nameParts = scannerName.Split(new char[] { ' ' });
+                // Split the string into parts by space or underscore
+                var nameParts = scannerName.Split(new char[] { ' ', '_' });
 
                 // Get a list of all icon files we find
                 var deviceIconFiles = GetDeviceIconFiles();
@@ -67,8 +67,8 @@ namespace DordeRo.Imaging
                     foreach (var namePart in nameParts)
                     {
                         // Keys are delimited by "~", so only whole words match: "V200" matches
-                        // "~EPSON~V200~" but not "~V2000~". Name parts are split on spaces only,
-                        // so an underscored WIA name stays one part.
+                        // "~EPSON~V200~" but not "~V2000~". Name parts are split on spaces and
+                        // underscores, so an underscored WIA name splits into words too.
                         if (pair.Key.Contains("~" + namePart + "~"))
                         {
                             numMatches++;
@@ -254,9 +254,8 @@ namespace DordeRo.Imaging
                                 }
                             }
                             key = key.Replace(" ", "~");
-                            // Dictionary.Add throws on a duplicate key, so two icons with the same
-                            // derived key send ExtractPng to its catch, and it returns null.
-                            paths.Add("~" + key.ToUpperInvariant() + "~", file);
+                            // A later icon with the same derived key replaces the earlier one.
+                            paths["~" + key.ToUpperInvariant() + "~"] = file;
                         }
                     }
                 }
