@@ -207,6 +207,7 @@ namespace DordeRo.Imaging
                     SolidMessageBox.Show(OwnerForm, Properties.Resources.ScannerIsInUse, "DordeRo", MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
                 }
+                return false;
             }
 
             // A null helper also lands in the catch below, so Start then shows the message and
