@@ -35,6 +35,7 @@ namespace DordeRo.Imaging
 
     private int listenPort = -1;
     volatile string haveReturnMessage = string.Empty;  
+    volatile bool receiveFailed = false;
 
     #endregion
 
@@ -84,7 +85,7 @@ namespace DordeRo.Imaging
         return false;
       }
 
-      return true;
+      return retval;
     }
 
     private void AcceptCallback(IAsyncResult ar)
@@ -140,6 +141,7 @@ namespace DordeRo.Imaging
         try
       {
 
+          receiveFailed = false;
           StateObject state = new StateObject();
           state.workSocket = handler;
 
@@ -207,9 +209,14 @@ namespace DordeRo.Imaging
 
             }
         }
+        else
+        {
+            receiveFailed = true;
+        }
     }
       catch (Exception)
       {
+        receiveFailed = true;
       }
     }
 
@@ -287,11 +294,20 @@ namespace DordeRo.Imaging
       sb.AppendLine("ScannerId=" + scanner.id);
       sb.AppendLine("ScannerProtocol=" + scanner.Protocol.ToString());
       SendMessage(sb.ToString());
-      StartReceive();
+      if (!StartReceive())
+      {
+        return;
+      }
 
-      while (string.IsNullOrEmpty(haveReturnMessage))
+      int waited = 0;
+      while (string.IsNullOrEmpty(haveReturnMessage) && !receiveFailed && waited++ < 300) // wait 30 seconds for the reply
       {
         Thread.Sleep(100);
+      }
+
+      if (string.IsNullOrEmpty(haveReturnMessage))
+      {
+        return;
       }
 
       lock (locker)
@@ -330,9 +346,15 @@ namespace DordeRo.Imaging
         return null;
       }
 
-      while (string.IsNullOrEmpty(haveReturnMessage))
+      int waited = 0;
+      while (string.IsNullOrEmpty(haveReturnMessage) && !receiveFailed && waited++ < 300) // wait 30 seconds for the reply
       {
         Thread.Sleep(100);
+      }
+
+      if (string.IsNullOrEmpty(haveReturnMessage))
+      {
+        return null;
       }
 
       lock (locker)
