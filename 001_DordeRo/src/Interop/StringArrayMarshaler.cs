@@ -11,6 +11,7 @@ namespace DordeRo.Interop {
   public class StringArrayMarshaler : ICustomMarshaler {
 
     private static NativeMemoryHolderCollection nativeMemoryHolderCollection;
+    private static readonly object nativeMemoryHolderLock = new object();
 
     /// <summary>
     /// Arrays are never read back, so this returns null.
@@ -40,14 +41,20 @@ namespace DordeRo.Interop {
       if (Strings.Length < 1)
         throw new MarshalDirectiveException("charArray is empty.");
 
-      if (nativeMemoryHolderCollection == null)
-        nativeMemoryHolderCollection = new NativeMemoryHolderCollection();
+      lock (nativeMemoryHolderLock)
+      {
+        if (nativeMemoryHolderCollection == null)
+          nativeMemoryHolderCollection = new NativeMemoryHolderCollection();
+      }
 
       NativeMemoryHolder memoryHolder = new NativeMemoryHolder();
       // Every string buffer is allocated before copying starts, so GetNativeStringAddress(i) below
       // always has a target.
       memoryHolder.AllocateStringArray(Strings);
-      nativeMemoryHolderCollection.Add(memoryHolder);
+      lock (nativeMemoryHolderLock)
+      {
+        nativeMemoryHolderCollection.Add(memoryHolder);
+      }
 
       if (CynoLio.IsWindows)
       {
@@ -148,8 +155,11 @@ namespace DordeRo.Interop {
     public void CleanUpNativeData(IntPtr pNativeData) {
       if (pNativeData != IntPtr.Zero)
       {
-        if (nativeMemoryHolderCollection != null)
-          nativeMemoryHolderCollection.Free(pNativeData);
+        lock (nativeMemoryHolderLock)
+        {
+          if (nativeMemoryHolderCollection != null)
+            nativeMemoryHolderCollection.Free(pNativeData);
+        }
       }
     }
 
