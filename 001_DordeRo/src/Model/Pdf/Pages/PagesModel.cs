@@ -780,6 +780,8 @@ namespace DordeRo.Model.Pdf.Pages
             // Registering the same name always returns the same format id in every process, so
             // another process that registers "SolidPages" can read this data.
             uint format = RegisterClipboardFormatA(clipboardFormat);
+            if (!OpenClipboard(this.OwnerForm != null ? this.OwnerForm.Handle : IntPtr.Zero))
+                return;
             uint uMemSize = (uint)bytes.Length; //initialize mem size
             IntPtr DataBuffer; //create a pointer
             IntPtr pData; //create a second pointer
@@ -789,7 +791,10 @@ namespace DordeRo.Model.Pdf.Pages
             GlobalUnlock(DataBuffer); // unlock the buffer with the GlobalUnlock API function
             // Once the clipboard accepts the handle, the system owns the memory, so it is not
             // freed here.
-            SetClipboardData(format, DataBuffer);
+            EmptyClipboard();
+            if (SetClipboardData(format, DataBuffer) == IntPtr.Zero)
+                GlobalFree(DataBuffer);
+            CloseClipboard();
         }
         public void WasModified()
         {
@@ -941,6 +946,7 @@ namespace DordeRo.Model.Pdf.Pages
                         // the document open.
                         if (!Save(path, false))
                         {
+                            if (wasUntitled) this.IsUntitled = true;
                             closePath = String.Empty;
                             ret = DialogResult.Cancel;
                             break;
@@ -1024,6 +1030,15 @@ namespace DordeRo.Model.Pdf.Pages
       
         [DllImport("user32.dll")]
         static extern bool EmptyClipboard();
+
+        [DllImport("user32.dll", SetLastError = true)]
+        static extern bool OpenClipboard(IntPtr hWndNewOwner);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        static extern bool CloseClipboard();
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern IntPtr GlobalFree(IntPtr hMem);
         
         [DllImport("user32.dll")]
         static extern IntPtr SetClipboardData(uint uFormat, IntPtr hMem);
