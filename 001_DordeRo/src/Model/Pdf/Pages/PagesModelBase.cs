@@ -1213,6 +1213,7 @@ public class PagesModelBase : IDisposable {
     return new Func<IntPtr>(() => {
         // The holders collection wrapper is non-owning.
         DordeRo.Pdf.PdfDocument doc_ret = CreateImageDocument(new ImagePageHoldersCollection(pdfPageHolders, false));
+        if (doc_ret == null) return IntPtr.Zero;
         // The detach must happen before Dispose. Otherwise Dispose would delete the document being
         // handed back.
         IntPtr cPtr_ret = doc_ret.DetachNativeHandle();
