@@ -29,7 +29,7 @@ namespace DordeRo.Model.Pdf.Pages
       {
         PagesModel model = value as PagesModel;
         if (model != null)
-          return model;
+          return model.ToString();
       }
 
       return base.ConvertTo(context, culture, value, destinationType);
