@@ -396,7 +396,7 @@ namespace DordeRo.Pdf.Converters.Plumbing
                 this.Setup();
                 List<IConversionResult> source = new List<IConversionResult>();
                 int num = 0;
-                foreach (string str in this.sourceFiles)
+                foreach (string str in this.GetSourceFiles())
                 {
                     IConversionResult item = this.DoConversion(str);
                     // Only successes are counted; combining happens only when at least two files
