@@ -181,9 +181,10 @@ namespace DordeRo.Pdf.Converters
 				PPoint.Presentation openedPresentation = null;
 				try
 				{
-					if (string.IsNullOrEmpty(this.Password))
+					string openPassword = this.Password;
+					if (string.IsNullOrEmpty(openPassword))
 					{
-						this.Password = "boguspassword42";
+						openPassword = "boguspassword42";
 					}
 
 					string fullSourcePath = Path.GetFullPath(sourcePath);
