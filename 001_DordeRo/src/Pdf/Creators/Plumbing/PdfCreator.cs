@@ -409,6 +409,11 @@ namespace DordeRo.Pdf.Creators.Plumbing
 					// The cached path is cleared first, so if Open throws, the half-opened
 					// document is never taken as cached.
 					pdfDocumentPath = null;
+					if (pdfDocument != null)
+					{
+						pdfDocument.Dispose();
+						pdfDocument = null;
+					}
 					pdfDocument = new PdfDocument(silentPath);
 					pdfDocument.Open();
 					pdfDocumentPath = silentPath;
