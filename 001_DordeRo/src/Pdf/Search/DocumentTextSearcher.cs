@@ -158,6 +158,8 @@ namespace DordeRo.Pdf.Search
 					int count = pdfPage.SearchText(this._searchText, this._matchCase, this._matchWholeWord);
 					if (count > 0)
 					{
+						using (new ThreadLock())
+						{
 						Interlocked.Add(ref this._totalSelectionCount, count);
 						// Prepending shifts every existing entry up by one, so the current page
 						// index and the absolute selection are moved by the same amount to keep
@@ -171,6 +173,7 @@ namespace DordeRo.Pdf.Search
 						}
 						else
 							this._selectedPageInfos.Add(new PageSearchInfo(count, pdfPage));
+						}
 
 						EventHandler<SearchChangedEvent> handler = this.SearchChanged;
 						if (null != handler)
