@@ -162,47 +162,50 @@ namespace DordeRo.Pdf.TextSelect
                 {
                     bool reset = false;
                     bool select = true;
+                    bool selected = false;
 
-
-                    // check if selection is same with previous selection
-                    foreach (PageSelectionInfo pageInfo in selectedPageInfos)
+                    lock (selectedPageInfos)
                     {
-                        if (pageInfo.GetPage() == pdfPage)
+                        // check if selection is same with previous selection
+                        foreach (PageSelectionInfo pageInfo in selectedPageInfos)
                         {
-                            // A repeated request with the same rectangle makes no native call and
-                            // raises no event.
-                            if (pdfPageSelectionRect == pageInfo.GetPdfPageSelectionRect())
+                            if (pageInfo.GetPage() == pdfPage)
                             {
-                                select = false;
-                                break;
+                                // A repeated request with the same rectangle makes no native call and
+                                // raises no event.
+                                if (pdfPageSelectionRect == pageInfo.GetPdfPageSelectionRect())
+                                {
+                                    select = false;
+                                    break;
+                                }
+                                else
+                                {
+                                    // Removing from a List<T> invalidates the foreach enumerator, so
+                                    // the loop must exit immediately after.
+                                    selectedPageInfos.Remove(pageInfo);
+                                    reset = true;
+                                    break;
+                                }
                             }
-                            else
+                        }
+
+                        // perform selection
+                        if (select)
+                        {
+                            selected = selectWithRect ? pdfPage.SelectTextWithRect(pdfPageSelectionRect, resetPreviousSelection) :
+                                pdfPage.SelectText(pdfPageSelectionRect, resetPreviousSelection);
+                            if (selected)
                             {
-                                // Removing from a List<T> invalidates the foreach enumerator, so
-                                // the loop must exit immediately after.
-                                selectedPageInfos.Remove(pageInfo);
-                                reset = true;
-                                break;
+                                // Only successful selections are recorded. A failed reselect leaves
+                                // the page with no entry, since its old entry was already removed.
+                                selectedPageInfos.Add(new PageSelectionInfo(pdfPage, pdfPageSelectionRect, resetPreviousSelection, selectWithRect));
                             }
                         }
                     }
-                    
-                    // perform selection
-                    if (select)
-                    {
-                        bool selected = selectWithRect ? pdfPage.SelectTextWithRect(pdfPageSelectionRect, resetPreviousSelection) :
-                            pdfPage.SelectText(pdfPageSelectionRect, resetPreviousSelection);
-                        if (selected)
-                        {
-                            // Only successful selections are recorded. A failed reselect leaves
-                            // the page with no entry, since its old entry was already removed.
-                            selectedPageInfos.Add(new PageSelectionInfo(pdfPage, pdfPageSelectionRect, resetPreviousSelection, selectWithRect));
-                        }
 
-                        // trigger selection changed event
-                        if ((reset || selected) && SelectionChanged != null)
-                               SelectionChanged(this, new SelectionChangedEvent(pdfPage));
-                    }
+                    // trigger selection changed event
+                    if ((reset || selected) && SelectionChanged != null)
+                           SelectionChanged(this, new SelectionChangedEvent(pdfPage));
                 }
             }
 
@@ -228,17 +231,20 @@ namespace DordeRo.Pdf.TextSelect
                 {
                     bool reset = false;
 
-                    // check if page selection is on previous selection and remove it from list
-                    foreach (PageSelectionInfo pageInfo in selectedPageInfos)
+                    lock (selectedPageInfos)
                     {
-                        if (pageInfo.GetPage() == pdfPage)
+                        // check if page selection is on previous selection and remove it from list
+                        foreach (PageSelectionInfo pageInfo in selectedPageInfos)
                         {
-                            // An empty rectangle with reset true clears the page's native
-                            // selection.
-                            pdfPage.SelectTextWithRect(RectangleF.Empty, true);
-                            selectedPageInfos.Remove(pageInfo);
-                            reset = true;
-                            break;
+                            if (pageInfo.GetPage() == pdfPage)
+                            {
+                                // An empty rectangle with reset true clears the page's native
+                                // selection.
+                                pdfPage.SelectTextWithRect(RectangleF.Empty, true);
+                                selectedPageInfos.Remove(pageInfo);
+                                reset = true;
+                                break;
+                            }
                         }
                     }
                     
