@@ -159,6 +159,8 @@ namespace DordeRo.Pdf.Transformers
 		/// </summary>
 		public CertificateSecurityTransformer AddUserCertificate(X509Certificate2 userCertificate)
 		{
+			if (UserCertificates == null)
+				UserCertificates = new List<X509Certificate2>();
 			UserCertificates.Add(userCertificate);
 			return this;
 		}
