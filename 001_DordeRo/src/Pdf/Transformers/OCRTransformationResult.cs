@@ -223,7 +223,7 @@ public int GetOCRPageDetailsPageCount() {
   internal static TransformationResult DynamicCast(ITransformationResult value) {
     IntPtr cPtr = DordeRoNativePINVOKE.DordeRo_Pdf_Transformers_OCRTransformationResult_DynamicCast(ITransformationResult.getCPtr(value));
     // A zero pointer means the native cast did not match, and null is returned.
-    TransformationResult ret = (cPtr == IntPtr.Zero) ? null : new TransformationResult(cPtr, true, true);
+    TransformationResult ret = (cPtr == IntPtr.Zero) ? null : new OCRTransformationResult(cPtr, true, true);
     if (DordeRoNativePINVOKE.SWIGPendingException.Pending) throw DordeRoNativePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
