@@ -94,8 +94,8 @@ public class IPagesCollection : IEquatable<IPagesCollection>, IDisposable {
 
   public static bool operator ==(IPagesCollection obj1, IPagesCollection obj2)
   {
-    if (null == obj1 && null == obj2) return true;
-    if (null == obj1 || null == obj2) return false;
+    if (null == (object)obj1 && null == (object)obj2) return true;
+    if (null == (object)obj1 || null == (object)obj2) return false;
 
     return obj1.IsEqual(obj2);
   }
