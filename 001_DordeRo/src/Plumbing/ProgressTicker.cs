@@ -77,7 +77,7 @@ namespace DordeRo.Plumbing {
         // With a tick length of 0 the loop below would never end.
         if(tickLength > 0) {
           // A single call emits several ticks if the position jumps by more than one tick length.
-          while(currentPositionBuffer >= tickLength) {
+          while(currentPositionBuffer >= tickLength && ticks < ticksPerEpisode) {
             currentPositionBuffer -= tickLength;
             ticks++;
             this.TriggerProgressEvent(ticks, ticksPerEpisode, ProgressTickerStatus.TickEpisode, episodeName);
