@@ -43,13 +43,14 @@ namespace DordeRo.Plumbing
 
             byte[] hashBytes;
             // The native routine and the managed provider return different buffer sizes, so the
-            // hex string has 256 characters on the native path and 32 on the managed path.
+            // native buffer is cut to the 16 digest bytes and both paths give 32 characters.
             if (!CynoLio.IsUnix)
             {
-                // The native routine writes into this caller-owned buffer, and every one of its
-                // 128 bytes is turned into hex below.
+                // The native routine writes into this caller-owned buffer; only its first 16
+                // bytes, the digest, are turned into hex below.
                 hashBytes = new byte[128];
                 spal_DoMD5(msgBytes, hashBytes);
+                Array.Resize(ref hashBytes, 16);
             }
             else
             {
