@@ -433,10 +433,10 @@ namespace DordeRo.Services
                 Hashes.Add(hash);
                 return;
             }
-            // If the hash is already mapped to a different id, the id is replaced but the hash is
-            // added to the list a second time. Count then includes the duplicate, and a later
-            // RemoveHash removes only the first occurrence.
+            // If the hash is already mapped to a different id, the id is replaced and the hash is
+            // moved to the end of the list, so each hash appears in the list only once.
             Ids[hash] = id;
+            Hashes.Remove(hash);
             Hashes.Add(hash);
             // A MaxItems of zero or less disables eviction. At most one entry is evicted per Add,
             // which is enough because each Add grows the list by one.
