@@ -69,6 +69,7 @@ namespace DordeRo.Services.Plumbing
             // Reset first so WaitForConnection waits for "Ready" from the new process instead of
             // trusting the old one.
             alreadyConnected                    = false;
+            process                             = null;
             ProcessStartInfo startInfo          = new ProcessStartInfo(JobHandlerPath, JobHandlerArguments);
             startInfo.WindowStyle               = ProcessWindowStyle.Hidden;
             // Shell execute must be off for standard input and output to be redirected.
