@@ -359,6 +359,7 @@ namespace DordeRo.Services.Plumbing
         public class ServerMessageChannel : IMessageChannel, IDisposable
         {
             Process process;
+            readonly System.IO.StreamReader workerOutput;
             readonly bool shouldCloseProcess;
 
             public bool HasExited { get; private set; }
@@ -370,6 +371,7 @@ namespace DordeRo.Services.Plumbing
             {
                 this.process      = process;
                 this.shouldCloseProcess = shouldCloseProcess;
+                workerOutput      = process.StandardOutput;
                 process.Exited   += OnWorkerExited;
                 process.EnableRaisingEvents = true;
                 HasExited         = process.HasExited;
@@ -391,9 +393,9 @@ namespace DordeRo.Services.Plumbing
             Thread outputThread;
             void ReadWorkerOutput()
             {
-                while (!HasExited)
+                while (true)
                 {
-                    int read = process.StandardOutput.Read();
+                    int read = workerOutput.Read();
                     if (read < 0)
                         break;
                     Messages.AddChar((char)read);
@@ -462,7 +464,6 @@ namespace DordeRo.Services.Plumbing
                     {
                         if (process != null)
                         {
-                            process.BeginOutputReadLine();
                             process.Dispose();
                         }
                     }
