@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
+    public enum XlFileFormat { xlWorkbookDefault = 51 }
     public enum XlFixedFormatType { xlTypePDF = 0, xlTypeXPS = 1 }
     public enum XlFixedFormatQuality { xlQualityStandard = 0, xlQualityMinimum = 1 }
     public enum XlSaveAsAccessMode { xlNoChange = 1, xlShared = 2, xlExclusive = 3 }

@@ -170,7 +170,7 @@ namespace DocumentConversion
             {
                 // Writes the flag file that the start of this method checks, so Office is skipped
                 // for the rest of this job.
-                CreateFile(ConcatStrings(((ConversionJob)Job).RecordSlot05, LookupText(248)));
+                CreateFile(flagPath);
                 LogMessage(Job, LookupText(750));
                 LogMessage(Job, error.ToString());
                 LogMessage(Job, LookupText(788));
@@ -229,11 +229,11 @@ namespace DocumentConversion
             }
 
             result = -1;
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
+            missing = System.Type.Missing;
             try
             {
-                Microsoft.Office.Interop.Excel.Application excelApp = null;
-                Microsoft.Office.Interop.Excel.Workbook workbook = null;
-                missing = System.Type.Missing;
                 // All these switches turn off Excel UI and prompts. Turning off DisplayAlerts
                 // keeps SaveAs from waiting on an overwrite or compatibility dialog.
                 Microsoft.Office.Interop.Excel.ApplicationClass application = new Microsoft.Office.Interop.Excel.ApplicationClass();
@@ -265,7 +265,7 @@ namespace DocumentConversion
                 if (workbook != null)
                 {
                     ActivateExcelWorkbook(workbook);
-                    fileFormat = Microsoft.Office.Interop.Excel.XlFixedFormatType.xlTypePDF;
+                    fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookDefault;
                     // The workbook is first saved under the output path, then exported as
                     // fixed-format PDF to the same path. The export is the last write, so its file
                     // is what remains at outputPath.
@@ -278,25 +278,34 @@ namespace DocumentConversion
                 {
                     LogMessage(Job, LookupText(1170));
                 }
-
-                if (workbook != null)
-                {
-                    // Closed with default arguments and then quit. Both are released through the
-                    // double GC pass.
-                    CloseExcelWorkbook(workbook, missing, missing, missing);
-                    ReleaseComObjectSafely(workbook);
-                }
-
-                if (excelApp != null)
-                {
-                    QuitExcel(excelApp);
-                    ReleaseComObjectSafely(excelApp);
-                }
             }
             catch (System.Exception error)
             {
                 LogMessage(Job, error.ToString());
                 return false;
+            }
+            finally
+            {
+                try
+                {
+                    if (workbook != null)
+                    {
+                        // Closed with default arguments and then quit. Both are released through the
+                        // double GC pass.
+                        CloseExcelWorkbook(workbook, missing, missing, missing);
+                        ReleaseComObjectSafely(workbook);
+                    }
+
+                    if (excelApp != null)
+                    {
+                        QuitExcel(excelApp);
+                        ReleaseComObjectSafely(excelApp);
+                    }
+                }
+                catch (System.Exception cleanupError)
+                {
+                    LogMessage(Job, cleanupError.ToString());
+                }
             }
 
             return result != -1;
@@ -317,10 +326,10 @@ namespace DocumentConversion
             }
 
             result = -1;
+            Microsoft.Office.Interop.PowerPoint.Application powerPointApp = null;
+            Microsoft.Office.Interop.PowerPoint.Presentation presentation = null;
             try
             {
-                Microsoft.Office.Interop.PowerPoint.Application powerPointApp = null;
-                Microsoft.Office.Interop.PowerPoint.Presentation presentation = null;
                 missing = System.Type.Missing;
                 powerPointApp = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
                 SetPowerPointShowWindowsInTaskbar(powerPointApp, Microsoft.Office.Core.MsoTriState.msoFalse);
@@ -339,24 +348,35 @@ namespace DocumentConversion
                 {
                     LogMessage(Job, LookupText(1354));
                 }
-
-                if (presentation != null)
-                {
-                    ClosePowerPointPresentation(presentation);
-                    ReleaseComObjectSafely(presentation);
-                    presentation = null;
-                }
-
-                // PowerPoint quits only on the success path. Any exception before this point goes
-                // straight to the catch block.
-                QuitPowerPoint(powerPointApp);
-                ReleaseComObjectSafely(powerPointApp);
-                powerPointApp = null;
             }
             catch (System.Exception error)
             {
                 LogMessage(Job, error.ToString());
                 return false;
+            }
+            finally
+            {
+                try
+                {
+                    if (presentation != null)
+                    {
+                        ClosePowerPointPresentation(presentation);
+                        ReleaseComObjectSafely(presentation);
+                        presentation = null;
+                    }
+
+                    // PowerPoint quits on the success path and after any exception.
+                    if (powerPointApp != null)
+                    {
+                        QuitPowerPoint(powerPointApp);
+                        ReleaseComObjectSafely(powerPointApp);
+                        powerPointApp = null;
+                    }
+                }
+                catch (System.Exception cleanupError)
+                {
+                    LogMessage(Job, cleanupError.ToString());
+                }
             }
 
             return result != -1;
