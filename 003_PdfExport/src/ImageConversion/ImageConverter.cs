@@ -124,9 +124,9 @@ namespace ImageConversion
             // Page size is taken as w by h centimetres, and the drawing is not scaled to fit it.
             cro.NoScaling = true;
             cro.AutomaticLayoutsScaling = false;
-            // When isBW is true, entities keep their own object colours. Otherwise they are drawn
-            // in the draw colour.
-            cro.DrawType = isBW ? Aspose.CAD.FileFormats.Cad.CadDrawTypeMode.UseObjectColor : Aspose.CAD.FileFormats.Cad.CadDrawTypeMode.UseDrawColor;
+            // When isBW is true, entities are drawn in the draw colour. Otherwise they keep their
+            // own object colours.
+            cro.DrawType = isBW ? Aspose.CAD.FileFormats.Cad.CadDrawTypeMode.UseDrawColor : Aspose.CAD.FileFormats.Cad.CadDrawTypeMode.UseObjectColor;
         }
     }
 }
