@@ -153,10 +153,9 @@ namespace IniFileInterop
             keys = new string[Items.Count];
             for (int i = 0; i < Items.Count; i++)
             {
-                // An entry with more than one '=' matches no branch, so its slot stays null;
-                // KeyExists will then never match that key.
+                // An entry with more than one '=' keeps the text before the first '=' as its key.
                 string[] item_ = Items[i].ToString().Split(new char[1] { '=' });
-                if (item_.Length == 2)
+                if (item_.Length >= 2)
                 {
                     keys[i] = item_[0].Trim();
                 }
@@ -190,9 +189,9 @@ namespace IniFileInterop
             for (int i = 0; i < entries.Count; i++)
             {
                 string[] parts = entries[i].Split(new char[1] { '=' });
-                // As in ReadSectionEntries, entries with two or more '=' signs are skipped here,
-                // so keys and values lists can differ from ReadSectionPairs.
-                if (parts.Length == 2 || parts.Length == 1)
+                // As in ReadSectionEntries, entries with two or more '=' signs keep the text
+                // before the first '=' as the key.
+                if (parts.Length >= 1)
                 {
                     keys.Add(parts[0].Trim());
                 }
@@ -222,9 +221,9 @@ namespace IniFileInterop
             for (int i = 0; i < entries.Count; i++)
             {
                 string[] parts = entries[i].Split(new char[1] { '=' });
-                if (parts.Length == 2 || parts.Length == 1)
+                if (parts.Length >= 1)
                 {
-                    values.Add(parts.Length == 2 ? parts[1].Trim() : string.Empty);
+                    values.Add(parts.Length >= 2 ? entries[i].Substring(entries[i].IndexOf('=') + 1).Trim() : string.Empty);
                 }
                 else if (parts.Length == 0)
                 {
