@@ -66,7 +66,7 @@ namespace PdfExport
                         }
                         else if (log_format.Equals(".tiff"))
                         {
-                            new TiffDevice(resolution).Process(doc, page_i, page_i + 1, p_fs_strm);
+                            new TiffDevice(resolution).Process(doc, page_i, page_i, p_fs_strm);
                         }
 
                         p_fs_strm.Close();
