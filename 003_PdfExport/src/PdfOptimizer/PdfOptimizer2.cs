@@ -39,7 +39,7 @@ CollectGarbage();}
 if(MergeDocuments(outputPath,pageFiles)==1){FileInfo inputInfo=new FileInfo((string)inputPath);
 // The merged file is kept only when strictly smaller than the input; equal size counts as no gain.
 if(GetFileLength(new FileInfo((string)outputPath))<GetFileSize(inputInfo)){result=1;}
-else{DeleteFile(outputPath);OptimizeResources3(document,options);SaveDocumentTo(document,outputPath);result=2;}}
+else{DeleteFile(outputPath);SetUnembedFonts(options,false);OptimizeResources3(document,options);SaveDocumentTo(document,outputPath);result=2;}}
 CollectGarbage();FreeDocumentMemory(document);DisposeDocument(document);
 // Elapsed time is logged in ticks, where 10,000,000 ticks make one second. Any exception is shown
 // in a message box and logged, and the result becomes -1.
