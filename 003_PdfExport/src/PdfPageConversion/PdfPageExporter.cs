@@ -32,9 +32,9 @@ internal partial class PdfPageExporter
 			LoadDocument(pdfDocument2, o, s);
 			// w and x arrive 1-based; Spire page indexes are 0-based.
 			int num = w - 1;
-			// The last index is the smaller of the page count and x - 1. For x = 3 in a 10-page
+			// The last index is the smaller of the last page index and x - 1. For x = 3 in a 10-page
 			// file the copy runs to index 2, the third page.
-			int lastIndex = MinOfTwo(GetPdfPageCount(GetDocumentPages(pdfDocument2)), x - 1);
+			int lastIndex = MinOfTwo(GetPdfPageCount(GetDocumentPages(pdfDocument2)) - 1, x - 1);
 			for (; num <= lastIndex; num++)
 			{
 				// Each new page takes the source page's size with zero margins, so a template
@@ -77,7 +77,7 @@ internal partial class PdfPageExporter
 			LoadDocument(pdfDocument, o, s);
 			// Same 1-based to 0-based range rule as in ConvertPages.
 			int firstIndex = w - 1;
-			int num = MinOfTwo(GetPdfPageCount(GetDocumentPages(pdfDocument)), x - 1);
+			int num = MinOfTwo(GetPdfPageCount(GetDocumentPages(pdfDocument)) - 1, x - 1);
 			for (int i = firstIndex; i <= num; i++)
 			{
 				// The file name comes from a table pattern filled with v, the 1-based page number
