@@ -33,8 +33,8 @@ namespace PdfPageImaging
                     png.Process(page, ms);
                     System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
                     Page page1 = doc1.Pages.Add();
-                    int h = image.Width;
-                    int l = image.Height;
+                    double h = image.Width * 72.0 / 300;
+                    double l = image.Height * 72.0 / 300;
                     int t = 0;
                     page1.SetPageSize(h, l);
                     page1.Resources.Images.Add(ms);
@@ -194,7 +194,7 @@ namespace PdfPageImaging
                         rowWidth.Add(row, 0);
                     for (col = 1; col <= columns; col++)
                     {
-                        index = row * col;
+                        index = (row - 1) * columns + col;
                         if (index <= doc.Pages.Count)
                         {
                             if (colHeight.ContainsKey(col) == false)
