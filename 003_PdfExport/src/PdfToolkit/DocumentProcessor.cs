@@ -21,6 +21,7 @@ namespace PdfToolkit
 
 		static ProcessStep currentStep = ProcessStep.Idle;
 		static int progressTarget;
+		static readonly object stepLock = new object();
 
 		private static string LookupString(int id)
 		{
@@ -467,8 +468,16 @@ namespace PdfToolkit
 						else
 						{
 							outputPath = Path.Combine(workDir, LookupString(1906));
-							RasterizePages(ref document, Convert.ToInt32((string)job.RecordSlot11), outputPath, 0);
-							candidates.Add(outputPath);
+							string rasterResult = RasterizePages(ref document, Convert.ToInt32((string)job.RecordSlot11), outputPath, 0);
+
+							if (rasterResult.Length > 0)
+							{
+								job.AppendText(rasterResult);
+							}
+							else
+							{
+								candidates.Add(outputPath);
+							}
 						}
 					}
 
@@ -489,13 +498,19 @@ namespace PdfToolkit
 
 				// Setting Finished stops the OptimizationWorker loop; both the normal path and the
 				// catch path must set it, or the progress thread never exits.
-				currentStep = ProcessStep.Finished;
+				lock (stepLock)
+				{
+					currentStep = ProcessStep.Finished;
+				}
 				job.UpdateProgress(1, 1, 30, true);
 				job.UpdateProgress(1, 1, 10, true);
 		    }
 		    catch (Exception e)
 		    {
-				currentStep = ProcessStep.Finished;
+				lock (stepLock)
+				{
+					currentStep = ProcessStep.Finished;
+				}
 				job.AppendText(e.ToString());
 				job.ReportText = e.ToString();
 				job.CheckCancelled();
@@ -599,7 +614,13 @@ namespace PdfToolkit
 		          current = 1;
 		          start = progressTarget;
 		          job.UpdateProgress(current, start, progressTarget, false);
-		          currentStep = ProcessStep.Running;
+		          lock (stepLock)
+		          {
+		            if (currentStep == ProcessStep.Start)
+		            {
+		              currentStep = ProcessStep.Running;
+		            }
+		          }
 		        }
 		        else if (step == ProcessStep.Running)
 		        {
