@@ -452,10 +452,15 @@ namespace PdfToolkit2
                                 System.Drawing.Image frameimage = System.Drawing.Image.FromStream(ms);
 
                                 AddImagePage(ref doc, ref frameimage, pageSize[0], pageSize[1]);
+
+                                frameimage.Dispose();
+                                ms.Dispose();
                             }
                         }
                         else
                             AddImagePage(ref doc, ref image, pageSize[0], pageSize[1]);
+
+                        image.Dispose();
                     }
                     catch (Exception exa)
                     {
@@ -846,7 +851,8 @@ namespace PdfToolkit2
 
                     string position = argument.Values[GetLocalizedText(2476)];
 
-                    // Each named position sets only the alignment. Those branches add no stamps.
+                    // Each named position sets only the alignment. The stamps are added after the
+                    // branches.
                     if (position == GetLocalizedText(2484))
                     {
                         text_watermark.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Center;
@@ -981,7 +987,11 @@ namespace PdfToolkit2
                     {
                         text_watermark.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Center;
                         text_watermark.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
+                    }
 
+                    // Outside the fill position, each page gets one stamp at the chosen alignment.
+                    if (position != GetLocalizedText(2508))
+                    {
                         for (int pagenumber = 1; pagenumber <= doc.Pages.Count; pagenumber++)
                         {
                             doc.Pages[pagenumber].AddStamp(text_watermark);
@@ -1056,11 +1066,6 @@ namespace PdfToolkit2
                     {
                         image_watermark.VerticalAlignment = Aspose.Pdf.VerticalAlignment.Center;
                         image_watermark.HorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
-
-                        for (int pagenumber = 1; pagenumber <= doc.Pages.Count; pagenumber++)
-                        {
-                            doc.Pages[pagenumber].AddStamp(image_watermark);
-                        }
                     }
 
                     for (int pagenumber = 1; pagenumber <= doc.Pages.Count; pagenumber++)
