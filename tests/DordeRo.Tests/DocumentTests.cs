@@ -207,6 +207,7 @@ public class DocumentTests : IDisposable
             var catalog = (Catalog)doc.Catalog;
             Assert.Equal("Catalog", catalog.Type);
             Assert.Equal(2, catalog.Pages.PageCount);
+            Assert.True(catalog.Pages == catalog.Pages && catalog.Pages.Equals(catalog.Pages) && catalog.Pages != null); // issue 25: no endless recursion
             Assert.Equal("/Catalog", doc.Root["Type"].ToString());
             Assert.Contains("Pages", doc.Root.Keys);
             var page = doc.GetPages()[0];
