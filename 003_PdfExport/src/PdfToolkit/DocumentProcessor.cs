@@ -126,11 +126,11 @@ namespace PdfToolkit
 
 					Aspose.Pdf.Page page = result.Pages.Add();
 					System.Drawing.Image image = System.Drawing.Image.FromStream(imageStream);
-					// The page is sized in image pixels, and the matrix scales the unit-square
-					// image onto the full page, from (0,0) to (width,height).
-					page.SetPageSize(image.Width, image.Height);
-					double width = image.Width;
-					double height = image.Height;
+					// The page is sized in points from the pixels at the render resolution, and the matrix
+					// scales the unit-square image onto the full page, from (0,0) to (width,height).
+					page.SetPageSize(image.Width * 72.0 / resolution, image.Height * 72.0 / resolution);
+					double width = image.Width * 72.0 / resolution;
+					double height = image.Height * 72.0 / resolution;
 
 					page.Resources.Images.Add(imageStream);
 				    page.Contents.Add(new Aspose.Pdf.Operators.GSave());
