@@ -41,6 +41,9 @@ public class ExporterTests
         PdfPageConversion.PdfPageExporter.ConvertPages(Pdf, "", Out("b.docx"), 2, 2, "[hidden string 7458]");
         Assert.Contains("Beta", ZipText(Out("b.docx")));
         Assert.DoesNotContain("Alpha", ZipText(Out("b.docx")));
+        // An end page past the document's last page stops at the last page.
+        PdfPageConversion.PdfPageExporter.ConvertPages(Pdf, "", Out("c.docx"), 1, 9, "[hidden string 7458]");
+        Assert.Contains("Beta", ZipText(Out("c.docx")));
     }
 
     [Fact]
@@ -132,6 +135,9 @@ public class ExporterTests
     {
         Assert.Equal(0, PdfExport.PdfPageExporter.ExportPages(Pdf, "", Out("p"), 1, 2, 72, ".png"));
         using (var img = Image.FromFile(Out("p2.png"))) Assert.Equal(new Size(595, 842), img.Size);
+        // Each tiff file holds its own page only.
+        Assert.Equal(0, PdfExport.PdfPageExporter.ExportPages(Pdf, "", Out("t"), 1, 2, 72, ".tiff"));
+        using (var img = Image.FromFile(Out("t1.tiff"))) Assert.Equal(new Size(595, 842), img.Size);
         // The Spire route names files and formats from the table: its png placeholder is passed.
         Environment.CurrentDirectory = Dir;
         PdfPageConversion.PdfPageExporter.ExportPagesAsImages(Pdf, "", Out("q"), 1, 1, 36, "[hidden string 104]");
@@ -153,6 +159,21 @@ public class ExporterTests
         Assert.Equal(0, e.GetInteger("/P") & 4);
         Assert.Equal(2, e.GetInteger("/V"));
         Assert.Equal(128, e.GetInteger("/Length"));
+        // The 300 dpi page images keep the source pages' size in points.
+        Assert.InRange(PdfSharp.Pdf.IO.PdfReader.Open(Out("images.pdf"), "u", PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages[0].Width.Point, 594, 596);
+    }
+
+    [Fact]
+    public void PagesNUp_FitPageSize()
+    {
+        // Four pages, the third one landscape, two by two: the rows are pages 1-2 and 3-4.
+        var b = new PdfDocumentBuilder();
+        for (int i = 1; i <= 4; i++) b.AddPage(PageSize.A4, i != 3);
+        File.WriteAllBytes(Out("four.pdf"), b.Build());
+        Assert.True(PdfPageImaging.PdfPageProcessor.LayoutPagesNUp(new Aspose.Pdf.Document(Out("four.pdf")), Out("nup_in.pdf"), Out("nup.pdf"), 2, 2, true));
+        var page = PdfSharp.Pdf.IO.PdfReader.Open(Out("nup.pdf"), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages[0];
+        Assert.Equal(842 + 595, page.Width.Point, 0);
+        Assert.Equal(842 + 842, page.Height.Point, 0);
     }
 
     [Fact]
