@@ -131,14 +131,13 @@ namespace DocumentConversion2
         {
             object A_0, A_1;
             short A_2 = -1;
+            Microsoft.Office.Interop.Excel.Application A_3 = null;
+            Microsoft.Office.Interop.Excel.Workbook A_4 = null;
+
+            A_1 = System.Type.Missing;
 
             try
             {
-                Microsoft.Office.Interop.Excel.Application A_3 = null;
-                Microsoft.Office.Interop.Excel.Workbook A_4 = null;
-
-                A_1 = System.Type.Missing;
-
                 A_3 = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 A_3.Visible = false;
                 A_3.ScreenUpdating = false;
@@ -167,7 +166,7 @@ namespace DocumentConversion2
                 if (A_4 != null)
                 {
                     A_4.Activate();
-                    A_0 = (Microsoft.Office.Interop.Excel.XlFixedFormatType.xlTypePDF);
+                    A_0 = (Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookDefault);
                     A_4.SaveAs(s, A_0,
                         System.Reflection.Missing.Value,
                         System.Reflection.Missing.Value,
@@ -185,24 +184,31 @@ namespace DocumentConversion2
 
                     A_2 = 0;
                 }
-
-                // Close and Quit sit inside try. An exception during conversion skips them, and
-                // the catch returns false without releasing Excel.
-                if (A_4 != null)
-                {
-                    A_4.Close(A_1, A_1, A_1);
-                    ReleaseObject(A_4);
-                }
-
-                if (A_3 != null)
-                {
-                    A_3.Quit();
-                    ReleaseObject(A_3);
-                }
             }
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                // Close and Quit run after an exception too, so Excel is always released.
+                try
+                {
+                    if (A_4 != null)
+                    {
+                        A_4.Close(A_1, A_1, A_1);
+                        ReleaseObject(A_4);
+                    }
+
+                    if (A_3 != null)
+                    {
+                        A_3.Quit();
+                        ReleaseObject(A_3);
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
 
             // Reached only when no exception occurred. The result is true only when the workbook
@@ -215,12 +221,13 @@ namespace DocumentConversion2
         {
             object A_0;
             short A_1 = -1;
+            Microsoft.Office.Interop.PowerPoint.Presentation A_2 = null;
+            Microsoft.Office.Interop.PowerPoint.Application A_3 = null;
 
             try
             {
-                Microsoft.Office.Interop.PowerPoint.Presentation A_2 = null;
                 A_0 = System.Type.Missing;
-                Microsoft.Office.Interop.PowerPoint.Application A_3 = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
+                A_3 = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
                 A_3.ShowWindowsInTaskbar = Microsoft.Office.Core.MsoTriState.msoFalse;
 
                 // The arguments open the presentation read-only, untitled and without a window.
@@ -252,23 +259,34 @@ namespace DocumentConversion2
 
                     A_1 = 0;
                 }
-                // Quit and release happen only on the success path. The catch below returns false
-                // without them.
-                if (A_2 != null)
-                {
-                    A_2.Close();
-                    ReleaseObject(A_2);
-                    A_2 = null;
-                }
-
-                A_3.Quit();
-                ReleaseObject(A_3);
 
                 return (A_1 != -1);
             }
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                // Quit and release happen on the success path and after an exception.
+                try
+                {
+                    if (A_2 != null)
+                    {
+                        A_2.Close();
+                        ReleaseObject(A_2);
+                        A_2 = null;
+                    }
+
+                    if (A_3 != null)
+                    {
+                        A_3.Quit();
+                        ReleaseObject(A_3);
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
