@@ -146,12 +146,13 @@ namespace DordeRo.Pdf.Transformers
 		public IList<X509Certificate2> UserCertificates { get; set; }
 
 		/// <summary>
-		/// Throws NullReferenceException if UserCertificates is null, which is the case after the
-		/// constructors that take no certificate.
+		/// Does nothing while UserCertificates is null, which is the case after the constructors
+		/// that take no certificate.
 		/// </summary>
 		public void ClearUserCertificates()
 		{
-			UserCertificates.Clear();
+			if (UserCertificates != null)
+				UserCertificates.Clear();
 		}
 
 		/// <summary>
