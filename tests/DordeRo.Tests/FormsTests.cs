@@ -420,6 +420,7 @@ namespace DordeRo.Tests
             }
             Assert.Equal(1, m.FindPageIndex(second));
             Assert.Equal(-1, m.FindPageIndex(second + 1000));
+            Assert.Equal(m.ToString(), System.ComponentModel.TypeDescriptor.GetConverter(m).ConvertTo(m, typeof(string))); // the property grid's display text
         }
 
         [Fact]

@@ -64,6 +64,23 @@ public class OfficeToPdfTests : IDisposable
             c.AddSourceFile(b);
             Assert.Equal(R("SourceFilesMustBeOne"), Assert.Throws<InvalidOperationException>(() => c.ConvertTo()).Message);
         }
+        using (var c = new WordToPdfConverter { SourceDirectory = dir }) // the directory alone lists its files
+        {
+            c.Convert();
+            Assert.Equal(2, c.Results.Count(r => r.Status == ConversionStatus.Success));
+        }
+    }
+
+    [Fact]
+    public void PowerPointConverterConvertsAgainWithoutPassword()
+    {
+        using (var c = new PowerPointToPdfConverter())
+        {
+            c.AddSourceFile(Write(".pptx", "Slide text"));
+            c.Convert();
+            c.Convert();
+            Assert.Contains("Slide text", Text(c.Results[0].Paths[0]));
+        }
     }
 
     [Fact]
