@@ -169,6 +169,13 @@ namespace DordeRo.Tests
             Call(d, "RemoveId", 1);
             Assert.Equal(-1, Call(d, "GetId", "a"));
             Assert.Equal(3, Call(d, "GetId", "c"));
+
+            var e = Make("DordeRo.Services.DuplicateDictionary", 2);
+            Call(e, "Add", "a", 1);
+            Call(e, "Add", "a", 2); // the same hash under another id: still one entry
+            Call(e, "Add", "b", 3); // within the size: nothing goes
+            Call(e, "RemoveId", 3);
+            Assert.Equal(new object[] { 2, -1 }, new[] { "a", "b" }.Select(k => Call(e, "GetId", k)).ToArray());
         }
 
         // ---- issue 21: the engine's value objects keep what they are made or set with; Matrix composes, comparisons order ----
