@@ -241,6 +241,28 @@ namespace DordeRoJobHandler.Tests
         }
 
         [Fact]
+        public void WorkerOutputLeftAtExitIsReadAndAnExitedWorkerIsRestarted()
+        {
+            using (var h = new Wire(HandlerExe))
+            {
+                foreach (var m in new[] { "License\tno licence", "/\\Command/\\ EndOfStartup", "/\\Command/\\ Exit" }) h.Send(m);
+                Assert.True(h.Process.WaitForExit(5000));
+                using (var channel = new WorkerProcess.ServerMessageChannel(h.Process))
+                    Assert.True(SpinWait.SpinUntil(() => channel.ReceiveMessage(0) == "/\\Command/\\ Exiting", 5000));
+            }
+
+            var w = new WorkerProcess(HandlerExe, "");
+            var ensure = typeof(WorkerProcess).GetMethod("EnsureProcessExists", BindingFlags.Instance | BindingFlags.NonPublic);
+            ensure.Invoke(w, null);
+            var first = (Process)typeof(WorkerProcess).GetField("process", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w);
+            first.Kill();
+            Assert.True(first.WaitForExit(5000));
+            ensure.Invoke(w, null);
+            Assert.True(w.HasRunningProcess());
+            w.KillProcess();
+        }
+
+        [Fact]
         public void CancelInProgressEventKillsThatWorker()
         {
             var p = Processor(1);
