@@ -272,9 +272,9 @@ namespace DordeRo.Pdf.Converters.Plumbing
                 }
             }
             // Only the list of added files is counted here, so a converter set up with just a
-            // source directory and no added file fails this check (or dereferences a null list)
-            // even though the check above lets it through.
-            if (this.sourceFiles.Count != 1)
+            // source directory and no added file fails this check even though the check above
+            // lets it through.
+            if ((this.sourceFiles == null) || (this.sourceFiles.Count != 1))
             {
                 throw new InvalidOperationException(Resources.SourceFilesMustBeOne);
             }
