@@ -3718,11 +3718,11 @@ namespace DordeRo.Forms
                 int newPage = 0;
                 if (TextBoxPage.SelectionLength > 0)
                 {
-                    newPage = Convert.ToInt32(TextBoxPage.Text.Replace(TextBoxPage.SelectedText, e.KeyChar.ToString()));
+                    int.TryParse(TextBoxPage.Text.Replace(TextBoxPage.SelectedText, e.KeyChar.ToString()), out newPage);
                 }
                 else
                 {
-                    newPage = Convert.ToInt32(TextBoxPage.Text + e.KeyChar);
+                    int.TryParse(TextBoxPage.Text + e.KeyChar, out newPage);
                 }
                 if ((1 > newPage) || (newPage > Model.PageCount))
                 {
