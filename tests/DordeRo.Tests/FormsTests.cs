@@ -224,6 +224,17 @@ namespace DordeRo.Tests
                 Assert.False(ok.Enabled);
                 Assert.Null(form.PageRange);
             }
+            model.OpenPDF(Pdf());
+            model.PageSelections.Add(new DordeRo.Model.Pdf.Pages.PageSelection(model.GetPageHolder(0), new RectangleF(0, 0, 10, 10)));
+            foreach (var option in new[] { "RadioButtonPages", "RadioButtonPageRange" }) // from the selected area, with the text and combo left as they are
+                using (var form = new PageRangeForm { Model = model })
+                {
+                    Shown(form);
+                    ((RadioButton)Find(form, option)).Checked = true;
+                    Assert.True(((Button)Find(form, "ButtonOk")).Enabled);
+                    Assert.False(form.UseSelectedArea);
+                    Assert.Equal("1", form.PageRange?.ToString());
+                }
         }
 
         [Fact]
