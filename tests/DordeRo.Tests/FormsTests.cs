@@ -285,6 +285,15 @@ namespace DordeRo.Tests
                 Find(form, "TextBoxUserPassword1").Text = Find(form, "TextBoxUserPassword2").Text = "secret";
                 form.GetOptions(out var permissions, out var user, out var owner, out var algorithm);
                 Assert.Equal(("secret", "", EncryptionAlgorithm.Acrobat7, AccessPermissions.All), (user, owner, algorithm, permissions));
+                ((CheckBox)Find(form, "CheckBoxUseOwnerPassword")).Checked = true;
+                Find(form, "TextBoxOwnerPassword1").Text = "owner";
+                Find(form, "TextBoxUserPassword1").Text = Find(form, "TextBoxUserPassword2").Text = "new"; // matched while the owner entries still differ
+                Find(form, "TextBoxOwnerPassword2").Text = "owner";
+                form.GetOptions(out permissions, out user, out owner, out algorithm);
+                Assert.Equal(("new", "owner", EncryptionAlgorithm.Acrobat7), (user, owner, algorithm));
+                ((CheckBox)Find(form, "CheckBoxUseOwnerPassword")).Checked = false;
+                form.GetOptions(out permissions, out user, out owner, out algorithm);
+                Assert.Equal(("new", "", EncryptionAlgorithm.Acrobat7, AccessPermissions.All), (user, owner, algorithm, permissions));
             }
         }
 
