@@ -88,6 +88,14 @@ namespace DordeRo.Tests
             return m;
         }
 
+        sealed class Macro : DordeRo.Plumbing.IMacroEngine
+        {
+            public List<string> FetchMacroPaths { get; set; }
+            public void Attach(Form form) { }
+            public void PathCommand(string selectedPath) { }
+            public void PathsCommand(string[] selectedPaths) { }
+        }
+
         static bool Key(Control c, Keys keys)
         {
             var msg = Message.Create(c.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
@@ -398,6 +406,11 @@ namespace DordeRo.Tests
                 if (f is SolidMessageBox mb) { asked = mb.Content; mb.DialogResult = DialogResult.Cancel; }
                 else Click(f, "Save");
             }));
+            Assert.Contains("a.pdf", asked);
+            asked = null;
+            CynoLio.IMacroEngine = new Macro { FetchMacroPaths = new List<string> { pdf } }; // replay onto the existing file, answered No
+            try { Assert.Equal(DialogResult.Cancel, Modal(() => new SolidSaveFileDialog(host) { OverwritePrompt = true }.ShowDialog(), f => { asked = ((SolidMessageBox)f).Content; f.DialogResult = DialogResult.No; })); }
+            finally { CynoLio.IMacroEngine = null; }
             Assert.Contains("a.pdf", asked);
 
             var folder = new SolidFolderBrowserDialog(host) { SelectedPath = dir };
