@@ -1289,6 +1289,8 @@ namespace DordeRo.Forms
         private void listView1_DragOver(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.None;
+            if (this.model == null)
+                return;
 
             bool insertEnabled = false;
             using (Operation op = this.Model.GetOperation(ModelOperation.Insert))
