@@ -159,6 +159,11 @@ namespace DordeRo.Tests
             Assert.Equal(Thumbnails.ThumbnailSizeSmall, t.ThumbnailSize);
             Assert.False(t.CanCopy());
             Assert.False(t.CanPaste());
+            var list = Find(t, "listView1");
+            var drag = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pdf() }), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.None);
+            foreach (var raise in new[] { "OnDragEnter", "OnDragOver" }) // a file dragged in before any model is set
+                typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { drag });
+            Assert.Equal(DragDropEffects.None, drag.Effect);
         }
 
         [Fact]
