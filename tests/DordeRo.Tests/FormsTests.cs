@@ -213,13 +213,16 @@ namespace DordeRo.Tests
                 Assert.IsType<ArgumentNullException>(Reported(() => none.Show()));
             var model = ModelAfterCheck();
             model.OpenPDF(Pdf());
+            using (var view = model.InitialView) { view.Magnification = PageMagnification.Scaled; view.Percent = 33; } // a stored zoom not in the list
             using (var form = new DocumentPropertiesForm { Model = model })
             {
                 Assert.Null(Reported(() => form.Show()));
                 Assert.Equal("Forms", Find(form, "TextBoxTitle").Text);
+                Assert.Equal(33.ToString("N2") + "%", Find(form, "ComboBoxMagnification").Text);
                 Find(form, "TextBoxTitle").Text = "Entered";
                 ((Button)Find(form, "ButtonOk")).PerformClick();
                 using (var d = model.Description) Assert.Equal("Entered", d.Title);
+                using (var view = model.InitialView) Assert.Equal((PageMagnification.Scaled, 33.0), (view.Magnification, view.Percent));
             }
         }
 
