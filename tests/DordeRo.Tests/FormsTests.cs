@@ -112,6 +112,16 @@ namespace DordeRo.Tests
             Assert.True(v.ZoomScaleComboBox.Items.Count > 5);
             v.ZoomScaleComboBox.SelectedIndex = 2;
             Assert.Equal(PageMagnification.Scaled, v.PageMagnification);
+            var onKey = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var (box, text) in new[] { ((ToolStripControlHost)v.ZoomScaleComboBox, 1000.ToString("N0") + "%"), ((ToolStripControlHost)v.PageViewToolBar.Items["TextBoxPage"], "abc") })
+            {
+                var shown = box.Text;
+                box.Text = text; // a zoom with a thousands separator; pasted page text
+                var digit = new KeyPressEventArgs('5');
+                onKey.Invoke(box.Control, new object[] { digit });
+                Assert.True(digit.Handled); // 10,005% is over the limit; "abc5" is no page
+                box.Text = shown;
+            }
             ((ToolStripButton)v.PageViewToolBar.Items["ButtonSideBySide"]).Checked = true;
             Assert.Equal(PageLayout.TwoUpFacingContinuous, v.PageLayout);
             v.ThumbnailsPanelShow(true);
