@@ -88,6 +88,14 @@ namespace DordeRo.Tests
             return m;
         }
 
+        sealed class Macro : DordeRo.Plumbing.IMacroEngine
+        {
+            public List<string> FetchMacroPaths { get; set; }
+            public void Attach(Form form) { }
+            public void PathCommand(string selectedPath) { }
+            public void PathsCommand(string[] selectedPaths) { }
+        }
+
         static bool Key(Control c, Keys keys)
         {
             var msg = Message.Create(c.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
@@ -104,6 +112,16 @@ namespace DordeRo.Tests
             Assert.True(v.ZoomScaleComboBox.Items.Count > 5);
             v.ZoomScaleComboBox.SelectedIndex = 2;
             Assert.Equal(PageMagnification.Scaled, v.PageMagnification);
+            var onKey = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var (box, text) in new[] { ((ToolStripControlHost)v.ZoomScaleComboBox, 1000.ToString("N0") + "%"), ((ToolStripControlHost)v.PageViewToolBar.Items["TextBoxPage"], "abc") })
+            {
+                var shown = box.Text;
+                box.Text = text; // a zoom with a thousands separator; pasted page text
+                var digit = new KeyPressEventArgs('5');
+                onKey.Invoke(box.Control, new object[] { digit });
+                Assert.True(digit.Handled); // 10,005% is over the limit; "abc5" is no page
+                box.Text = shown;
+            }
             ((ToolStripButton)v.PageViewToolBar.Items["ButtonSideBySide"]).Checked = true;
             Assert.Equal(PageLayout.TwoUpFacingContinuous, v.PageLayout);
             v.ThumbnailsPanelShow(true);
@@ -151,6 +169,11 @@ namespace DordeRo.Tests
             Assert.Equal(Thumbnails.ThumbnailSizeSmall, t.ThumbnailSize);
             Assert.False(t.CanCopy());
             Assert.False(t.CanPaste());
+            var list = Find(t, "listView1");
+            var drag = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pdf() }), 0, 10, 10, DragDropEffects.Copy, DragDropEffects.None);
+            foreach (var raise in new[] { "OnDragEnter", "OnDragOver" }) // a file dragged in before any model is set
+                typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { drag });
+            Assert.Equal(DragDropEffects.None, drag.Effect);
         }
 
         [Fact]
@@ -200,13 +223,16 @@ namespace DordeRo.Tests
                 Assert.IsType<ArgumentNullException>(Reported(() => none.Show()));
             var model = ModelAfterCheck();
             model.OpenPDF(Pdf());
+            using (var view = model.InitialView) { view.Magnification = PageMagnification.Scaled; view.Percent = 33; } // a stored zoom not in the list
             using (var form = new DocumentPropertiesForm { Model = model })
             {
                 Assert.Null(Reported(() => form.Show()));
                 Assert.Equal("Forms", Find(form, "TextBoxTitle").Text);
+                Assert.Equal(33.ToString("N2") + "%", Find(form, "ComboBoxMagnification").Text);
                 Find(form, "TextBoxTitle").Text = "Entered";
                 ((Button)Find(form, "ButtonOk")).PerformClick();
                 using (var d = model.Description) Assert.Equal("Entered", d.Title);
+                using (var view = model.InitialView) Assert.Equal((PageMagnification.Scaled, 33.0), (view.Magnification, view.Percent));
             }
         }
 
@@ -224,6 +250,17 @@ namespace DordeRo.Tests
                 Assert.False(ok.Enabled);
                 Assert.Null(form.PageRange);
             }
+            model.OpenPDF(Pdf());
+            model.PageSelections.Add(new DordeRo.Model.Pdf.Pages.PageSelection(model.GetPageHolder(0), new RectangleF(0, 0, 10, 10)));
+            foreach (var option in new[] { "RadioButtonPages", "RadioButtonPageRange" }) // from the selected area, with the text and combo left as they are
+                using (var form = new PageRangeForm { Model = model })
+                {
+                    Shown(form);
+                    ((RadioButton)Find(form, option)).Checked = true;
+                    Assert.True(((Button)Find(form, "ButtonOk")).Enabled);
+                    Assert.False(form.UseSelectedArea);
+                    Assert.Equal("1", form.PageRange?.ToString());
+                }
         }
 
         [Fact]
@@ -274,6 +311,15 @@ namespace DordeRo.Tests
                 Find(form, "TextBoxUserPassword1").Text = Find(form, "TextBoxUserPassword2").Text = "secret";
                 form.GetOptions(out var permissions, out var user, out var owner, out var algorithm);
                 Assert.Equal(("secret", "", EncryptionAlgorithm.Acrobat7, AccessPermissions.All), (user, owner, algorithm, permissions));
+                ((CheckBox)Find(form, "CheckBoxUseOwnerPassword")).Checked = true;
+                Find(form, "TextBoxOwnerPassword1").Text = "owner";
+                Find(form, "TextBoxUserPassword1").Text = Find(form, "TextBoxUserPassword2").Text = "new"; // matched while the owner entries still differ
+                Find(form, "TextBoxOwnerPassword2").Text = "owner";
+                form.GetOptions(out permissions, out user, out owner, out algorithm);
+                Assert.Equal(("new", "owner", EncryptionAlgorithm.Acrobat7), (user, owner, algorithm));
+                ((CheckBox)Find(form, "CheckBoxUseOwnerPassword")).Checked = false;
+                form.GetOptions(out permissions, out user, out owner, out algorithm);
+                Assert.Equal(("new", "", EncryptionAlgorithm.Acrobat7, AccessPermissions.All), (user, owner, algorithm, permissions));
             }
         }
 
@@ -333,9 +379,13 @@ namespace DordeRo.Tests
         }
 
         [Fact]
-        public void SolidMessageBox_DoForAllChecked_NoOwnerRefused()
+        public void SolidMessageBox_DoForAllChecked_NoOwnerShownTopMost()
         {
-            Assert.Throws<InvalidOperationException>(() => SolidMessageBox.Show(null, "text", "caption", MessageBoxButtons.OK, MessageBoxIcon.Information));
+            Assert.Equal(DialogResult.OK, Modal(() => SolidMessageBox.Show(null, "text", "caption", MessageBoxButtons.OK, MessageBoxIcon.Information), f =>
+            {
+                Assert.True(f.TopMost);
+                f.Controls.Find("ButtonOK", true).Cast<Button>().Single().PerformClick();
+            }));
             var box = new SolidMessageBox(host) { Content = "Skip?", CheckBoxText = "Do for all", Buttons = MessageBoxButtons.YesNo, MessageIcon = MessageBoxIcon.Question };
             var result = Modal(() => box.Execute(), f =>
             {
@@ -374,6 +424,11 @@ namespace DordeRo.Tests
                 if (f is SolidMessageBox mb) { asked = mb.Content; mb.DialogResult = DialogResult.Cancel; }
                 else Click(f, "Save");
             }));
+            Assert.Contains("a.pdf", asked);
+            asked = null;
+            CynoLio.IMacroEngine = new Macro { FetchMacroPaths = new List<string> { pdf } }; // replay onto the existing file, answered No
+            try { Assert.Equal(DialogResult.Cancel, Modal(() => new SolidSaveFileDialog(host) { OverwritePrompt = true }.ShowDialog(), f => { asked = ((SolidMessageBox)f).Content; f.DialogResult = DialogResult.No; })); }
+            finally { CynoLio.IMacroEngine = null; }
             Assert.Contains("a.pdf", asked);
 
             var folder = new SolidFolderBrowserDialog(host) { SelectedPath = dir };
@@ -416,6 +471,7 @@ namespace DordeRo.Tests
             }
             Assert.Equal(1, m.FindPageIndex(second));
             Assert.Equal(-1, m.FindPageIndex(second + 1000));
+            Assert.Equal(m.ToString(), System.ComponentModel.TypeDescriptor.GetConverter(m).ConvertTo(m, typeof(string))); // the property grid's display text
         }
 
         [Fact]
