@@ -14,7 +14,7 @@ typedef void (*msg_cb)(const void *);
 typedef void (*arg_cb)(const char *, const char *);
 typedef void *fn;
 
-/* ---- SWIG and Solid helper registration (DordeRoNativePINVOKE.2.cs / .3.cs) ---- */
+/* ---- SWIG and Solid helper registration (DordeRoNativePINVOKE.Helpers.cs / .Exceptions.cs) ---- */
 static msg_cb solid[5]; /* unknown, invalid operation, framework, file not found (wide), not implemented */
 static msg_cb swig_app;
 static arg_cb swig_arg;
@@ -39,7 +39,7 @@ void DordeRoNative_Raise(int kind, const void *msg, const char *param) {
 void *SWIG_CreateWBuffer(const wchar_t *s) { return s ? wcsdup(s) : NULL; }
 void SWIG_DeleteWBuffer(void *p) { free(p); }
 
-/* ---- DllImports of DordeRoNativePINVOKE.3.cs (TabStop, TabStopCollection, TextBox) ---- */
+/* ---- DllImports of DordeRoNativePINVOKE.Exceptions.cs (TabStop, TabStopCollection, TextBox) ---- */
 #define H const void *
 void *CSharp_DordeRo_Model_Plumbing_TextBox_SWIGSmartPtrUpcast(void *p) { return p; }
 void *CSharp_DordeRo_Model_Plumbing_TextBox_DynamicCast(void *p) { return p; }
