@@ -130,7 +130,7 @@ namespace DordeRo.Imaging
       Socket handler = (Socket)ar.AsyncState;
 
       // Complete sending the data to the remote device.
-      int bytesSent = handler.EndSend(ar);
+      handler.EndSend(ar);
       sendDone.Set();
     }
 
