@@ -26,7 +26,7 @@ using Xunit;
 using E = DordeRo.Model.Export;
 using Pig = UglyToad.PdfPig.PdfDocument;
 
-/// <summary>Issue 8, jobs 1, 2, 3, 4, 7 and 11 (converters, page model, model export), their error statuses and overwrite rule; issue 5's converter acceptance; issue 14: image pages and security in the page model.</summary>
+/// <summary>Converters, page model and model export, their error statuses and overwrite rule; image pages and security in the page model.</summary>
 public class ConverterTests : IDisposable
 {
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "conv-" + Guid.NewGuid())).FullName;
@@ -61,7 +61,7 @@ public class ConverterTests : IDisposable
         }
     }
 
-    // Job 1: each PdfToX converter writes the source's text in its format, and reports the file in Results.
+    // Each PdfToX converter writes the source's text in its format, and reports the file in Results.
     [Theory]
     [InlineData(typeof(PdfToWordConverter), ".docx", null)]
     [InlineData(typeof(PdfToExcelConverter), ".xlsx", null)]
@@ -78,7 +78,7 @@ public class ConverterTests : IDisposable
         using (var c = (Converter)Activator.CreateInstance(type))
         {
             if (c is PdfToDataConverter data && ext == ".xlsx") data.ExportFormat = DataExportFormat.Excel;
-            if (c is PdfToExcelConverter excel) Assert.Equal(ExcelDocumentType.XlsX, excel.OutputType); // issue 16.2: the type the job names its output by
+            if (c is PdfToExcelConverter excel) Assert.Equal(ExcelDocumentType.XlsX, excel.OutputType); // the type the job names its output by
             c.AddSourceFile(src);
             Assert.Equal(ConversionStatus.Success, c.ConvertTo(dst, false));
             Assert.Equal(ConversionStatus.Success, c.Results[0].Status);
@@ -90,7 +90,7 @@ public class ConverterTests : IDisposable
         if (marker != null) Assert.Contains(marker, text);
     }
 
-    // Issue 17: each older PdfToXConverterBase class constructs and converts as its PdfToX converter does: the output in its format holding
+    // Each older PdfToXConverterBase class constructs and converts as its PdfToX converter does: the output in its format holding
     // both pages (blank page images; PDF/A), Results naming it, and the same status for a missing source.
     [Theory]
     [InlineData(typeof(PdfToWordConverterBase), ".docx")]
@@ -130,7 +130,7 @@ public class ConverterTests : IDisposable
         if (ext == ".pdf") Assert.Equal(type == typeof(PdfToPdfAConverterBase), IsPdfA(dst));
     }
 
-    // Issue 5's acceptance, and job 1's events: PdfToTextConverter writes one text page per PDF page; progress per page and a warning for the blank page reach the caller.
+    // The converter's events: PdfToTextConverter writes one text page per PDF page; progress per page and a warning for the blank page reach the caller.
     [Fact]
     public void TextConverter_WritesEachPage_ProgressAndWarningReachCaller()
     {
@@ -162,7 +162,7 @@ public class ConverterTests : IDisposable
         Assert.Contains("Alpha page", Read(dst));
         Assert.Equal(ConversionStatus.CanceledExists, PdfToWordConverter.Convert(src, dst));
         Assert.Equal(ConversionStatus.Success, PdfToWordConverter.Convert(src, dst, true));
-        Assert.Equal(ConversionStatus.WrongPassword, PdfToPdfConverter.Convert(Resave(src, "locked.pdf", "user"), P("l.pdf"), false, "owner")); // issue 16.4: an OCR language is no password
+        Assert.Equal(ConversionStatus.WrongPassword, PdfToPdfConverter.Convert(Resave(src, "locked.pdf", "user"), P("l.pdf"), false, "owner")); // an OCR language is no password
         using (var c = new PdfToWordConverter())
         {
             Assert.Equal(ConversionStatus.InvalidArgument, c.ConvertTo(P("none.docx"), false));
@@ -177,7 +177,7 @@ public class ConverterTests : IDisposable
             Assert.Throws<FileAlreadyExistsException>(() => m.Export(dst, new E.WordOptions()));
     }
 
-    // Job 2: one image per page in the range, of the page's size.
+    // One image per page in the range, of the page's size.
     [Fact]
     public void ImageConverter_OneImagePerPageInRange_OfPageSize()
     {
@@ -194,7 +194,7 @@ public class ConverterTests : IDisposable
         Assert.Equal(new[] { new Size(612, 792), new Size(595, 842) }, sizes);
     }
 
-    // Issue 16.1: two 3-page sources converted to one target give six distinct page images; an existing page file is kept when overwrite is off.
+    // Two 3-page sources converted to one target give six distinct page images; an existing page file is kept when overwrite is off.
     [Fact]
     public void ImageConverter_SeveralSourcesOwnNames_ExistingPageFileKept()
     {
@@ -217,7 +217,7 @@ public class ConverterTests : IDisposable
         Assert.Equal("keep", File.ReadAllText(P("multi_1.png")));
     }
 
-    // Issue 16.5: the HTML job's OutputFilename (OverrideOutputFileName, then Convert) names the output; RebaseHtml moves links into the new folder.
+    // The HTML job's OutputFilename (OverrideOutputFileName, then Convert) names the output; RebaseHtml moves links into the new folder.
     [Fact]
     public void HtmlConverter_OverrideOutputFileNameAndRebaseHtml()
     {
@@ -235,7 +235,7 @@ public class ConverterTests : IDisposable
         Assert.Equal("<img src=\"new_files/a.png\"><a href='new_files/b.css'>old_files</a>", File.ReadAllText(page));
     }
 
-    // Job 3: PDF to PDF with a text watermark on every page.
+    // PDF to PDF with a text watermark on every page.
     [Fact]
     public void PdfConverter_DrawsTextWatermarkOnEachPage()
     {
@@ -254,7 +254,7 @@ public class ConverterTests : IDisposable
         using (var pig = Pig.Open(dst)) Assert.Contains("1 0 0 rg", pig.GetPage(2).Operations.Select(o => o.ToString())); // drawn in its colour
     }
 
-    // Job 4: Validate reports the source's problems through PdfAReport; ConvertTo fixes them; Verify finds none in the output.
+    // Validate reports the source's problems through PdfAReport; ConvertTo fixes them; Verify finds none in the output.
     [Fact]
     public void PdfAConverter_ValidatesConvertsAndVerifies()
     {
@@ -296,7 +296,7 @@ public class ConverterTests : IDisposable
     static bool IsPdfA(string pdf) { using (var d = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import)) return d.Internals.Catalog.Elements.ContainsKey("/OutputIntents") && d.Internals.Catalog.Elements.ContainsKey("/Metadata"); }
     static double[][] Sizes(string pdf) { using (var d = Pig.Open(pdf)) return d.GetPages().Select(p => new[] { p.Width, p.Height }).ToArray(); }
 
-    // Issue 15, fault 1: a source with ViewerPreferences, and one that is PDF/A already, convert to PDF/A keeping texts and page sizes.
+    // A source with ViewerPreferences, and one that is PDF/A already, convert to PDF/A keeping texts and page sizes.
     [Fact]
     public void PdfAConverter_ConvertsSourcesWithViewerPreferencesOrPdfAAlready()
     {
@@ -312,7 +312,7 @@ public class ConverterTests : IDisposable
             }
     }
 
-    // Issue 15, faults 2 and 3: the converter called as ToPdfAJobEnvelope.Execute calls it (Convert() onto a working copy's own name)
+    // The converter called as ToPdfAJobEnvelope.Execute calls it (Convert() onto a working copy's own name)
     // leaves a PDF/A copy beside the untouched source, and a report; an encrypted source fails with PdfAStatus Failure and a report that says Encrypted.
     [Fact]
     public void PdfAConverter_AsToPdfAEnvelopeCallsIt_LeavesCopyAndReport()
@@ -343,7 +343,7 @@ public class ConverterTests : IDisposable
         Assert.Equal(before, File.ReadAllText(plain));
     }
 
-    // Issue 15, faults 4 and 5: validating two files as ValidatePdfAJobEnvelope does gives one result each, and the saved report reads as XML.
+    // Validating two files as ValidatePdfAJobEnvelope does gives one result each, and the saved report reads as XML.
     [Fact]
     public void PdfAConverter_AsValidatePdfAEnvelopeCallsIt_OneResultPerFileAndXmlReport()
     {
@@ -369,7 +369,7 @@ public class ConverterTests : IDisposable
         Assert.Empty(nodes[1].ChildNodes);
     }
 
-    // Job 7: PagesModelBase's operations, with the page order checked after each step; the transactions; undo and redo; Save in model order.
+    // PagesModelBase's operations, with the page order checked after each step; the transactions; undo and redo; Save in model order.
     [Fact]
     public void PageModel_OperationsUndoRedoAndSave_KeepPageOrder()
     {
@@ -427,7 +427,7 @@ public class ConverterTests : IDisposable
         using (var d = Pig.Open(outp)) Assert.Equal(90, d.GetPage(3).Rotation.Value);
     }
 
-    // Job 7's licence check: PagesModel's constructor refuses; the work behind it is PagesModelBase's, tested above.
+    // The licence check: PagesModel's constructor refuses; the work behind it is PagesModelBase's, tested above.
     [Fact]
     public void PagesModel_RefusesWithoutLicence()
     {
@@ -452,7 +452,7 @@ public class ConverterTests : IDisposable
         return m;
     }
 
-    // Issue 14: an image file becomes one image page of its size: printing draws it, Save writes a page holding it.
+    // An image file becomes one image page of its size: printing draws it, Save writes a page holding it.
     [Fact]
     public void ImagePage_IsInsertedPrintedAndSaved()
     {
@@ -478,7 +478,7 @@ public class ConverterTests : IDisposable
         }
     }
 
-    // Issue 14: an image page counts as scanned, among the selected and the visible pages; its Clone is an image page of the same file.
+    // An image page counts as scanned, among the selected and the visible pages; its Clone is an image page of the same file.
     [Fact]
     public void ImagePage_CountsAsScannedAndClones()
     {
@@ -495,7 +495,7 @@ public class ConverterTests : IDisposable
         }
     }
 
-    // Issue 14: ModifySecurity (as the security editor calls it), then Save: the file needs the user password.
+    // ModifySecurity (as the security editor calls it), then Save: the file needs the user password.
     [Fact]
     public void ModifySecurity_SavedFileNeedsTheUserPassword()
     {
@@ -509,7 +509,7 @@ public class ConverterTests : IDisposable
         using (var d = Pig.Open(outp, new ParsingOptions { Password = "user" })) Assert.Equal(2, d.NumberOfPages);
     }
 
-    // Job 11: CoreModel.Create, then Export with each option type writes the PDF's text in that type's format.
+    // CoreModel.Create, then Export with each option type writes the PDF's text in that type's format.
     [Theory]
     [InlineData(typeof(E.WordOptions), ".docx")]
     [InlineData(typeof(E.ExcelOptions), ".xlsx")]
@@ -527,7 +527,7 @@ public class ConverterTests : IDisposable
         Assert.Contains("Beta page", text);
     }
 
-    // Issue 16.3: CoreModel.Create with PdfOptions opens with their Password, holds their PageRange's pages, and says how many.
+    // CoreModel.Create with PdfOptions opens with their Password, holds their PageRange's pages, and says how many.
     [Fact]
     public void CoreModel_CreateWithPdfOptions_HonoursPasswordAndPageRange()
     {

@@ -31,7 +31,7 @@ using NativeError = DordeRo.Interop.NativeError;
 using PigPoint = UglyToad.PdfPig.Core.PdfPoint;
 using PigRect = UglyToad.PdfPig.Core.PdfRectangle;
 
-/// <summary>Issue 8, jobs 5, 6, 8 (Rebuild), 9, 12 and 13: PdfDocument and the object tree, repair, OCR and transformers, text search and selection, drawing and printing; issue 13: page boxes, page mode and tree changes saved, Save with a range.</summary>
+/// <summary>PdfDocument and the object tree, repair (Rebuild), OCR and transformers, text search and selection, drawing and printing; page boxes, page mode and tree changes saved, Save with a range.</summary>
 public class DocumentTests : IDisposable
 {
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "doc-" + Guid.NewGuid())).FullName;
@@ -65,7 +65,7 @@ public class DocumentTests : IDisposable
     const AccessPermissions Granted = AccessPermissions.All & ~AccessPermissions.AccessForDisabilities;
     static string[] Texts(string path) { using (var d = Pig.Open(path)) return d.GetPages().Select(p => p.Text).ToArray(); }
 
-    // Job 5: open, Info, ViewerPreferences, Append, AddTextWatermark, SaveAs; then Save in place.
+    // Open, Info, ViewerPreferences, Append, AddTextWatermark, SaveAs; then Save in place.
     [Fact]
     public void Document_ChangedAppendedWatermarkedAndSaved()
     {
@@ -95,7 +95,7 @@ public class DocumentTests : IDisposable
         using (var pig = Pig.Open(outp)) Assert.Equal("Author", pig.Information.Author);
     }
 
-    // Job 5: SaveAsProtected and SaveProtected with passwords and permissions; the user and the owner password open it, the user password with all of its Info (issue 13).
+    // SaveAsProtected and SaveProtected with passwords and permissions; the user and the owner password open it, the user password with all of its Info.
     [Fact]
     public void Document_SavedProtected_OpensWithUserOrOwnerPassword()
     {
@@ -117,7 +117,7 @@ public class DocumentTests : IDisposable
         {
             Assert.Equal(AuthenticationModeType.Owner, owner.AuthenticationMode);
             Assert.Equal(AccessPermissions.All, owner.Permissions);
-            Assert.Equal("user", owner.InquireUserPasswordByOwnerPassword("owner")); // issue 21: recovered from the owner password
+            Assert.Equal("user", owner.InquireUserPasswordByOwnerPassword("owner")); // recovered from the owner password
             Assert.Null(owner.InquireUserPasswordByOwnerPassword("wrong"));
             using (var h = new PdfPasswordSecurityHandler { OpenPassword = "new", Permissions = AccessPermissions.All }) owner.SaveProtected(h);
         }
@@ -145,7 +145,7 @@ public class DocumentTests : IDisposable
         Assert.Throws<FileAlreadyExistsException>(() => RepairXRef.Rebuild(src, outp));
     }
 
-    // Issue 13: SaveAs keeps a page without a CropBox at its MediaBox and reads the TrimBox the file sets; Info, a new catalog key
+    // SaveAs keeps a page without a CropBox at its MediaBox and reads the TrimBox the file sets; Info, a new catalog key
     // and Catalog.PageMode reach the saved file.
     [Fact]
     public void Document_SavedKeepsPageBoxesAndObjectTreeChanges()
@@ -188,7 +188,7 @@ public class DocumentTests : IDisposable
         }
     }
 
-    // Issue 13: Save(mode, PageRange) keeps only the pages of the range.
+    // Save(mode, PageRange) keeps only the pages of the range.
     [Fact]
     public void Document_SaveWithPageRange_KeepsOnlyThosePages()
     {
@@ -197,7 +197,7 @@ public class DocumentTests : IDisposable
         Assert.Equal(new[] { "p2", "p3", "p5" }, Texts(src).Select(t => t.Replace("footer", "")));
     }
 
-    // Job 6: Catalog, Pages, PdfPage, dictionary and array items, annotations and outlines read back after a change; XmlView / Emit.
+    // Catalog, Pages, PdfPage, dictionary and array items, annotations and outlines read back after a change; XmlView / Emit.
     [Fact]
     public void ObjectTree_ReadBackAfterChange_AndWrittenAsXml()
     {
@@ -207,7 +207,7 @@ public class DocumentTests : IDisposable
             var catalog = (Catalog)doc.Catalog;
             Assert.Equal("Catalog", catalog.Type);
             Assert.Equal(2, catalog.Pages.PageCount);
-            Assert.True(catalog.Pages == catalog.Pages && catalog.Pages.Equals(catalog.Pages) && catalog.Pages != null); // issue 25: no endless recursion
+            Assert.True(catalog.Pages == catalog.Pages && catalog.Pages.Equals(catalog.Pages) && catalog.Pages != null); // no endless recursion
             Assert.Equal("/Catalog", doc.Root["Type"].ToString());
             Assert.Contains("Pages", doc.Root.Keys);
             var page = doc.GetPages()[0];
@@ -227,7 +227,7 @@ public class DocumentTests : IDisposable
             Assert.Equal("Link", link.Subtype);
             Assert.Equal(RectangleF.FromLTRB(20, 365, 120, 340), link.Rect);
             Assert.Equal("Intro", ((Catalog)doc.Catalog).Outlines.First.Title);
-            // issue 21: an object's PDF text; references followed from the trailer to the page and its content stream; a plain file is not tagged
+            // An object's PDF text; references followed from the trailer to the page and its content stream; a plain file is not tagged
             Assert.Equal("[<< /A << /S /URI /URI (http://example.org/) >> /Rect [20 340 120 365] /Subtype /Link /Type /Annot >>]", page.Annots.ToString());
             using (var cat = (PdfDictionary)PdfItem.GetIndirectionItem(doc.Trailer["Root"]))
             using (var pages = (PdfDictionary)PdfItem.GetIndirectionItem(cat["Pages"]))
@@ -249,7 +249,7 @@ public class DocumentTests : IDisposable
         }
     }
 
-    // Job 8: IsPDF, and Rebuild of a PDF whose xref is damaged keeps its pages and text.
+    // IsPDF, and Rebuild of a PDF whose xref is damaged keeps its pages and text.
     [Fact]
     public void RepairXRef_RebuildsDamagedXref()
     {
@@ -268,7 +268,7 @@ public class DocumentTests : IDisposable
     }
     static int IndexOf(byte[] b, string s) => System.Text.Encoding.ASCII.GetString(b).LastIndexOf(s, StringComparison.Ordinal);
 
-    // Job 9: OCR of an image and of a document (the engine recognises nothing, but the chain runs to its result).
+    // OCR of an image and of a document (the engine recognises nothing, but the chain runs to its result).
     [Fact]
     public void Ocr_ProcessesImageAndTransformerRecognisesDocument()
     {
@@ -288,7 +288,7 @@ public class DocumentTests : IDisposable
         }
     }
 
-    // Issue 21: the OCR settings an envelope hands to its worker: the Tesseract folder (whose *.traineddata files name the languages) and the
+    // The OCR settings an envelope hands to its worker: the Tesseract folder (whose *.traineddata files name the languages) and the
     // language, which the worker normalises. The envelope is built from the first call after its licence check and read as JobEnvelope.Parse reads it.
     [Fact]
     public void OcrSettings_ReachTheWorkerThroughTheEnvelopeOptions()
@@ -311,7 +311,7 @@ public class DocumentTests : IDisposable
         finally { Ocr.TesseractDataDirectoryLocation = null; }
     }
 
-    // Issue 21: the fonts the pages use, each once, with their type and status, from the document and from the page model.
+    // The fonts the pages use, each once, with their type and status, from the document and from the page model.
     [Fact]
     public void Fonts_ListedOnceWithTypeAndStatus()
     {
@@ -345,7 +345,7 @@ public class DocumentTests : IDisposable
         }
     }
 
-    // Job 9: text and image watermark transformers change the document; password and certificate security transformers save it encrypted.
+    // Text and image watermark transformers change the document; password and certificate security transformers save it encrypted.
     [Fact]
     public void Transformers_WatermarkAndSecureDocuments()
     {
@@ -387,7 +387,7 @@ public class DocumentTests : IDisposable
         Assert.Contains("/Encrypt", File.ReadAllText(Path.Combine(certDir, "in.pdf")));
     }
 
-    // Job 12: DocumentTextSearcher and DocumentTextSelector check the licence first, and it refuses.
+    // DocumentTextSearcher and DocumentTextSelector check the licence first, and it refuses.
     [Fact]
     public void TextSearcherAndSelector_AreRefusedByTheLicence()
     {
@@ -401,7 +401,7 @@ public class DocumentTests : IDisposable
         }
     }
 
-    // Job 12 from the first call after the check: PdfPage.SearchText, SetTextSelection, SelectText, GetSelectedText.
+    // From the first call after the check: PdfPage.SearchText, SetTextSelection, SelectText, GetSelectedText.
     [Fact]
     public void PdfPage_SearchesAndSelectsText()
     {
@@ -418,7 +418,7 @@ public class DocumentTests : IDisposable
             Assert.Equal("footer", page.GetSelectedText());
             Assert.False(page.SelectText(new RectangleF(0, 150, 300, 30), true));
         }
-        // issue 21: the language of a text, from the share of its words among each language's most common words; none when no word is known
+        // The language of a text, from the share of its words among each language's most common words; none when no word is known
         using (var lang = new DordeRo.Language.Language())
         {
             Assert.Equal("en", lang.Detect("the cat is on the table and it is not happy"));
@@ -431,7 +431,7 @@ public class DocumentTests : IDisposable
         }
     }
 
-    // Job 13: a page drawn to a bitmap of its size, and printed (PdfPagePrinting -> PdfPageDrawing) onto a bitmap's graphics.
+    // A page drawn to a bitmap of its size, and printed (PdfPagePrinting -> PdfPageDrawing) onto a bitmap's graphics.
     [Fact]
     public void Page_DrawnAndPrintedToBitmap()
     {

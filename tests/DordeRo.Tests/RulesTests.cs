@@ -1,5 +1,5 @@
-// Issue 8: page ranges (job 14), the repair object parser (job 8, managed half), DuplicateDictionary,
-// the engine-error mapping, the licence API (job 15), platform start-up and logging (job 16).
+// Page ranges, the repair object parser (managed half), DuplicateDictionary,
+// the engine-error mapping, the licence API, platform start-up and logging.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,7 +33,7 @@ namespace DordeRo.Tests
         static object Make(string type, params object[] a) => Activator.CreateInstance(Lib.GetType(type, true), Any, null, a, null);
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
-        // ---- job 14: page ranges ----
+        // ---- Page ranges ----
         [Theory]
         [InlineData("1-3,5", 10, "1,2,3,5")]
         [InlineData("4", 10, "4")]
@@ -57,7 +57,7 @@ namespace DordeRo.Tests
             Assert.Null(r);
         }
 
-        // Issue 14: ranges made from pages, from a document and from the model's selection (empty with none selected).
+        // Ranges made from pages, from a document and from the model's selection (empty with none selected).
         [Fact]
         public void PageRange_FromPagesDocumentAndSelection()
         {
@@ -76,7 +76,7 @@ namespace DordeRo.Tests
             }
         }
 
-        // Issue 14: Word to PDF takes a continuous range ("1-2" of a 3-page document) and refuses one with a gap.
+        // Word to PDF takes a continuous range ("1-2" of a 3-page document) and refuses one with a gap.
         [Fact]
         public void PageRange_ContinuousRangeConvertsWithWord()
         {
@@ -93,7 +93,7 @@ namespace DordeRo.Tests
             using (var p = UglyToad.PdfPig.PdfDocument.Open(pdf)) Assert.Equal(2, p.NumberOfPages);
         }
 
-        // ---- job 8: the repair object parser, reading bytes the engine's RepairXRef holds ----
+        // ---- The repair object parser, reading bytes the engine's RepairXRef holds ----
         static PdfObjectBits Parse(string pdf, out IList refs)
         {
             var h = (IntPtr)Call(Lib.GetType("DordeRo.NativeStandIn.Store", true), "New", "RepairXRef");
@@ -178,7 +178,7 @@ namespace DordeRo.Tests
             Assert.Equal(new object[] { 2, -1 }, new[] { "a", "b" }.Select(k => Call(e, "GetId", k)).ToArray());
         }
 
-        // ---- issue 21: the engine's value objects keep what they are made or set with; Matrix composes, comparisons order ----
+        // ---- The engine's value objects keep what they are made or set with; Matrix composes, comparisons order ----
         [Fact]
         public void ValueObjects_KeepTheirValuesComposeAndOrder()
         {
@@ -253,7 +253,7 @@ namespace DordeRo.Tests
             }
         }
 
-        // ---- job 15: the licence API refuses every licence ----
+        // ---- The licence API refuses every licence ----
         [Fact]
         public void Licence_RefusesEveryLicenceAndAnswersUnlicensed()
         {
@@ -271,7 +271,7 @@ namespace DordeRo.Tests
             Assert.False(License.ToolsOk() || License.FreeOk() || License.Allows(LicensePermissions.PdfTools));
         }
 
-        // ---- job 16: start-up, the worker's log and font-database options, log rotation ----
+        // ---- Start-up, the worker's log and font-database options, log rotation ----
         [Fact]
         public void Installer_LoadsTheNativePlatformBesideTheLibrary()
         {
@@ -314,7 +314,7 @@ namespace DordeRo.Tests
             finally { l.Path = null; l.LogRotationSize = 256000; }
         }
 
-        // Issue 14: the JobHandler's Logging option names the log, lines written through the library land in it, and the warning level is kept.
+        // The JobHandler's Logging option names the log, lines written through the library land in it, and the warning level is kept.
         [Fact]
         public void Logging_WritesLinesToTheLogAndKeepsTheWarningLevel()
         {

@@ -332,7 +332,7 @@ namespace DordeRoJobHandler.Tests
             return job;
         }
 
-        // Issue 15: the ToPdfA envelope, run from the first call after its licence check, gets the converter's PDF/A copy
+        // The ToPdfA envelope, run from the first call after its licence check, gets the converter's PDF/A copy
         // and saves the report beside it, not over it.
         [Fact]
         public void ToPdfAEnvelopeKeepsThePdfACopyAndItsReport()
