@@ -206,7 +206,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 
@@ -260,7 +260,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 
@@ -490,7 +490,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 
@@ -746,7 +746,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 
@@ -806,7 +806,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 
@@ -1218,7 +1218,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 
@@ -1272,7 +1272,7 @@ namespace PdfToolkit2
                 argument.AppendText(ex.ToString());
                 argument.ReportText = ex.ToString();
 
-                argument.lvia60mK47();
+                argument.MarkFailed();
             }
         }
 

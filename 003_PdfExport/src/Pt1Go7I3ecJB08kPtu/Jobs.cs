@@ -38,7 +38,7 @@ namespace Pt1Go7I3ecJB08kPtu
         public void AppendText(string text) { Log.AppendLine(text); }
 
         /// <summary>Called after an error has been reported: marks the job failed.</summary>
-        public void lvia60mK47() { Failed = true; }
+        public void MarkFailed() { Failed = true; }
     }
 
     /// <summary>A conversion job, which can also be cancelled.</summary>
