@@ -28,9 +28,9 @@ namespace DocumentBinding
                 // does not change s, because strings are immutable and its result is not assigned.
                 SaveDocument(x, s);
             }
-            catch (Exception ELhVV302K6)
+            catch (Exception exception)
             {
-                LogError(GetExceptionMessage(ELhVV302K6));
+                LogError(GetExceptionMessage(exception));
                 v = -1;
             }
             return v;
