@@ -163,7 +163,7 @@ namespace CommandLine
         /// </summary>
         static CommandRunner()
         {
-            SharedInstance = new Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo();
+            SharedInstance = new Jobs.JobArguments();
         }
         internal static Object LookupString(int o)
         {

@@ -1,5 +1,5 @@
 #pragma warning disable
-using Pt1Go7I3ecJB08kPtu;
+using Jobs;
 using System;
 namespace DocumentConversion
 {

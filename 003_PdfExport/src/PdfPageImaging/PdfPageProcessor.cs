@@ -7,7 +7,7 @@ using Aspose.Pdf;
 using Aspose.Pdf.Facades;
 using Aspose.Pdf.Devices;
 using System.Security.Cryptography;
-using Pt1Go7I3ecJB08kPtu;
+using Jobs;
 
 namespace PdfPageImaging
 {

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Collections.Generic;
-using Pt1Go7I3ecJB08kPtu;
+using Jobs;
 using PdfPageImaging;
 using LocalizedStrings;
 

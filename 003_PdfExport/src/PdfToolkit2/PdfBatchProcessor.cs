@@ -31,7 +31,7 @@ namespace PdfToolkit2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SplitPdfByRanges(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void SplitPdfByRanges(Jobs.JobArguments argument)
         {
             try
             {
@@ -212,7 +212,7 @@ namespace PdfToolkit2
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void ExtractPageRanges(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void ExtractPageRanges(Jobs.JobArguments argument)
         {
             try
             {
@@ -399,7 +399,7 @@ namespace PdfToolkit2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void ConvertImagesToPdf(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void ConvertImagesToPdf(Jobs.JobArguments argument)
         {
             try
             {
@@ -496,7 +496,7 @@ namespace PdfToolkit2
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void GenerateTimedReport(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void GenerateTimedReport(Jobs.JobArguments argument)
         {
             try
             {
@@ -751,7 +751,7 @@ namespace PdfToolkit2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void ExtractImagesToFiles(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void ExtractImagesToFiles(Jobs.JobArguments argument)
         {
             try
             {
@@ -811,7 +811,7 @@ namespace PdfToolkit2
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void AddStampsToPages(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void AddStampsToPages(Jobs.JobArguments argument)
         {
             // stamp watermark
             try
@@ -1224,7 +1224,7 @@ namespace PdfToolkit2
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void EncryptPdf(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void EncryptPdf(Jobs.JobArguments argument)
         {
             try
             {
@@ -1278,7 +1278,7 @@ namespace PdfToolkit2
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void DecryptPdf(Pt1Go7I3ecJB08kPtu.husixg6QQNgcrlwSVo argument)
+        public void DecryptPdf(Jobs.JobArguments argument)
         {
             // decrypt
             {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace Pt1Go7I3ecJB08kPtu
+namespace Jobs
 {
     /// <summary>
     /// Progress of a job in percent. Each step owns a share (weight) of the whole: current of
@@ -24,7 +24,7 @@ namespace Pt1Go7I3ecJB08kPtu
     /// A job's arguments and report: option values, file names, the input (03), output (04),
     /// work folder (05) and password (08) slots, the log text and the failure flag.
     /// </summary>
-    public class husixg6QQNgcrlwSVo : ProgressReporter
+    public class JobArguments : ProgressReporter
     {
         public Dictionary<string, string> Values = new Dictionary<string, string>();
         public List<string> Names = new List<string>(), Items = new List<string>(), Extras = new List<string>();
@@ -42,7 +42,7 @@ namespace Pt1Go7I3ecJB08kPtu
     }
 
     /// <summary>A conversion job, which can also be cancelled.</summary>
-    public class ConversionJob : husixg6QQNgcrlwSVo
+    public class ConversionJob : JobArguments
     {
         public bool Cancelled;
 
