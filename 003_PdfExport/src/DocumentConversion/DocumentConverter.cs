@@ -102,7 +102,7 @@ namespace DocumentConversion
 
             // Flag file in the job folder. It exists only after an earlier Office failure, and
             // CreateFile in the catch block creates it.
-            flagPath = (string)CombinePath(((ConversionJob)Job).RecordSlot05, LookupText(248));
+            flagPath = (string)CombinePath(((ConversionJob)Job).WorkFolder, LookupText(248));
             // This job setting turns the Office path off, and the Excel and PowerPoint methods
             // repeat the same check. A false return makes ProcessFile use Aspose.Words instead.
             if (StringEquals(((ConversionJob)Job).Values[(string)LookupText(270)], LookupText(278)))
@@ -118,8 +118,8 @@ namespace DocumentConversion
             // Word opens a copy inside this job's temp folder, not the source file. File.Copy does
             // not overwrite, so this throws if a file with the same name is already in TempPath.
             // TempPath is made unique per ProcessFile call, which normally prevents that.
-            copyPath = (string)CombinePath(TempPath, GetFileName(((ConversionJob)Job).RecordSlot03));
-            CopyFile(((ConversionJob)Job).RecordSlot03, copyPath);
+            copyPath = (string)CombinePath(TempPath, GetFileName(((ConversionJob)Job).InputPath));
+            CopyFile(((ConversionJob)Job).InputPath, copyPath);
             // Stays -1 unless SaveAs completes. The return value compares against it.
             result = -1;
             wordApp = null;
@@ -137,7 +137,7 @@ namespace DocumentConversion
                 LogMessage(Job, LookupText(284));
                 object documents = GetWordDocuments(wordApp);
                 object fileName = copyPath;
-                object password = ((ConversionJob)Job).RecordSlot08;
+                object password = ((ConversionJob)Job).Password;
                 // The job password is passed in the PasswordDocument position. Every other option
                 // keeps Word's default through Missing.
                 document = ((Microsoft.Office.Interop.Word.Documents)documents).Open(ref fileName, ref missing, ref missing, ref missing, ref password, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
@@ -259,7 +259,7 @@ namespace DocumentConversion
                 {
                     // The source file is opened directly, with the job password in the Password
                     // position.
-                    workbook = (Microsoft.Office.Interop.Excel.Workbook)OpenExcelWorkbook(GetExcelWorkbooks(excelApp), ((ConversionJob)Job).RecordSlot03, missing, missing, missing, ((ConversionJob)Job).RecordSlot08, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
+                    workbook = (Microsoft.Office.Interop.Excel.Workbook)OpenExcelWorkbook(GetExcelWorkbooks(excelApp), ((ConversionJob)Job).InputPath, missing, missing, missing, ((ConversionJob)Job).Password, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
                 }
 
                 if (workbook != null)
@@ -335,7 +335,7 @@ namespace DocumentConversion
                 SetPowerPointShowWindowsInTaskbar(powerPointApp, Microsoft.Office.Core.MsoTriState.msoFalse);
                 // Opened read-only, untitled and without a window, so nothing is written back to
                 // the source and no UI appears.
-                presentation = (Microsoft.Office.Interop.PowerPoint.Presentation)OpenPowerPointPresentation(GetPowerPointPresentations(powerPointApp), ((ConversionJob)Job).RecordSlot03, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoFalse);
+                presentation = (Microsoft.Office.Interop.PowerPoint.Presentation)OpenPowerPointPresentation(GetPowerPointPresentations(powerPointApp), ((ConversionJob)Job).InputPath, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoFalse);
                 if (presentation != null)
                 {
                     // Exports every slide with print intent. Hidden slides and frames are left
@@ -408,17 +408,17 @@ namespace DocumentConversion
             System.DateTime now = GetNow();
             // The temp folder is named after the current time as a file-time tick count under the
             // job folder. This keeps each run's intermediate files separate.
-            TempPath = CombinePath(o.RecordSlot05, FileTimeToString(now.ToFileTime()));
+            TempPath = CombinePath(o.WorkFolder, FileTimeToString(now.ToFileTime()));
             CreateDirectory(TempPath);
             // The intermediate PDF takes the destination's file name but lives in the temp folder.
-            outputPath = (string)CombinePath(TempPath, GetFileName(((ConversionJob)Job).RecordSlot04));
+            outputPath = (string)CombinePath(TempPath, GetFileName(((ConversionJob)Job).OutputPath));
             ((ConversionJob)Job).UpdateProgress(1, 1, 20, true);
             LogMessage(Job, LookupText(1456));
             converted = false;
             // The extension is lowercased and its leading dot removed before it is compared with
             // the type lists. A file without an extension matches no branch and produces no
             // intermediate PDF.
-            extension = (string)TrimChars(ToLowerText(GetFileExtension(((ConversionJob)Job).RecordSlot03)), new char[]{'.'});
+            extension = (string)TrimChars(ToLowerText(GetFileExtension(((ConversionJob)Job).InputPath)), new char[]{'.'});
             if (StringEquals(extension, LookupText(1508)) || StringEquals(extension, LookupText(1518)))
             {
                 // Exceptions from the Office path are ignored here. A failure only means the
@@ -435,13 +435,13 @@ namespace DocumentConversion
                 {
                     // An empty password means the document is opened without load options.
                     // GetStringLength throws if the password is null.
-                    if (GetStringLength(((ConversionJob)Job).RecordSlot08) <= 0)
+                    if (GetStringLength(((ConversionJob)Job).Password) <= 0)
                     {
-                        WordDocument = new Aspose.Words.Document((string)((ConversionJob)Job).RecordSlot03);
+                        WordDocument = new Aspose.Words.Document((string)((ConversionJob)Job).InputPath);
                     }
                     else
                     {
-                        WordDocument = new Aspose.Words.Document((string)((ConversionJob)Job).RecordSlot03, new Aspose.Words.Loading.LoadOptions((string)((ConversionJob)Job).RecordSlot08));
+                        WordDocument = new Aspose.Words.Document((string)((ConversionJob)Job).InputPath, new Aspose.Words.Loading.LoadOptions((string)((ConversionJob)Job).Password));
                     }
 
                     // On the fallback path, the library's pagination replaces the page count.
@@ -452,22 +452,22 @@ namespace DocumentConversion
             }
             else if (StringEquals(extension, LookupText(1530)) || StringEquals(extension, LookupText(1540)))
             {
-                if (GetStringLength(((ConversionJob)Job).RecordSlot08) <= 0)
+                if (GetStringLength(((ConversionJob)Job).Password) <= 0)
                 {
-                    Workbook = new Aspose.Cells.Workbook((string)((ConversionJob)Job).RecordSlot03);
+                    Workbook = new Aspose.Cells.Workbook((string)((ConversionJob)Job).InputPath);
                 }
                 else
                 {
                     cellsLoadOptions = new Aspose.Cells.LoadOptions();
-                    SetLoadOptionsPassword(cellsLoadOptions, ((ConversionJob)Job).RecordSlot08);
-                    Workbook = new Aspose.Cells.Workbook((string)((ConversionJob)Job).RecordSlot03, cellsLoadOptions);
+                    SetLoadOptionsPassword(cellsLoadOptions, ((ConversionJob)Job).Password);
+                    Workbook = new Aspose.Cells.Workbook((string)((ConversionJob)Job).InputPath, cellsLoadOptions);
                 }
 
                 pageCount = GetCollectionCount(GetCellsWorksheets(Workbook));
                 cellsSaveOptions = new Aspose.Cells.PdfSaveOptions();
                 // Two job fields set the Cells PDF layout flags independently. Each one is true
                 // only when the field equals the same marker text.
-                if (StringEquals(((ConversionJob)Job).RecordSlot15, LookupText(1574)))
+                if (StringEquals(((ConversionJob)Job).AllColumnsOnePagePerSheet, LookupText(1574)))
                 {
                     SetPdfAllColumnsOnePagePerSheet(cellsSaveOptions, true);
                 }
@@ -476,7 +476,7 @@ namespace DocumentConversion
                     SetPdfAllColumnsOnePagePerSheet(cellsSaveOptions, false);
                 }
 
-                if (StringEquals(((ConversionJob)Job).RecordSlot16, LookupText(1574)))
+                if (StringEquals(((ConversionJob)Job).OnePagePerSheet, LookupText(1574)))
                 {
                     SetPdfOnePagePerSheet(cellsSaveOptions, true);
                 }
@@ -489,22 +489,22 @@ namespace DocumentConversion
             }
             else if (StringEquals(extension, LookupText(1552)) || StringEquals(extension, LookupText(1562)))
             {
-                if (GetStringLength(((ConversionJob)Job).RecordSlot08) <= 0)
+                if (GetStringLength(((ConversionJob)Job).Password) <= 0)
                 {
-                    Presentation = new Aspose.Slides.Presentation((string)((ConversionJob)Job).RecordSlot03);
+                    Presentation = new Aspose.Slides.Presentation((string)((ConversionJob)Job).InputPath);
                 }
                 else
                 {
                     slidesLoadOptions = new Aspose.Slides.LoadOptions();
-                    SetSlidesLoadPassword(slidesLoadOptions, ((ConversionJob)Job).RecordSlot08);
-                    Presentation = new Aspose.Slides.Presentation((string)((ConversionJob)Job).RecordSlot03, slidesLoadOptions);
+                    SetSlidesLoadPassword(slidesLoadOptions, ((ConversionJob)Job).Password);
+                    Presentation = new Aspose.Slides.Presentation((string)((ConversionJob)Job).InputPath, slidesLoadOptions);
                 }
 
                 // For slide decks, the selection is parsed here already, because Aspose.Slides can
                 // save only chosen slides directly.
                 pageCount = GetCount(GetSlides(Presentation));
                 pdfOptions = new Aspose.Slides.Export.PdfOptions();
-                SelectedPages = PdfPageImaging.PdfPageProcessor.ParsePageSelection(o.RecordSlot09, pageCount);
+                SelectedPages = PdfPageImaging.PdfPageProcessor.ParsePageSelection(o.PageSelection, pageCount);
                 // Equal counts mean every slide is selected, so the whole deck is saved with
                 // default PDF options.
                 if (GetSetCount(SelectedPages) == pageCount)
@@ -539,7 +539,7 @@ namespace DocumentConversion
             LogMessage(Job, LookupText(1580));
             // Parsed again for every type, now with the final pageCount, so Word and spreadsheet
             // selections use the converted document's count.
-            SelectedPages = PdfPageImaging.PdfPageProcessor.ParsePageSelection(o.RecordSlot09, pageCount);
+            SelectedPages = PdfPageImaging.PdfPageProcessor.ParsePageSelection(o.PageSelection, pageCount);
             ((ConversionJob)Job).UpdateProgress(1, 1, 40, true);
             // When this job value is non-empty, the intermediate PDF is reopened, stamped and
             // saved over itself. This happens before any page selection, so the kept pages carry
@@ -558,16 +558,16 @@ namespace DocumentConversion
             {
                 // Any existing destination is deleted first, because File.Copy below does not
                 // overwrite.
-                if (FileExists(((ConversionJob)Job).RecordSlot04))
+                if (FileExists(((ConversionJob)Job).OutputPath))
                 {
-                    DeleteFile(((ConversionJob)Job).RecordSlot04);
+                    DeleteFile(((ConversionJob)Job).OutputPath);
                 }
 
                 if (StringEquals(((ConversionJob)Job).Values[(string)LookupText(1634)], LookupText(1574)))
                 {
                     // Rendering errors come back as text, and non-empty text is turned into an
                     // exception so the job fails.
-                    renderError = PdfPageImaging.PdfPageProcessor.RenderPdfToImages(outputPath, "", ((ConversionJob)Job).RecordSlot04, null);
+                    renderError = PdfPageImaging.PdfPageProcessor.RenderPdfToImages(outputPath, "", ((ConversionJob)Job).OutputPath, null);
                     if (GetStringLength(renderError) > 0)
                     {
                         throw new System.Exception(renderError);
@@ -575,7 +575,7 @@ namespace DocumentConversion
                 }
                 else
                 {
-                    CopyFile(outputPath, ((ConversionJob)Job).RecordSlot04);
+                    CopyFile(outputPath, ((ConversionJob)Job).OutputPath);
                 }
 
                 ((ConversionJob)Job).UpdateProgress(1, 1, 40, true);
@@ -615,7 +615,7 @@ namespace DocumentConversion
                 // The subset is saved next to the intermediate PDF under a suffixed name, and that
                 // file is rendered to images at the destination.
                 SavePdfDocument(targetPdf, ConcatStrings(outputPath, LookupText(1642)));
-                renderError = PdfPageImaging.PdfPageProcessor.RenderPdfToImages(ConcatStrings(outputPath, LookupText(1642)), "", ((ConversionJob)Job).RecordSlot04, null);
+                renderError = PdfPageImaging.PdfPageProcessor.RenderPdfToImages(ConcatStrings(outputPath, LookupText(1642)), "", ((ConversionJob)Job).OutputPath, null);
                 if (GetStringLength(renderError) > 0)
                 {
                     throw new System.Exception(renderError);
@@ -624,7 +624,7 @@ namespace DocumentConversion
             else
             {
                 // Without rendering, the subset PDF is written straight to the destination.
-                SavePdfDocument(targetPdf, ((ConversionJob)Job).RecordSlot04);
+                SavePdfDocument(targetPdf, ((ConversionJob)Job).OutputPath);
             }
 
             ((ConversionJob)Job).UpdateProgress(1, 1, 20, true);
@@ -654,7 +654,7 @@ namespace DocumentConversion
                     // Slides.
                     wordSelection = new Aspose.Words.Document();
                     WordPageExtraction.WordPageCopier.CopyPages(WordDocument, wordSelection, SelectedPages);
-                    SaveWordDocumentAs(wordSelection, ((ConversionJob)Job).RecordSlot04, Aspose.Words.SaveFormat.Pdf);
+                    SaveWordDocumentAs(wordSelection, ((ConversionJob)Job).OutputPath, Aspose.Words.SaveFormat.Pdf);
                 }
                 else if (Workbook != null)
                 {
@@ -679,7 +679,7 @@ namespace DocumentConversion
                         RemoveWorksheet(GetCellsWorksheets(cellsSelection), 0);
                     }
 
-                    SaveCellsWorkbookAs(cellsSelection, ((ConversionJob)Job).RecordSlot04, Aspose.Cells.SaveFormat.Pdf);
+                    SaveCellsWorkbookAs(cellsSelection, ((ConversionJob)Job).OutputPath, Aspose.Cells.SaveFormat.Pdf);
                 }
                 else if (Presentation != null)
                 {
@@ -701,7 +701,7 @@ namespace DocumentConversion
                         RemoveSlide(GetSlides(slidesSelection), 0);
                     }
 
-                    SavePresentationAs(slidesSelection, ((ConversionJob)Job).RecordSlot04, Aspose.Slides.Export.SaveFormat.Pdf);
+                    SavePresentationAs(slidesSelection, ((ConversionJob)Job).OutputPath, Aspose.Slides.Export.SaveFormat.Pdf);
                 }
             }
             catch (System.Exception error)

@@ -21,16 +21,16 @@ namespace Jobs
     }
 
     /// <summary>
-    /// A job's arguments and report: option values, file names, the input (03), output (04),
-    /// work folder (05) and password (08) slots, the log text and the failure flag.
+    /// A job's arguments and report: option values, file names, the input path, output path,
+    /// work folder, password and the other option fields, the log text and the failure flag.
     /// </summary>
     public class JobArguments : ProgressReporter
     {
         public Dictionary<string, string> Values = new Dictionary<string, string>();
         public List<string> Names = new List<string>(), Items = new List<string>(), Extras = new List<string>();
-        public string RecordSlot03 = "", RecordSlot04 = "", RecordSlot05 = "", RecordSlot08 = "", RecordSlot09 = "", RecordSlot11 = "",
-            RecordSlot15 = "", RecordSlot16 = "", RecordSlot17 = "", RecordSlot18 = "", RecordSlot19 = "", RecordSlot20 = "",
-            RecordSlot21 = "", RecordSlot22 = "", RecordSlot23 = "";
+        public string InputPath = "", OutputPath = "", WorkFolder = "", Password = "", PageSelection = "", MaxQuality = "",
+            AllColumnsOnePagePerSheet = "", OnePagePerSheet = "", Preset = "", FitToPage = "", Portrait = "", RecordSlot20 = "",
+            RecordSlot21 = "", TargetSize = "", MinQuality = "";
         public string ReportText = "";
         public StringBuilder Log = new StringBuilder();
         public bool Failed;

@@ -275,18 +275,18 @@ namespace PdfToolkit
 		{
 			try
 			{
-				string workDir = Path.Combine((string)job.RecordSlot05, Convert.ToString(DateTime.Now.ToFileTime()));
+				string workDir = Path.Combine((string)job.WorkFolder, Convert.ToString(DateTime.Now.ToFileTime()));
 				Directory.CreateDirectory(workDir);
 				job.AppendText(LookupString(1456));
 
-				if ((string)job.RecordSlot17 == LookupString(1754))
+				if ((string)job.Preset == LookupString(1754))
 				{
 					job.UpdateProgress(1, 1, 100, true);
 					return;
 				}
 
 				string outputPath = Path.Combine(workDir, LookupString(1796));
-				long targetSize = Convert.ToInt64((string)job.RecordSlot22);
+				long targetSize = Convert.ToInt64((string)job.TargetSize);
 				job.UpdateProgress(1, 1, 20, true);
 				List<string> candidates = new List<string>();
 
@@ -298,11 +298,11 @@ namespace PdfToolkit
 		    
 				worker.Start();
 
-				if ((string)job.RecordSlot17 == LookupString(1766) && targetSize > 0)
+				if ((string)job.Preset == LookupString(1766) && targetSize > 0)
 				{
 					int step = 5;
-					int minQuality = Convert.ToInt32((string)job.RecordSlot23);
-					int maxQuality = Convert.ToInt32((string)job.RecordSlot11);
+					int minQuality = Convert.ToInt32((string)job.MinQuality);
+					int maxQuality = Convert.ToInt32((string)job.MaxQuality);
 
 					if (minQuality > maxQuality)
 					{
@@ -335,7 +335,7 @@ namespace PdfToolkit
 						string candidatePath = Path.Combine(workDir, LookupString(1836) + (mid * step).ToString() + LookupString(1858));
 						// A fresh merged document is built for every probe, because OptimizePdf
 						// optimizes the document in place and disposes it after saving.
-						string result = OptimizePdf((Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.RecordSlot03, job.RecordSlot08, job.RecordSlot09), (string)job.RecordSlot17, mid * step, candidatePath);
+						string result = OptimizePdf((Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.InputPath, job.Password, job.PageSelection), (string)job.Preset, mid * step, candidatePath);
 
 						if (result.Length > 0)
 						{
@@ -380,12 +380,12 @@ namespace PdfToolkit
 
 					if (best.Length > 0)
 					{
-						File.Copy(best, (string)job.RecordSlot04, true);
+						File.Copy(best, (string)job.OutputPath, true);
 					}
 					else
 					{
 						candidates.Clear();
-						Aspose.Pdf.Document document = (Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.RecordSlot03, job.RecordSlot08, job.RecordSlot09);
+						Aspose.Pdf.Document document = (Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.InputPath, job.Password, job.PageSelection);
 						// A document counts as image-only only when no page yields any text. It
 						// then goes to rasterizing instead of the word-processing round trip,
 						// since there is no text to preserve.
@@ -408,7 +408,7 @@ namespace PdfToolkit
 
 						if (best.Length > 0)
 						{
-							File.Copy(best, (string)job.RecordSlot04, true);
+							File.Copy(best, (string)job.OutputPath, true);
 						}
 						else
 						{
@@ -421,7 +421,7 @@ namespace PdfToolkit
 				{
 					progressTarget = 40;
 					currentStep = ProcessStep.Start;
-					string result = OptimizePdf((Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.RecordSlot03, job.RecordSlot08, job.RecordSlot09), (string)job.RecordSlot17, Convert.ToInt32((string)job.RecordSlot11), outputPath);
+					string result = OptimizePdf((Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.InputPath, job.Password, job.PageSelection), (string)job.Preset, Convert.ToInt32((string)job.MaxQuality), outputPath);
 
 					if (result.Length > 0)
 					{
@@ -433,7 +433,7 @@ namespace PdfToolkit
 					}
 
 					long optimizedSize = PdfPageProcessor.GetFileSize(outputPath);
-					long originalSize = PdfPageProcessor.GetFileSize(job.RecordSlot03);
+					long originalSize = PdfPageProcessor.GetFileSize(job.InputPath);
 					currentStep = ProcessStep.Idle;
 					job.UpdateProgress(1, 1, 40, true);
 					progressTarget = 30;
@@ -444,7 +444,7 @@ namespace PdfToolkit
 					// result may still be larger than the input.
 					if (optimizedSize == 0 || optimizedSize > originalSize)
 					{
-						Aspose.Pdf.Document document = (Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.RecordSlot03, job.RecordSlot08, job.RecordSlot09);
+						Aspose.Pdf.Document document = (Aspose.Pdf.Document)PdfPageProcessor.MergeDocuments(job.InputPath, job.Password, job.PageSelection);
 						bool imageOnly = true;
 
 						for (int pageNumber = 1; pageNumber <= document.Pages.Count; pageNumber++)
@@ -462,13 +462,13 @@ namespace PdfToolkit
 						if (!imageOnly)
 						{
 							outputPath = Path.Combine(workDir, LookupString(1948));
-							ConvertPdfToWord(ref document, Convert.ToInt32((string)job.RecordSlot11), outputPath, 0);
+							ConvertPdfToWord(ref document, Convert.ToInt32((string)job.MaxQuality), outputPath, 0);
 							candidates.Add(outputPath);
 						}
 						else
 						{
 							outputPath = Path.Combine(workDir, LookupString(1906));
-							string rasterResult = RasterizePages(ref document, Convert.ToInt32((string)job.RecordSlot11), outputPath, 0);
+							string rasterResult = RasterizePages(ref document, Convert.ToInt32((string)job.MaxQuality), outputPath, 0);
 
 							if (rasterResult.Length > 0)
 							{
@@ -487,7 +487,7 @@ namespace PdfToolkit
 
 					if (smallest.Length > 0)
 					{
-						File.Copy(smallest, (string)job.RecordSlot04, true);
+						File.Copy(smallest, (string)job.OutputPath, true);
 					}
 					else
 					{
@@ -524,8 +524,8 @@ namespace PdfToolkit
 		  private void SearchQualityForTargetSize(ref Aspose.Pdf.Document document, ConversionJob job, string workDir, ref List<string> candidates, bool imageOnly)
 		  {
 		    int step = 5;
-		    int minQuality = Convert.ToInt32((string)job.RecordSlot23);
-		    int maxQuality = Convert.ToInt32((string)job.RecordSlot11);
+		    int minQuality = Convert.ToInt32((string)job.MinQuality);
+		    int maxQuality = Convert.ToInt32((string)job.MaxQuality);
 
 		    if (minQuality > maxQuality)
 		    {
@@ -540,7 +540,7 @@ namespace PdfToolkit
 		      low = 6;
 		    }
 
-		    long targetSize = Convert.ToInt64((string)job.RecordSlot22);
+		    long targetSize = Convert.ToInt64((string)job.TargetSize);
 
 		    while (low <= high)
 		    {

@@ -43,10 +43,10 @@ namespace PdfToolkit2
 
                 // A non-empty password opens the source with it. An empty one uses the plain
                 // constructor, so unprotected files never get a password.
-                if (argument.RecordSlot08.Length > 0)
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03, argument.RecordSlot08);
+                if (argument.Password.Length > 0)
+                    doc = new Aspose.Pdf.Document(argument.InputPath, argument.Password);
                 else
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03);
+                    doc = new Aspose.Pdf.Document(argument.InputPath);
 
                 // Image stamps are applied before the source is cut into parts, so every part
                 // carries them.
@@ -56,19 +56,19 @@ namespace PdfToolkit2
 
                 // Only page numbers in this set are copied into parts. Pages outside it are
                 // skipped and are not counted toward part sizes.
-                HashSet<int> pagesmap = PdfPageProcessor.ParsePageSelection(argument.RecordSlot09, doc.Pages.Count);
+                HashSet<int> pagesmap = PdfPageProcessor.ParsePageSelection(argument.PageSelection, doc.Pages.Count);
 
                 argument.UpdateProgress(1, 1, 20, true);
 
                 // The output folder is created on demand, because the parts are written straight
                 // into it.
-                if (!Directory.Exists(argument.RecordSlot04))
-                    Directory.CreateDirectory(argument.RecordSlot04);
+                if (!Directory.Exists(argument.OutputPath))
+                    Directory.CreateDirectory(argument.OutputPath);
 
-                string basename = Path.GetFileNameWithoutExtension(argument.RecordSlot03);
+                string basename = Path.GetFileNameWithoutExtension(argument.InputPath);
                 // The base name is passed through together with the output folder before it is
                 // used in part file names.
-                basename = (string)PdfPageProcessor.MaskString(argument.RecordSlot04, basename);
+                basename = (string)PdfPageProcessor.MaskString(argument.OutputPath, basename);
                 string fullfilename;
 
                 // A value of zero selects the fixed-size mode. Any other value makes the list
@@ -113,7 +113,7 @@ namespace PdfToolkit2
                         partnumber++;
                         // Part files are numbered from 1 in the order they are written: base name,
                         // separator, number, suffix.
-                        fullfilename = string.Concat(Path.Combine(argument.RecordSlot04, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
+                        fullfilename = string.Concat(Path.Combine(argument.OutputPath, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
 
                         docnew.Save(fullfilename);
                         docnew.Dispose();
@@ -129,7 +129,7 @@ namespace PdfToolkit2
                     if (docnew.Pages.Count > 0)
                     {
                         partnumber++;
-                        fullfilename = string.Concat(Path.Combine(argument.RecordSlot04, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
+                        fullfilename = string.Concat(Path.Combine(argument.OutputPath, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
 
                         docnew.Save(fullfilename);
                         docnew.Dispose();
@@ -167,7 +167,7 @@ namespace PdfToolkit2
                     // The first selected page past the current end closes the open part. That page
                     // then starts the next part.
                     partnumber++;
-                    fullfilename = string.Concat(Path.Combine(argument.RecordSlot04, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
+                    fullfilename = string.Concat(Path.Combine(argument.OutputPath, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
 
                     docnew.Save(fullfilename);
                     docnew.Dispose();
@@ -193,7 +193,7 @@ namespace PdfToolkit2
                 if (docnew.Pages.Count > 0)
                 {
                     partnumber++;
-                    fullfilename = string.Concat(Path.Combine(argument.RecordSlot04, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
+                    fullfilename = string.Concat(Path.Combine(argument.OutputPath, basename), GetLocalizedText(2084), partnumber.ToString(), GetLocalizedText(1858));
 
                     docnew.Save(fullfilename);
                     docnew.Dispose();
@@ -220,14 +220,14 @@ namespace PdfToolkit2
 
                 Aspose.Pdf.Document doc;
 
-                if (argument.RecordSlot08.Length > 0)
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03, argument.RecordSlot08);
+                if (argument.Password.Length > 0)
+                    doc = new Aspose.Pdf.Document(argument.InputPath, argument.Password);
                 else
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03);
+                    doc = new Aspose.Pdf.Document(argument.InputPath);
 
                 // The selection is parsed against the page count so it can be compared with that
                 // count below.
-                HashSet<int> pages = PdfPageProcessor.ParsePageSelection(argument.RecordSlot09, doc.Pages.Count);
+                HashSet<int> pages = PdfPageProcessor.ParsePageSelection(argument.PageSelection, doc.Pages.Count);
 
                 // Only when the selection covers fewer pages than the document is a new document
                 // built. A full selection saves the source as it is.
@@ -251,7 +251,7 @@ namespace PdfToolkit2
 
                 argument.UpdateProgress(1, 1, 20, true);
 
-                doc.Save(argument.RecordSlot04);
+                doc.Save(argument.OutputPath);
 
                 argument.UpdateProgress(1, 1, 60, true);
             }
@@ -410,11 +410,11 @@ namespace PdfToolkit2
                 List<string> filenames = argument.Names;
                 // The main input file goes first, ahead of the extra names. This inserts into the
                 // list object the job holds.
-                filenames.Insert(0, argument.RecordSlot03);
+                filenames.Insert(0, argument.InputPath);
 
                 // The first value is the fit flag and the second the portrait flag, both passed to
                 // AddImagePage.
-                int[] pageSize = new int[] { Convert.ToInt32(argument.RecordSlot18), Convert.ToInt32(argument.RecordSlot19) };
+                int[] pageSize = new int[] { Convert.ToInt32(argument.FitToPage), Convert.ToInt32(argument.Portrait) };
 
                 for (int n = 0; n < filenames.Count; n++)
                 {
@@ -479,7 +479,7 @@ namespace PdfToolkit2
 
                 // A non-empty returned string is treated as an error message and raised, so it
                 // ends up in the job report.
-                string clientdata = new DocumentProcessor().OptimizePdf(doc, argument.RecordSlot17, Convert.ToInt32(argument.RecordSlot11), argument.RecordSlot04);
+                string clientdata = new DocumentProcessor().OptimizePdf(doc, argument.Preset, Convert.ToInt32(argument.MaxQuality), argument.OutputPath);
                 if (clientdata.Length > 0)
                     throw new Exception(clientdata);
 
@@ -508,11 +508,11 @@ namespace PdfToolkit2
                 // at 0, so entry n of each belongs to the same file. A shorter password or
                 // selection list throws an out-of-range exception.
                 List<string> filenames = argument.Names;
-                filenames.Insert(0, argument.RecordSlot03);
+                filenames.Insert(0, argument.InputPath);
                 List<string> passwords = argument.Items;
-                passwords.Insert(0, argument.RecordSlot08);
+                passwords.Insert(0, argument.Password);
                 List<string> selections = argument.Extras;
-                selections.Insert(0, argument.RecordSlot09);
+                selections.Insert(0, argument.PageSelection);
 
                 // collect the selected pages of every source file
                 for (int n = 0; n < filenames.Count; n++)
@@ -633,7 +633,7 @@ namespace PdfToolkit2
                 {
                     // A new folder named after the current file time keeps temporary files from
                     // different jobs apart.
-                    string workfolder = Path.Combine(argument.RecordSlot05, Convert.ToString(DateTime.Now.ToFileTime()));
+                    string workfolder = Path.Combine(argument.WorkFolder, Convert.ToString(DateTime.Now.ToFileTime()));
                     Directory.CreateDirectory(workfolder);
 
                     List<int> ranges = PdfPageProcessor.ParsePageNumbers(pagecountsetting);
@@ -641,7 +641,7 @@ namespace PdfToolkit2
                     // layout step is skipped.
                     if (ranges.Count == 0)
                     {
-                        doc.Save(argument.RecordSlot04);
+                        doc.Save(argument.OutputPath);
                         argument.UpdateProgress(1, 1, 20, true);
                         return;
                     }
@@ -702,7 +702,7 @@ namespace PdfToolkit2
                     argument.UpdateProgress(1, 1, 10, true);
 
                     // Joins the result files in part order into the output path.
-                    new Aspose.Pdf.Facades.PdfFileEditor().Concatenate(parts.ToArray(), argument.RecordSlot04);
+                    new Aspose.Pdf.Facades.PdfFileEditor().Concatenate(parts.ToArray(), argument.OutputPath);
 
                     argument.UpdateProgress(1, 1, 10, true);
                 }
@@ -720,7 +720,7 @@ namespace PdfToolkit2
                     if (sheetRows <= 0)
                         sheetRows = 1;
 
-                    string workfolder = Path.Combine(argument.RecordSlot05, Convert.ToString(DateTime.Now.ToFileTime()));
+                    string workfolder = Path.Combine(argument.WorkFolder, Convert.ToString(DateTime.Now.ToFileTime()));
                     Directory.CreateDirectory(workfolder);
                     string layoutfile = Path.Combine(workfolder, GetLocalizedText(2320));
                     string resultfile = Path.Combine(workfolder, GetLocalizedText(2334));
@@ -728,13 +728,13 @@ namespace PdfToolkit2
                     PdfPageProcessor.LayoutPagesNUp(doc, layoutfile, resultfile, pagesPerSheet, sheetRows, customPageSize);
 
                     // Overwrites any existing output file with the laid-out result.
-                    File.Copy(resultfile, argument.RecordSlot04, true);
+                    File.Copy(resultfile, argument.OutputPath, true);
 
                     argument.UpdateProgress(1, 1, 20, true);
                 }
                 else
                 {
-                    doc.Save(argument.RecordSlot04);
+                    doc.Save(argument.OutputPath);
 
                     argument.UpdateProgress(1, 1, 20, true);
                 }
@@ -759,14 +759,14 @@ namespace PdfToolkit2
 
                 Aspose.Pdf.Document doc;
 
-                if (argument.RecordSlot08.Length > 0)
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03, argument.RecordSlot08);
+                if (argument.Password.Length > 0)
+                    doc = new Aspose.Pdf.Document(argument.InputPath, argument.Password);
                 else
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03);
+                    doc = new Aspose.Pdf.Document(argument.InputPath);
 
-                if (!Directory.Exists(argument.RecordSlot04))
+                if (!Directory.Exists(argument.OutputPath))
                 {
-                    Directory.CreateDirectory(argument.RecordSlot04);
+                    Directory.CreateDirectory(argument.OutputPath);
                 }
 
                 int pagecount = doc.Pages.Count;
@@ -784,12 +784,12 @@ namespace PdfToolkit2
                         {
                             // File names are built from the output path plus page and image
                             // numbers. Both counters are 1-based and match the resource indexes.
-                            outFlow = new FileStream(string.Concat(argument.RecordSlot04, GetLocalizedText(2372), fp.ToString(), GetLocalizedText(2084), imageCounter.ToString(), GetLocalizedText(2386)), FileMode.Create);
+                            outFlow = new FileStream(string.Concat(argument.OutputPath, GetLocalizedText(2372), fp.ToString(), GetLocalizedText(2084), imageCounter.ToString(), GetLocalizedText(2386)), FileMode.Create);
                             ximage.Save(outFlow, ImageFormat.Jpeg);
                         }
                         else
                         {
-                            outFlow = new FileStream(string.Concat(argument.RecordSlot04, GetLocalizedText(2372), fp.ToString(), GetLocalizedText(2084), imageCounter.ToString(), GetLocalizedText(2398)), FileMode.Create);
+                            outFlow = new FileStream(string.Concat(argument.OutputPath, GetLocalizedText(2372), fp.ToString(), GetLocalizedText(2084), imageCounter.ToString(), GetLocalizedText(2398)), FileMode.Create);
                             ximage.Save(outFlow, ImageFormat.Png);
                         }
 
@@ -820,10 +820,10 @@ namespace PdfToolkit2
 
                 Aspose.Pdf.Document doc;
 
-                if (argument.RecordSlot08.Length > 0)
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03, argument.RecordSlot08);
+                if (argument.Password.Length > 0)
+                    doc = new Aspose.Pdf.Document(argument.InputPath, argument.Password);
                 else
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03);
+                    doc = new Aspose.Pdf.Document(argument.InputPath);
 
                 int pagecount = doc.Pages.Count;
 
@@ -1209,7 +1209,7 @@ namespace PdfToolkit2
                 }
 
                 // save file
-                doc.Save(argument.RecordSlot04);
+                doc.Save(argument.OutputPath);
 
                 argument.UpdateProgress(1, 1, 80, true);
             }
@@ -1236,7 +1236,7 @@ namespace PdfToolkit2
                 // rendering pages to images, and no password is set.
                 if (argument.Values[GetLocalizedText(1634)] == GetLocalizedText(1574))
                 {
-                    string clientdata = PdfPageProcessor.RenderPdfToImages(argument.RecordSlot03, argument.RecordSlot08, argument.RecordSlot04, argument);
+                    string clientdata = PdfPageProcessor.RenderPdfToImages(argument.InputPath, argument.Password, argument.OutputPath, argument);
                     if (clientdata.Length > 0)
                         throw new Exception(clientdata);
                 }
@@ -1246,15 +1246,15 @@ namespace PdfToolkit2
 
                     // A file that already has a password is reopened with it and switched to the
                     // new one. Both the user and owner passwords are set to the same value.
-                    if (argument.RecordSlot08.Length > 0)
+                    if (argument.Password.Length > 0)
                     {
-                        doc = new Aspose.Pdf.Document(argument.RecordSlot03, argument.RecordSlot08);
+                        doc = new Aspose.Pdf.Document(argument.InputPath, argument.Password);
 
-                        doc.ChangePasswords(argument.RecordSlot08, userpassword, userpassword);
+                        doc.ChangePasswords(argument.Password, userpassword, userpassword);
                     }
                     else
                     {
-                        doc = new Aspose.Pdf.Document(argument.RecordSlot03);
+                        doc = new Aspose.Pdf.Document(argument.InputPath);
 
                         // A file without a password is encrypted with AES-128. It keeps the
                         // permissions it already had and uses the same value for both passwords.
@@ -1262,7 +1262,7 @@ namespace PdfToolkit2
                     }
 
                     // save document file 
-                    doc.Save(argument.RecordSlot04);
+                    doc.Save(argument.OutputPath);
                 }
 
                 argument.UpdateProgress(1, 1, 80, true);
@@ -1294,13 +1294,13 @@ namespace PdfToolkit2
 
                 // Empty means the source is opened without a password before decryption.
                 if (userpassword.Length > 0)
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03, userpassword);
+                    doc = new Aspose.Pdf.Document(argument.InputPath, userpassword);
                 else
-                    doc = new Aspose.Pdf.Document(argument.RecordSlot03);
+                    doc = new Aspose.Pdf.Document(argument.InputPath);
 
                 doc.Decrypt();
 
-                doc.Save(argument.RecordSlot04);
+                doc.Save(argument.OutputPath);
 
                 argument.UpdateProgress(1, 1, 80, true);
             }
