@@ -39,7 +39,7 @@ namespace EpubToPdf
         public EpubConverter() 
         {
             RunInitializer();
-            B6ER7NHNt4DButOVDl4(this);
+            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -39,7 +39,7 @@ namespace MhtToPdf
         public MhtConverter() 
         {
             RunInitializer();
-            RnhrinHET7DRF1fmwO8(this);
+            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@ namespace PdfCompliance{internal partial class PdfComplianceConverter{[MethodImp
 /// Runtime initialization runs before the generated member call so the instance is set up in that
 /// order.
 /// </summary>
-[MethodImpl(MethodImplOptions.NoInlining)]public PdfComplianceConverter(){InitializeRuntime();YepATBKYckZuXxinAfq(this);}
+[MethodImpl(MethodImplOptions.NoInlining)]public PdfComplianceConverter(){InitializeRuntime();InitializeInstance(this);}
 /// <summary>
 /// Only the PDF/A compliance is removed; pages and content are left as they are.
 /// </summary>

@@ -54,7 +54,7 @@ return result;
 // Pages are appended in list order, so the entry order sets the page order of the output. Any
 // failure is logged and returns 0 rather than throwing.
 foreach(string entry in files){char[]separators=new char[]{'|'};string[]parts=entry.Split(separators);string filePath=parts[0];string filePassword=parts.Length>1?parts[1]:"";Aspose.Pdf.Document source=new Aspose.Pdf.Document(filePath,String.IsNullOrEmpty(filePassword)?"":filePassword);List<int>pageNumbers=RangeParsing.IntSequenceParser.ParsePageList(parts.Length>2?parts[2]:"",source.Pages.Count);if(pageNumbers==null||pageNumbers.Count<1){pageNumbers=new List<int>();for(int pageNumber=1;pageNumber<=source.Pages.Count;pageNumber++){pageNumbers.Add(pageNumber);}}foreach(int pageNumber in pageNumbers){merged.Pages.Add(source.Pages[pageNumber]);}}merged.Save((string)outputPath);merged.FreeMemory();merged.Dispose();return 1;}catch(Exception exception){Console.WriteLine(LocalizedStrings.StringTable.iG7R3X4dwu(10296)+exception.Message+exception.StackTrace);return 0;}}
-[MethodImpl(MethodImplOptions.NoInlining)]public PdfOptimizer2(){InitializeRuntime();L8PAZoLvZiInjeeI60j(this);}
+[MethodImpl(MethodImplOptions.NoInlining)]public PdfOptimizer2(){InitializeRuntime();InitializeInstance(this);}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetLocalizedText(int id){return LocalizedStrings.StringTable.iG7R3X4dwu(id);}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object ReadEnvironmentVariable(object name){return Environment.GetEnvironmentVariable((string)name);}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static Guid CreateGuid(){return Guid.NewGuid();}

@@ -3,10 +3,10 @@
 namespace LicenseApplier { internal partial class LicenseSetup { internal static void OjLWssHIefSTNCOttkp(object instance) { } } }
 namespace Md5Hashing { internal partial class Md5Hasher { internal static void TLQwnoH6WarrvgfvDfo(object instance) { } } }
 namespace CryptoHelpers { internal partial class CoreWrappers { internal static void kTfWwkHaPIhWYJykLbQ(object instance) { } } }
-namespace EpubToPdf { internal partial class EpubConverter { internal static void B6ER7NHNt4DButOVDl4(object instance) { } } }
-namespace MhtToPdf { internal partial class MhtConverter { internal static void RnhrinHET7DRF1fmwO8(object instance) { } } }
-namespace PdfOptimizer { internal partial class PdfOptimizer2 { internal static void L8PAZoLvZiInjeeI60j(object instance) { } } }
-namespace PdfCompliance { internal partial class PdfComplianceConverter { internal static void YepATBKYckZuXxinAfq(object instance) { } } }
+namespace EpubToPdf { internal partial class EpubConverter { internal static void InitializeInstance(object instance) { } } }
+namespace MhtToPdf { internal partial class MhtConverter { internal static void InitializeInstance(object instance) { } } }
+namespace PdfOptimizer { internal partial class PdfOptimizer2 { internal static void InitializeInstance(object instance) { } } }
+namespace PdfCompliance { internal partial class PdfComplianceConverter { internal static void InitializeInstance(object instance) { } } }
 namespace DocumentConversion { internal partial class DocumentConverter { internal static void InitializeInstance(object instance) { } } }
 namespace PdfPageConversion { internal partial class PdfPageExporter { internal static void InitializeInstance(object instance) { } } }
 namespace PdfTextExtraction { internal partial class PdfTextExtractor { internal static void InitializeInstance(object instance) { } } }
