@@ -50,20 +50,20 @@ namespace DocumentConversion2
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ConvertWordDocument(object o, object s)
         {
-            Microsoft.Office.Interop.Word.Application A_0 = null;
-            Microsoft.Office.Interop.Word.Document A_1 = null;
-            Object A_2;
+            Microsoft.Office.Interop.Word.Application wordApp = null;
+            Microsoft.Office.Interop.Word.Document document = null;
+            Object missing;
             // -1 means no PDF was written. It is set to 0 only after a successful save.
-            short A_4 = -1;
+            short result = -1;
 
-            A_2 = System.Reflection.Missing.Value;
+            missing = System.Reflection.Missing.Value;
 
             try
             {
-                A_0 = new Microsoft.Office.Interop.Word.ApplicationClass();
-                A_0.Visible = false;
-                A_0.ScreenUpdating = false;
-                A_0.ShowWindowsInTaskbar = false;
+                wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                wordApp.Visible = false;
+                wordApp.ScreenUpdating = false;
+                wordApp.ShowWindowsInTaskbar = false;
 
                 Object objOpt = o;
                 // The empty string fills the PasswordDocument slot of Open.
@@ -71,26 +71,26 @@ namespace DocumentConversion2
 
 
                 // Every other optional argument is passed as Missing so Word uses its defaults.
-                A_1 = A_0.Documents.Open(ref objOpt, ref A_2, ref A_2,
-                    ref A_2, ref objNoArg, ref A_2, ref A_2, ref A_2, ref A_2,
-                    ref A_2, ref A_2, ref A_2, ref A_2, ref A_2, ref A_2, ref A_2);
+                document = wordApp.Documents.Open(ref objOpt, ref missing, ref missing,
+                    ref missing, ref objNoArg, ref missing, ref missing, ref missing, ref missing,
+                    ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
 
-                if (A_1 != null)
+                if (document != null)
                 {
-                    A_1.Activate();
+                    document.Activate();
                     object format = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatPDF;
 
                     objOpt = s;
-                    A_1.SaveAs(ref objOpt, ref format, ref A_2, ref A_2, ref A_2,
-                        ref A_2, ref A_2, ref A_2, ref A_2, ref A_2, ref A_2, ref A_2, ref A_2,
-                        ref A_2, ref A_2, ref A_2);
+                    document.SaveAs(ref objOpt, ref format, ref missing, ref missing, ref missing,
+                        ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+                        ref missing, ref missing, ref missing);
 
-                    A_4 = 0;
+                    result = 0;
                 }
 
-                // A_4 becomes 0 only after SaveAs completes. A null document from Open therefore
+                // result becomes 0 only after SaveAs completes. A null document from Open therefore
                 // yields false without throwing.
-                return (A_4 != -1);
+                return (result != -1);
             }
             catch (Exception)
             {
@@ -103,21 +103,21 @@ namespace DocumentConversion2
                 // left holding it.
                 try
                 {
-                    if (A_1 != null)
+                    if (document != null)
                     {
                         // The source is closed without saving so conversion never writes back to
                         // the input file.
                         Object objOpt = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
 
-                        ((Microsoft.Office.Interop.Word._Document)A_1).Close(ref objOpt, ref A_2, ref A_2);
-                        ReleaseObject(A_1);
-                        A_1 = null;
+                        ((Microsoft.Office.Interop.Word._Document)document).Close(ref objOpt, ref missing, ref missing);
+                        ReleaseObject(document);
+                        document = null;
                     }
-                    if (A_0 != null)
+                    if (wordApp != null)
                     {
-                        A_0.Quit(ref A_2, ref A_2, ref A_2);
-                        ReleaseObject(A_0);
-                        A_0 = null;
+                        wordApp.Quit(ref missing, ref missing, ref missing);
+                        ReleaseObject(wordApp);
+                        wordApp = null;
                     }
                 }
                 catch (Exception)
@@ -129,45 +129,45 @@ namespace DocumentConversion2
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ConvertExcelWorkbook(object o, object s)
         {
-            object A_0, A_1;
-            short A_2 = -1;
-            Microsoft.Office.Interop.Excel.Application A_3 = null;
-            Microsoft.Office.Interop.Excel.Workbook A_4 = null;
+            object fileFormat, missing;
+            short result = -1;
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
 
-            A_1 = System.Type.Missing;
+            missing = System.Type.Missing;
 
             try
             {
-                A_3 = new Microsoft.Office.Interop.Excel.ApplicationClass();
-                A_3.Visible = false;
-                A_3.ScreenUpdating = false;
-                A_3.ShowToolTips = false;
-                A_3.ShowWindowsInTaskbar = false;
-                A_3.ShowChartTipNames = false;
-                A_3.ShowChartTipValues = false;
-                A_3.ShowDevTools = false;
-                A_3.ShowMenuFloaties = false;
-                A_3.ShowSelectionFloaties = false;
-                A_3.ShowStartupDialog = false;
-                A_3.DisplayAlerts = false;
-                A_3.DisplayClipboardWindow = false;
-                A_3.DisplayDocumentInformationPanel = false;
-                A_3.DisplayExcel4Menus = false;
-                A_3.DisplayFormulaAutoComplete = false;
-                A_3.DisplayFormulaBar = false;
-                A_3.DisplayFullScreen = false;
+                excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                excelApp.Visible = false;
+                excelApp.ScreenUpdating = false;
+                excelApp.ShowToolTips = false;
+                excelApp.ShowWindowsInTaskbar = false;
+                excelApp.ShowChartTipNames = false;
+                excelApp.ShowChartTipValues = false;
+                excelApp.ShowDevTools = false;
+                excelApp.ShowMenuFloaties = false;
+                excelApp.ShowSelectionFloaties = false;
+                excelApp.ShowStartupDialog = false;
+                excelApp.DisplayAlerts = false;
+                excelApp.DisplayClipboardWindow = false;
+                excelApp.DisplayDocumentInformationPanel = false;
+                excelApp.DisplayExcel4Menus = false;
+                excelApp.DisplayFormulaAutoComplete = false;
+                excelApp.DisplayFormulaBar = false;
+                excelApp.DisplayFullScreen = false;
 
                 // The empty string is passed in the Password position.
-                A_4 = (Microsoft.Office.Interop.Excel.Workbook)A_3.Workbooks.Open((String)o,
-                    A_1, A_1, A_1, A_1, "",
-                    A_1, A_1, A_1, A_1, A_1,
-                    A_1, A_1, A_1, A_1, A_1);
+                workbook = (Microsoft.Office.Interop.Excel.Workbook)excelApp.Workbooks.Open((String)o,
+                    missing, missing, missing, missing, "",
+                    missing, missing, missing, missing, missing,
+                    missing, missing, missing, missing, missing);
 
-                if (A_4 != null)
+                if (workbook != null)
                 {
-                    A_4.Activate();
-                    A_0 = (Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookDefault);
-                    A_4.SaveAs(s, A_0,
+                    workbook.Activate();
+                    fileFormat = (Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookDefault);
+                    workbook.SaveAs(s, fileFormat,
                         System.Reflection.Missing.Value,
                         System.Reflection.Missing.Value,
                         System.Reflection.Missing.Value,
@@ -179,10 +179,10 @@ namespace DocumentConversion2
                         System.Reflection.Missing.Value,
                         System.Reflection.Missing.Value);
 
-                    A_4.ExportAsFixedFormat(Microsoft.Office.Interop.Excel.XlFixedFormatType.xlTypePDF, s,
-                        A_1, A_1, A_1, A_1, A_1, A_1, A_1);
+                    workbook.ExportAsFixedFormat(Microsoft.Office.Interop.Excel.XlFixedFormatType.xlTypePDF, s,
+                        missing, missing, missing, missing, missing, missing, missing);
 
-                    A_2 = 0;
+                    result = 0;
                 }
             }
             catch (Exception)
@@ -194,16 +194,16 @@ namespace DocumentConversion2
                 // Close and Quit run after an exception too, so Excel is always released.
                 try
                 {
-                    if (A_4 != null)
+                    if (workbook != null)
                     {
-                        A_4.Close(A_1, A_1, A_1);
-                        ReleaseObject(A_4);
+                        workbook.Close(missing, missing, missing);
+                        ReleaseObject(workbook);
                     }
 
-                    if (A_3 != null)
+                    if (excelApp != null)
                     {
-                        A_3.Quit();
-                        ReleaseObject(A_3);
+                        excelApp.Quit();
+                        ReleaseObject(excelApp);
                     }
                 }
                 catch (Exception)
@@ -213,34 +213,34 @@ namespace DocumentConversion2
 
             // Reached only when no exception occurred. The result is true only when the workbook
             // opened and both save calls completed.
-            return (A_2 != -1);
+            return (result != -1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ConvertPowerPointPresentation(object o, object s)
         {
-            object A_0;
-            short A_1 = -1;
-            Microsoft.Office.Interop.PowerPoint.Presentation A_2 = null;
-            Microsoft.Office.Interop.PowerPoint.Application A_3 = null;
+            object missing;
+            short result = -1;
+            Microsoft.Office.Interop.PowerPoint.Presentation presentation = null;
+            Microsoft.Office.Interop.PowerPoint.Application powerPointApp = null;
 
             try
             {
-                A_0 = System.Type.Missing;
-                A_3 = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
-                A_3.ShowWindowsInTaskbar = Microsoft.Office.Core.MsoTriState.msoFalse;
+                missing = System.Type.Missing;
+                powerPointApp = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
+                powerPointApp.ShowWindowsInTaskbar = Microsoft.Office.Core.MsoTriState.msoFalse;
 
                 // The arguments open the presentation read-only, untitled and without a window.
-                A_2 = (Microsoft.Office.Interop.PowerPoint.Presentation)A_3.Presentations.Open((String)o,
+                presentation = (Microsoft.Office.Interop.PowerPoint.Presentation)powerPointApp.Presentations.Open((String)o,
                     Microsoft.Office.Core.MsoTriState.msoTrue,
                     Microsoft.Office.Core.MsoTriState.msoTrue,
                     Microsoft.Office.Core.MsoTriState.msoFalse);
 
-                if (A_2 != null)
+                if (presentation != null)
                 {
                     // The output is slides at print intent, covering all slides, with no selected
                     // range.
-                    A_2.ExportAsFixedFormat((String)s,
+                    presentation.ExportAsFixedFormat((String)s,
                         Microsoft.Office.Interop.PowerPoint.PpFixedFormatType.ppFixedFormatTypePDF,
                         Microsoft.Office.Interop.PowerPoint.PpFixedFormatIntent.ppFixedFormatIntentPrint,
                         Microsoft.Office.Core.MsoTriState.msoFalse,
@@ -255,12 +255,12 @@ namespace DocumentConversion2
                         true,
                         true,
                         false,
-                        A_0);
+                        missing);
 
-                    A_1 = 0;
+                    result = 0;
                 }
 
-                return (A_1 != -1);
+                return (result != -1);
             }
             catch (Exception)
             {
@@ -271,17 +271,17 @@ namespace DocumentConversion2
                 // Quit and release happen on the success path and after an exception.
                 try
                 {
-                    if (A_2 != null)
+                    if (presentation != null)
                     {
-                        A_2.Close();
-                        ReleaseObject(A_2);
-                        A_2 = null;
+                        presentation.Close();
+                        ReleaseObject(presentation);
+                        presentation = null;
                     }
 
-                    if (A_3 != null)
+                    if (powerPointApp != null)
                     {
-                        A_3.Quit();
-                        ReleaseObject(A_3);
+                        powerPointApp.Quit();
+                        ReleaseObject(powerPointApp);
                     }
                 }
                 catch (Exception)
@@ -294,7 +294,7 @@ namespace DocumentConversion2
         public static int ConvertDocument(object o, object s)
         {
             // The return code starts at 0, which is left unchanged unless an exception is caught.
-            int A_0 = 0;
+            int result = 0;
 
             // The extension is lowercased so ".DOCX" and ".docx" match the same branch. Unknown or
             // empty extensions match no branch and still return 0.
@@ -352,10 +352,10 @@ namespace DocumentConversion2
             {
                 // Any library or license failure maps to -1, with the message written to the
                 // console. Success and unsupported extensions both return 0.
-                A_0 = -1; Console.WriteLine(vpError.Message);
+                result = -1; Console.WriteLine(vpError.Message);
             }
 
-            return A_0;
+            return result;
         }
     }
 }
