@@ -198,7 +198,7 @@ namespace DordeRo.Tests
                 Assert.Equal(new[] { "Catalog", "Info" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 var list = (ListView)Find(panel, "listView");
                 Assert.Null(Reported(() => tree.SelectedNode = root.Nodes[0]));
-                var row = list.Items.Cast<ListViewItem>().Single(i => i.Text == "Root"); // issue 21: typed, with its PDF text
+                var row = list.Items.Cast<ListViewItem>().Single(i => i.Text == "Root"); // typed, with its PDF text
                 Assert.Equal("Reference", row.SubItems[1].Text);
                 Assert.Matches(@"^\d+ 0 R$", row.SubItems[2].Text);
                 var reference = root.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Root");
