@@ -53,6 +53,8 @@ namespace CommandLine
             // Both extensions are lowercased, so matching against the table strings ignores case.
             string ag = System.IO.Path.GetExtension(x).ToLower();
             string ah = System.IO.Path.GetExtension(z).ToLower();
+            // An exporter that catches its own error returns -1; the others return 0, 1 or 2.
+            int result = 0;
             try
             {
                 if (ag.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(1858)))
@@ -62,7 +64,7 @@ namespace CommandLine
                     {
                         if ((af))
                         {
-                            DocExport.DocSaver.ExportToDocFormat(x, y, z, ac, ad);
+                            result = DocExport.DocSaver.ExportToDocFormat(x, y, z, ac, ad);
                         }
                         else
                         {
@@ -74,7 +76,7 @@ namespace CommandLine
                     {
                         if ((af))
                         {
-                            PdfExport.Excel.ExcelPageExporter.ExportPageRangeToExcel(x, y, z, ac, ad);
+                            result = PdfExport.Excel.ExcelPageExporter.ExportPageRangeToExcel(x, y, z, ac, ad);
                         }
                         else
                         {
@@ -85,45 +87,45 @@ namespace CommandLine
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10454)))
                     {
-                        XpsExport.XpsExporter.ExportPagesToXps(x, y, z, ac, ad);
+                        result = XpsExport.XpsExporter.ExportPagesToXps(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(1784)) || ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10166)))
                     {
-                        PptxExport.PptxConverter.ConvertToPptx(x, y, z, ac, ad);
+                        result = PptxExport.PptxConverter.ConvertToPptx(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10466)))
                     {
-                        PdfExport.Formats.FormatPageExporter.ExportPageRangeWithSaveFormat(x, y, z, ac, ad);
+                        result = PdfExport.Formats.FormatPageExporter.ExportPageRangeWithSaveFormat(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(3294)))
                     {
-                        PdfExport.Svg.SvgPageExporter.ExportPagesToSvg(x, y, z, ac, ad);
+                        result = PdfExport.Svg.SvgPageExporter.ExportPagesToSvg(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10478)))
                     {
-                        PdfTextExtraction.PdfTextExtractor.ExtractPageText(x, y, z, ac, ad);
+                        result = PdfTextExtraction.PdfTextExtractor.ExtractPageText(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10490)))
                     {
-                        EpubExport.EpubConverter.ConvertToEpub(x, y, z, ac, ad);
+                        result = EpubExport.EpubConverter.ConvertToEpub(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10504)))
                     {
-                        PdfaExport.PdfaConverter.ConvertToPdfa(x, y, z, ac, ad);
+                        result = PdfaExport.PdfaConverter.ConvertToPdfa(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10518)))
                     {
-                        SaveFormatExport.SaveFormatConverter.ConvertWithSaveFormat(x, y, z, ac, ad);
+                        result = SaveFormatExport.SaveFormatConverter.ConvertWithSaveFormat(x, y, z, ac, ad);
                     }
                     else if (ah.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(1858)))
                     {
-                        PdfOptimizer.PdfOptimizer2.OptimizeDocument(x, y, z, ac, ad, aa, ab);
+                        result = PdfOptimizer.PdfOptimizer2.OptimizeDocument(x, y, z, ac, ad, aa, ab);
                     }
                     else if ((ae.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(104)) || ae.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(94)) || ae.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(64)) || ae.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(126)) || ae.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(84))))
                     {
                         if ((af))
                         {
-                            PdfExport.PdfPageExporter.ExportPages(x, y, z, ac, ad, ab, ae);
+                            result = PdfExport.PdfPageExporter.ExportPages(x, y, z, ac, ad, ab, ae);
                         }
                         else
                         {
@@ -134,19 +136,17 @@ namespace CommandLine
                 else if (ag.Equals(LocalizedStrings.StringTable.iG7R3X4dwu(10532)))
                 {
                     LicenseApplier.LicenseSetup.ApplyCadLicense();
-                    new ImageConversion.ImageConverter().ConvertToImage(x, z, 0, true, 500, 500);
+                    result = new ImageConversion.ImageConverter().ConvertToImage(x, z, 0, true, 500, 500);
                 }
                 else
                 {
                     // Any input extension other than the two checked above goes to the generic
                     // document converter, with no page range.
-                    DocumentConversion2.DocumentConverter.ConvertDocument(x, z);
+                    result = DocumentConversion2.DocumentConverter.ConvertDocument(x, z);
                 }
-                // The exporters' own return codes are ignored. 1 means only that no exception
-                // reached this handler, and exporters that catch their own errors return -1
-                // without throwing.
-                Console.WriteLine(LocalizedStrings.StringTable.iG7R3X4dwu(10544));
-                Console.WriteLine(1);
+                // -1 from an exporter prints the same failure message and -1 as an exception.
+                Console.WriteLine(LocalizedStrings.StringTable.iG7R3X4dwu(result == -1 ? 10584 : 10544));
+                Console.WriteLine(result == -1 ? -1 : 1);
             }
             catch
             {
