@@ -452,12 +452,13 @@ namespace DordeRo.Forms
 					}
 					else if (!closing)
 					{
-						ProgressBarControl.Value = e.Position;
 						if (ProgressBarControl.Maximum != e.Maximum)
 						{
-							// Maximum follows each event, so jobs can report on any scale.
+							// Maximum follows each event, so jobs can report on any scale. It is
+							// set before Value, so a position above the old maximum fits.
 							ProgressBarControl.Maximum = e.Maximum;
 						}
+						ProgressBarControl.Value = e.Position;
 					}
 				}
 			}
