@@ -121,10 +121,6 @@ public class Bitmap : IDisposable {
   /// </summary>
   public System.Drawing.Bitmap ToSystemBitmap() {
     var res = new System.Drawing.Bitmap(Width, Height, this.PixelFormat);
-    var data = res.LockBits(
-      new System.Drawing.Rectangle(0, 0, res.Width, res.Height),
-      System.Drawing.Imaging.ImageLockMode.WriteOnly,
-      res.PixelFormat);
 
     // Image.Palette returns a copy, so the edited copy must be assigned back.
     if ((res.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0) {
@@ -142,6 +138,12 @@ public class Bitmap : IDisposable {
         }
       }
     }
+
+    // The palette is set before the bits are locked, as a locked bitmap refuses it.
+    var data = res.LockBits(
+      new System.Drawing.Rectangle(0, 0, res.Width, res.Height),
+      System.Drawing.Imaging.ImageLockMode.WriteOnly,
+      res.PixelFormat);
 
     // The bits are unlocked before SetResolution, and on both paths.
     if (WriteBits(data.Scan0, data.Stride)) {
