@@ -1399,10 +1399,9 @@ namespace DordeRo.Services
 
 			foreach (var s in wid_paths)
 			{
-				// Each entry in wid_paths is a full directory path while the set holds bare
-				// ten-digit process ids, so this test compares whole paths against ids, and one
+				// The folder name less its "wid_" prefix is the ten-digit process id, and one
 				// match ends the whole cleanup before anything is deleted.
-				if (activeIdsHashSet.Contains(s))
+				if (activeIdsHashSet.Contains(System.IO.Path.GetFileName(s).Substring(4)))
 					return;
 			}
 
