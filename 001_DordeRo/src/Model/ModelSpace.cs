@@ -290,14 +290,14 @@ namespace DordeRo.Model
 
         ~ModelSpace()
         {
-            // An exception rethrown from a finalizer is unhandled and ends the process.
+            // An exception rethrown from a finalizer is unhandled and ends the process, so a
+            // failed Close is dropped here.
             try
             {
                 Dispose(false);
             }
             catch
             {
-                throw;
             }
         }
 
