@@ -36,6 +36,7 @@ namespace DordeRo.Imaging
     private int listenPort = -1;
     volatile string haveReturnMessage = string.Empty;  
     volatile bool receiveFailed = false;
+    volatile bool sendFailed = false;
 
     #endregion
 
@@ -101,7 +102,7 @@ namespace DordeRo.Imaging
 
     }
 
-    public void SendMessage(string message)
+    public bool SendMessage(string message)
     {
       sendDone.Reset();
 
@@ -118,10 +119,11 @@ namespace DordeRo.Imaging
         // Begin sending the data to the remote device.
         handler.BeginSend(byteData, 0, byteData.Length, 0, new AsyncCallback(SendCallback), handler);
         sendDone.WaitOne();
+        return !sendFailed;
       }
       catch (Exception)
       {
-
+        return false;
       }
     }
 
@@ -129,8 +131,17 @@ namespace DordeRo.Imaging
     {
       Socket handler = (Socket)ar.AsyncState;
 
-      // Complete sending the data to the remote device.
-      handler.EndSend(ar);
+      // Complete sending the data to the remote device. A failure is kept for SendMessage, and
+      // sendDone is set either way so it stops waiting.
+      try
+      {
+        handler.EndSend(ar);
+        sendFailed = false;
+      }
+      catch (Exception)
+      {
+        sendFailed = true;
+      }
       sendDone.Set();
     }
 
@@ -251,7 +262,8 @@ namespace DordeRo.Imaging
       sb.AppendLine("ImageType=" + scanner.SelectedImageType.ToString());
       sb.AppendLine("DPI=" + scanner.SelectedDPI.ToString());
       sb.AppendLine("Stop Acquire");
-      SendMessage(sb.ToString());
+      if (!SendMessage(sb.ToString()))
+        throw new ApplicationException("SendAcquireMessagex64 failed!");
 
       // these should be ready to go
       StartReceive();
@@ -269,7 +281,8 @@ namespace DordeRo.Imaging
         sb.AppendLine("ImageType=" + scanner.SelectedImageType.ToString());
         sb.AppendLine("DPI=" + scanner.SelectedDPI.ToString());
         sb.AppendLine("Stop Acquire");
-        SendMessage(sb.ToString());
+        if (!SendMessage(sb.ToString()))
+          throw new ApplicationException("SendAcquireMessagex86 failed!");
 
         // these should be ready to go
         StartReceive();
@@ -293,8 +306,7 @@ namespace DordeRo.Imaging
       sb.AppendLine("Get Capabilities");
       sb.AppendLine("ScannerId=" + scanner.id);
       sb.AppendLine("ScannerProtocol=" + scanner.Protocol.ToString());
-      SendMessage(sb.ToString());
-      if (!StartReceive())
+      if (!SendMessage(sb.ToString()) || !StartReceive())
       {
         return;
       }
@@ -339,9 +351,7 @@ namespace DordeRo.Imaging
     {
       StringBuilder sb = new StringBuilder();
       sb.AppendLine("Get Scanners");
-      SendMessage(sb.ToString());
-
-      if (!StartReceive())
+      if (!SendMessage(sb.ToString()) || !StartReceive())
       {
         return null;
       }
