@@ -403,9 +403,9 @@ namespace DordeRo.Forms
             get { return draggerState; }
             set
             {
-                // Changing the state from anything but Select clears the selection, even when the
-                // value is unchanged. Leaving Select keeps the marquee rectangles.
-                if (draggerState != DraggerState.Select)
+                // Changing to any state but Select clears the selection, even when the value is
+                // unchanged. Setting Select keeps the marquee rectangles.
+                if (value != DraggerState.Select)
                 {
                     draggerState = value;
                     ClearSelection();
@@ -444,11 +444,11 @@ namespace DordeRo.Forms
                 }
                 if (model != null && model.PageCount > 0)
                 {
-                    // Reassigning the current layout reruns the layout, magnification and scroll
-                    // restore for the new model. The cache is cleared afterwards so later
-                    // rectangles come from the new model.
-                    PageLayout = pageLayout;
+                    // The cache is cleared first so the rectangles come from the new model.
+                    // Reassigning the current layout then reruns the layout, magnification and
+                    // scroll restore for it.
                     ResetCanvasCache();
+                    PageLayout = pageLayout;
                     RecalculateCanvasSize();
                     CurrentPage = 0;
                 }
@@ -2231,6 +2231,7 @@ namespace DordeRo.Forms
 			// Reapplying the magnification recomputes the fit scales for the new size and keeps
 			// the current page in place.
 			PageMagnification = pageMagnification;
+			base.OnResize(e);
         }
 
         #region Coordinate Transformations
