@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -66,6 +68,21 @@ public class ScannerTests
             Assert.True(load.Wait(20000));
         }
         finally { scanners.Dispose(); }
+    }
+
+    // A send that fails ends the capabilities load at once instead of waiting for a reply.
+    [Fact]
+    public void CapabilitiesLoadEndsWhenSendFails()
+    {
+        var scanners = Scanners.Instance;
+        try
+        {
+            var comms = typeof(Scanners).GetField("comms86", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            ((Socket)comms.GetType().GetField("handler", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(comms)).Shutdown(SocketShutdown.Send);
+            var load = Task.Run(() => { try { var dpis = scanners[0].SupportedDPI; } catch (NullReferenceException) { } });
+            Assert.True(load.Wait(10000));
+        }
+        finally { scanners.Close(); scanners.Dispose(); }
     }
 
     [Fact]

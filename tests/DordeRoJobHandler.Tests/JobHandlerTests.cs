@@ -226,6 +226,25 @@ namespace DordeRoJobHandler.Tests
             Assert.Equal(1, p.Killed);
         }
 
+        // The sweep of old worker folders stops when a folder belongs to a running process, so this process's
+        // own folder, though untouched for five hours, is kept.
+        [Fact]
+        public void OldWorkerFolderOfARunningProcessIsKept()
+        {
+            string wid = DordeRo.Plumbing.Utilities.GetWorkerTempFolder(Process.GetCurrentProcess().Id);
+            bool existed = Directory.Exists(wid);
+            Directory.CreateDirectory(wid);
+            Directory.SetCreationTime(wid, DateTime.Now.AddHours(-5));
+            Directory.SetLastWriteTime(wid, DateTime.Now.AddHours(-5));
+            typeof(JobProcessor).GetField("alreadyCleanedUp", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            try
+            {
+                new JobProcessor().Close();
+                Assert.True(Directory.Exists(wid));
+            }
+            finally { if (!existed && Directory.Exists(wid)) Directory.Delete(wid, true); }
+        }
+
         [Fact]
         public void WorkerIsRecycledAfterWorkerJobsBeforeRecycle()
         {
