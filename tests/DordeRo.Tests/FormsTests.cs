@@ -99,7 +99,7 @@ namespace DordeRo.Tests
         static bool Key(Control c, Keys keys)
         {
             var msg = Message.Create(c.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
-            return (bool)typeof(PdfViewer).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { msg, keys });
+            return (bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { msg, keys });
         }
 
         [Fact]
@@ -155,8 +155,18 @@ namespace DordeRo.Tests
             Assert.Equal(150, pv.GetCurrentZoom(), 1);
             pv.SetZoom(100000);
             Assert.Equal(6400, pv.GetCurrentZoom(), 1);
+            pv.DraggerState = DraggerState.Select;
+            pv.MarqueeSelected += (s, e) => { };
+            foreach (var (raise, x) in new[] { ("OnMouseDown", 10), ("OnMouseMove", 60), ("OnMouseUp", 60) }) // a marquee dragged
+                typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, x, 0) });
+            Assert.Single((List<RectangleF>)Field(pv, "marqueeList"));
             pv.DraggerState = DraggerState.Pan;
             Assert.Equal(DraggerState.Pan, pv.DraggerState);
+            Assert.True(Key(pv, Keys.Escape)); // leaving Select dropped the marquee, so Escape cancels without complaint
+            var resized = 0;
+            pv.Resize += (s, e) => resized++;
+            host.Width += 50;
+            Assert.NotEqual(0, resized);
         }
 
         [Fact]
@@ -295,6 +305,19 @@ namespace DordeRo.Tests
                 ((Button)Find(form, "ButtonCancel")).PerformClick();
                 Assert.True(form.Cancelled);
                 Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void ProgressForm_SingleJob_PositionAboveOldMaximumShown()
+        {
+            using (var jobs = new JobProcessor())
+            using (var form = new ProgressForm { Owner = host })
+            {
+                form.SetProgressBySingleJob(jobs);
+                Shown(form);
+                ((EventHandler<JobProgressEventArgs>)Field(jobs, "JobProgressEvent"))(jobs, new JobProgressEventArgs(null, 150, 200)); // a job on a scale above 100
+                Assert.Equal((200, 150), (form.ProgressBar.Maximum, form.ProgressBar.Value));
             }
         }
 
